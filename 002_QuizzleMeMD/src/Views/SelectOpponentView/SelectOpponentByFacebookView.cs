@@ -1,0 +1,151 @@
+using System;
+
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Widget;
+using Android.Views;
+using Android.Graphics.Drawables;
+using Android.Views.InputMethods;
+using Android.Content.PM;
+
+using Facebook;
+using Facebook.Widget;
+using Facebook.Model;
+using Facebook.Utility;
+
+using QuizzleMe.MD.Util;
+using QuizzleMe.MD.Controls;
+using WeldaVik.Util;
+using WeldaVik.Model;
+
+using QuizzleMeData;
+
+namespace QuizzleMe.MD.Views.SelectOpponentView
+{
+    [Activity]
+    public class SelectOpponentByFacebookView : BaseView<SelectOpponentByFacebookState, SelectOpponentByFacebookStateType>
+    {
+        protected UIQMHeaderView Header;
+        protected LinearLayout listContacts;
+        protected RelativeLayout btnInvite;
+        protected TextView txtInviteText;
+
+        protected QuizUserListItemAdapter adapter;
+
+        protected EventQueue EventQueue = new EventQueue();
+
+        public SelectOpponentByFacebookView()
+            : base()
+        { }
+
+        public override void CreateView()
+        {
+            SetContentView(Resource.Layout.SelectOpponentByFacebookXml);
+
+            Header = FindViewById<UIQMHeaderView>(Resource.Id.header);
+            AdView = FindViewById<Com.Google.Ads.AdView>(Resource.Id.sofAdview);
+            listContacts = FindViewById<LinearLayout>(Resource.Id.listContacts);
+            btnInvite = FindViewById<RelativeLayout>(Resource.Id.btnInvite);
+            txtInviteText = FindViewById<TextView>(Resource.Id.txtInviteText);
+
+            Header.LoadData(this, LeftButton.None, RightButton.Coins);
+
+            // The layout text is used as a format string and must hold a {0} slot for the coins
+            // per referral.
+            txtInviteText.Text = string.Format(txtInviteText.Text, Model.CoinsPerReferral);
+
+            btnInvite.Click += ((object param0, EventArgs param1) =>
+            {
+                ChangeState(SelectOpponentByFacebookStateType.TriggerSendFacebookRequest);
+            });
+
+            AllowBackNavigation = true;
+            // Clears any queued animations left from an earlier render before the first render.
+            CleanUpView();
+        }
+
+        public override void RenderView()
+        {
+            if (Model.State != SelectOpponentByFacebookStateType.Nil)
+            {
+                if (Model.State == SelectOpponentByFacebookStateType.Load)
+                {
+                    Header.SetCoins(Model.ApplicationContext.QuizUserCoins);
+                    CreateQuizUserInfoListItems();
+                    btnInvite.Enabled = true;
+                    // The queue is only filled here; this class never calls Invoke, so the fade-in
+                    // depends on the base view or the queue helper running it.
+                    this.EventQueue.Add(40, () => { UIHelper.WaxOn(listContacts); });
+                }
+                else if (Model.State == SelectOpponentByFacebookStateType.TriggerSendFacebookRequest)
+                {
+                    // This branch does nothing yet, whatever the number of selected contacts.
+                    if (Model.SelectedContacts.Count > 0)
+                    {
+                    }
+                }
+                else if (Model.State == SelectOpponentByFacebookStateType.SendingRequest)
+                {
+                    Toast.MakeText(this, "Success! Invites Sent!", ToastLength.Short).Show();
+                }
+            }
+
+            base.RenderView();
+        }
+
+        public override void CleanUpView()
+        {
+            EventQueue.Clear();
+        }
+
+        protected void CreateQuizUserInfoListItems()
+        {
+            foreach (QuizUserInfo user in Model.Contacts)
+            {
+                LayoutInflater layoutInflater = LayoutInflater.From(this);
+                // Inflated against listContacts without attaching it, so the row gets that
+                // parent's layout parameters; it is attached at the end of the loop.
+                RelativeLayout RL = layoutInflater.Inflate(Resource.Layout.ListItemQuizUserInfo, listContacts, false) as RelativeLayout;
+
+                UIHelper.LoadImageWithCircleBorder(this, RL.FindViewById<ImageView>(Resource.Id.imgPic), user.ProfileImageUrl, 15, "#164586");
+                TextView txtName = RL.FindViewById<TextView>(Resource.Id.txtName);
+                TextView txtSlogan = RL.FindViewById<TextView>(Resource.Id.txtSlogan);
+                Button butAction = RL.FindViewById<Button>(Resource.Id.butAction);
+                // Each handler captures its own user because foreach creates a new loop variable
+                // on every pass.
+                butAction.Click += (object param0, EventArgs param1) =>
+                {
+                    Model.SelectedQuizUserInfoToPlay = user;
+                    ChangeState(SelectOpponentByFacebookStateType.TriggerPlayGame);
+                };
+
+                txtSlogan.Text = string.Empty;
+                if (user.State == QuizUserInfoState.Available)
+                {
+                    // Names longer than 18 characters are cut to 15 characters plus "...", so a
+                    // 20-character name shows as 18 characters. Name wins over Username; a null
+                    // Username when Name is empty throws.
+                    txtName.Text = string.IsNullOrEmpty(user.Name) ? (user.Username.Length > 18) ? (user.Username.Substring(0, 15) + "...") : user.Username : (user.Name.Length > 18) ? (user.Name.Substring(0, 15) + "...") : user.Name;
+                    txtSlogan.Text = string.Empty;
+                    butAction.Text = "Play";
+                    butAction.Visibility = ViewStates.Visible;
+                    butAction.SetBackgroundResource(Resource.Drawable.green_button);
+                    butAction.SetCompoundDrawablesWithIntrinsicBounds(null, null, null, null);
+                    butAction.Enabled = true;
+                }
+                else if (user.State == QuizUserInfoState.InPlay)
+                {
+                    txtSlogan.Text = "Already playing this opponent!";
+                    butAction.SetBackgroundResource(Resource.Drawable.gray_button);
+                    butAction.SetCompoundDrawablesWithIntrinsicBounds(null, null, null, null);
+                    butAction.Text = "In Play";
+                    butAction.Enabled = false;
+                    butAction.Visibility = ViewStates.Visible;
+                }
+
+                listContacts.AddView(RL);
+            }
+        }
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using Android.App;
+using Android.Content.PM;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Views;
+using Android.Widget;
+using QuizzleMe.MD.Controls;
+using WeldaVik.Model;
+using Color = Android.Graphics.Color;
+
+namespace QuizzleMe.MD.Views
+{
+    /// <summary>
+    /// Single player category view
+    /// </summary>
+    [Activity]
+    public class SinglePlayerSubCategoryView : BaseView<SinglePlayerSubCategoryState, SinglePlayerSubCategoryStateType>
+    {
+        #region fields
+        /// <summary>
+        /// Container the sub-category cards are appended to; emptied in CleanUpView.
+        /// </summary>
+        protected LinearLayout linSubCats;
+        #endregion
+
+        #region methods
+
+        public override void CreateView()
+        {
+            Log.Debug("CreateView() Called {0}");
+
+            SetContentView (Resource.Layout.SinglePlayerSubCategoryView);
+
+            // Errors here are swallowed, which leaves linSubCats null and makes RenderView fail
+            // later.
+            try
+            {
+                this.RequestedOrientation = Resources.Configuration.Orientation == Android.Content.Res.Orientation.Portrait ? ScreenOrientation.Portrait : ScreenOrientation.Landscape;
+                /* Controls */
+                linSubCats = FindViewById<LinearLayout>(Resource.Id.singlecat_scroll_layout);
+            }
+            catch (Exception)
+            {
+            }
+		}
+
+        /// <summary>
+        /// Converts dp to pixels; at density 1.5, 10 becomes 15.
+        /// </summary>
+        private int GetPadding(int paddingPixel)
+        {
+            float scale = this.Resources.DisplayMetrics.Density;
+            int density = Convert.ToInt32((paddingPixel) * scale);
+            return density;
+        }
+       
+        #region RenderView
+        public override void RenderView()
+        {
+            Log.Debug(String.Format("RenderView() Called {0}", this.Model.State.ToString()));
+
+            if (Model.State == SinglePlayerSubCategoryStateType.Idle)
+            {
+                {
+                    bool first = true;
+                    // One card per hot topic; only the first gets first = true.
+                    foreach(var hottopic in Model.Categories)
+                    {
+                        LayoutInflater layoutInflater = LayoutInflater.From(this);
+                        
+                        UIQMSubCategoryView subCatView = new UIQMSubCategoryView(this);
+                        subCatView.ActionButtonClicked += SubCatView_ActionButtonClicked;
+                        subCatView.LoadData(this, hottopic, subCatView, first );
+                        // These layout params are built but never passed to AddView, so the cards
+                        // use the default params.
+                        RelativeLayout.LayoutParams layoutParam = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.MatchParent, RelativeLayout.LayoutParams.WrapContent);
+                        layoutParam.SetMargins(0, 50, 0, 50);
+
+                        this.linSubCats.AddView(subCatView);
+
+                        first = false;
+                    }
+                    LayoutInflater layoutInflater2 = LayoutInflater.From(this);
+
+                    // An invisible copy of the first topic is added after the list and still takes
+                    // up space at the end. It needs at least one category, or indexing [0] throws.
+                    UIQMSubCategoryView subCatX = new UIQMSubCategoryView(this);
+                    subCatX.LoadData(this, Model.Categories[0], subCatX, false);
+                    RelativeLayout.LayoutParams layoutParamX = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.MatchParent, RelativeLayout.LayoutParams.WrapContent);
+                    layoutParamX.SetMargins(0, 50, 0, 50);
+                    subCatX.Visibility = ViewStates.Invisible;
+                    this.linSubCats.AddView(subCatX);
+                }
+            }
+
+            base.RenderView();
+        }
+
+        /// <summary>
+        /// Stores the chosen topic, then turns the card's action into the next state. An unknown
+        /// action throws.
+        /// </summary>
+        private void SubCatView_ActionButtonClicked(UIQMSubCategoryView.QuizSubCategoryViewAction Action, HotTopic HotTopic)
+        {
+            Model.SelectedSubCategory = HotTopic;
+
+            switch (Action)
+            {
+                case UIQMSubCategoryView.QuizSubCategoryViewAction.Play:
+                    ChangeState(SinglePlayerSubCategoryStateType.DataSave);
+                    break;
+                case UIQMSubCategoryView.QuizSubCategoryViewAction.Challenge:
+                    ChangeState(SinglePlayerSubCategoryStateType.ChallengeFriend);
+                    break;
+                case UIQMSubCategoryView.QuizSubCategoryViewAction.Leaderboard:
+                    ChangeState(SinglePlayerSubCategoryStateType.ViewLeaderboard);
+                    break;
+                default:
+                    throw new Exception("Specified SubCategory Action not found");
+            }
+        }
+        #endregion
+        #region CleanUpView
+        /// <summary>
+        /// Removes the cards so a re-render does not add them twice, and resets the shared previous
+        /// orientation.
+        /// </summary>
+        public override void CleanUpView()
+        {
+            this.linSubCats.RemoveAllViews();
+            BaseView<SinglePlayerSubCategoryState, SinglePlayerSubCategoryStateType>.PreviousOrientation = Android.Content.Res.Orientation.Undefined;
+        }
+        #endregion
+        #endregion
+    }
+}

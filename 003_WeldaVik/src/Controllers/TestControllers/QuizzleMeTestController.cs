@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using MonoCross.Navigation;
+using WeldaVik.Services;
+using QuizzleMeData;
+using WeldaVik.Model;
+using WeldaVik.Util;
+
+namespace WeldaVik.Controllers.TestControllers
+{
+	/// <summary>
+	/// Base for UI test controllers: fills in a minimal client config and default user options when
+	/// none exist, so screens can load without the start-up service call.
+	/// </summary>
+	public class QuizzleMeTestController<T, V> : QuizzleMeController<T, V> where T : BaseState<V>
+	{
+		public override string Load(Dictionary<string, object> parameters)
+		{
+			base.Load(parameters);
+			
+			if(Model.ApplicationContext.ClientApiResponse == null)
+			{
+				Model.ApplicationContext.ClientApiResponse = new ClientApiResponse()
+				{
+					Success = true, 
+					GameConfig = new QuizzleMeGameConfig()
+				};
+			}
+			
+			if(Model.ApplicationContext.QuizUserOptions == null)
+			{
+				Model.ApplicationContext.QuizUserOptions = new QuizUserOptions
+				{
+					HasAnimations = true, 
+					HasSoundFX = true, 
+					HasDebugMode = false, 
+					LastUpdateAlert = DateTime.Now
+				};
+			}
+
+			// Registers the resource API with empty values so resource lookups have an instance in
+			// tests.
+			QuizzleMeResourceApi.RegisterApi("", "");
+			return "";
+		}
+	}
+}

@@ -1,0 +1,35 @@
+// ----------------------
+// SelectOpponentTestController.cs
+// ----------------------
+
+using System;
+using System.Collections.Generic;
+using MonoCross.Navigation;
+using WeldaVik.Model;
+using QuizzleMeData;
+
+namespace WeldaVik.Controllers.TestControllers
+{
+    public class SelectOpponentTestController : QuizzleMeTestController<SelectOpponentState, SelectOpponentStateType>, ISelectOpponentController, IMXController
+    {
+        public override string Load(Dictionary<string, object> parameters)
+        {
+            base.Load(parameters);
+            // Seeding happens only in Startup and is followed by a move to View, so the list is
+            // filled once per controller model.
+            if (Model.State == SelectOpponentStateType.Startup)
+            {
+                Model.Opponents.Add(new QuizUserInfo() { QuizUserId = "1", Username = "AlphaBoy", ProfileImageUrl = "https://images.example/player1.png", Email = "alpha@mail.example", State = QuizUserInfoState.PreviousOpponent, UpdateDate = DateTime.Now });
+                // UpdateDate varies (now, one day back, four days back) to give the view distinct
+                // ages to sort or label.
+                Model.Opponents.Add(new QuizUserInfo() { QuizUserId = "2", Username = "Brambles", ProfileImageUrl = "https://images.example/player2.png", Email = "brambles@mail.example", State = QuizUserInfoState.PreviousOpponent , UpdateDate = DateTime.Now.AddDays(-1) });
+                Model.Opponents.Add(new QuizUserInfo() { QuizUserId = "3", Username = "Sunny", ProfileImageUrl = "https://images.example/player3.jpg", Email = "sunny@mail.example", State = QuizUserInfoState.PreviousOpponent, UpdateDate = DateTime.Now.AddDays(-4) });
+                Model.Opponents.Add(new QuizUserInfo() { QuizUserId = "4", Username = "Oscar", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.PreviousOpponent, UpdateDate = DateTime.Now});
+  
+                ChangeState(SelectOpponentStateType.View);
+            }
+            return string.Empty;
+        }
+
+    }
+}
