@@ -1,3 +1,4 @@
+using TinyIoC;
 using WeldaVik.Controllers;
 using WeldaVik.Util;
 

@@ -96,7 +96,7 @@ namespace WeldaVik
                                                                             iOSProductCode = @"QUIZZLEME_PRO_IOS",
                                                                             Name = @"Quizzle Me Pro",
                                                                             ProductCode = @"QUIZZLEME_PRO",
-                                                                            ProductType = ProductItemType.Subscription
+                                                                            ProductType = ProductItemType.Durable
                                                                         };
 
         /// <summary>

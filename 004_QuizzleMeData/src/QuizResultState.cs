@@ -9,6 +9,8 @@ namespace QuizzleMeData
         NotPlayed,
         Won,
         Drawn,
-        Lost
+        Lost,
+        SinglePlayer,
+        Successful
     }
 }

@@ -1,4 +1,10 @@
 // Stand-in for Android (Mono.Android): android.os as the app sees it.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+
 namespace Android.OS
 {
 	/// <summary>What the device says about itself.</summary>
@@ -22,8 +28,68 @@ namespace Android.OS
 	{
 	}
 
-	/// <summary>Posts work to the thread that created it.</summary>
+	/// <summary>Posts work to the UI thread's looper.</summary>
 	public class Handler : Java.Lang.Object
 	{
+		public bool Post(Action action)
+		{
+			return PostDelayed(action, 0);
+		}
+
+		public bool PostDelayed(Action action, long delayMillis)
+		{
+			Looper.MainLooper.Post(action, delayMillis);
+			return true;
+		}
+	}
+
+	/// <summary>
+	/// The UI thread: one thread that runs every posted action in the order it falls due.
+	/// </summary>
+	public sealed class Looper
+	{
+		public static Looper MainLooper { get; } = new Looper();
+
+		readonly SortedDictionary<(long Due, long Seq), Action> Queue = new SortedDictionary<(long Due, long Seq), Action>();
+		readonly Stopwatch Clock = Stopwatch.StartNew();
+		long Seq;
+
+		Looper()
+		{
+			new Thread(Loop) { IsBackground = true, Name = "UI" }.Start();
+		}
+
+		internal void Post(Action action, long delayMillis)
+		{
+			lock (Queue)
+			{
+				Queue.Add((Clock.ElapsedMilliseconds + delayMillis, Seq++), action);
+				Monitor.PulseAll(Queue);
+			}
+		}
+
+		void Loop()
+		{
+			while (true)
+			{
+				KeyValuePair<(long Due, long Seq), Action> next;
+				lock (Queue)
+				{
+					long wait = 0;
+					while (Queue.Count == 0 || (wait = Queue.Keys.First().Due - Clock.ElapsedMilliseconds) > 0)
+						Monitor.Wait(Queue, Queue.Count == 0 ? Timeout.Infinite : (int)wait);
+					next = Queue.First();
+					Queue.Remove(next.Key);
+				}
+				try
+				{
+					next.Value();
+				}
+				catch (Exception ex)
+				{
+					Console.Error.WriteLine("E/Looper: " + ex);
+				}
+			}
+		}
 	}
 }

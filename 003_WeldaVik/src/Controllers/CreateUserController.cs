@@ -18,7 +18,7 @@ namespace WeldaVik.Controllers
 
 			switch (Model.State)
 			{
-				case CreateUserStateType.Init:
+				case CreateUserStateType.Create:
 					ChangeState(CreateUserStateType.View);
 					break;
 
@@ -60,7 +60,7 @@ namespace WeldaVik.Controllers
 						// plus three digits.
 						var password = GeneratePassword(6);
 						QuizzleMeClientWebApi.CreateQuizUser( Model.Username, Model.Email, password, r => {
-							if(r.Status == ResponseStatusType.Success)
+							if(r.Status == ResponseStatusType.OK)
 							{
 								var userState = new UserState() { Username = Model.Username, Password = password};
 								// The generated password is saved locally, since this store is its

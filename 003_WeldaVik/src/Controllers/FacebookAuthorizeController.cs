@@ -21,7 +21,7 @@ namespace WeldaVik.Controllers
 			
 			switch (Model.State)
 			{
-				case FacebookAuthorizeStateType.Init:
+				case FacebookAuthorizeStateType.Create:
 					// Fields stay unset when the screen is opened without parameters; a value of
 					// the wrong type becomes null through the "as" casts.
 					if (parameters != null)

@@ -13,7 +13,7 @@ namespace WeldaVik.Controllers
 			
 			switch (Model.State)
 			{
-				case FeedbackStateType.Init:
+				case FeedbackStateType.Create:
 					// Init moves straight to View; ChangeState defers the change until the view
 					// has rendered.
 					ChangeState (FeedbackStateType.View);

@@ -12,8 +12,6 @@ using Android.Widget;
 using Android.Runtime;
 using MonoCross.Navigation;
 using MonoCross.Utilities;
-using MeldeRaData;
-using MeldeRaMobileData.Services;
 using WeldaVik.Util;
 using WeldaVik.Services;
 using WeldaVik.Model;
@@ -22,7 +20,7 @@ namespace WeldaVik.Controllers {
     /// <summary>
     /// Lets a controller run its own action when its view resumes.
     /// </summary>
-    public interface IMeldeRaController {
+    public interface IQuizzleMeController {
         void CallOnResumeAction();
     }
 }

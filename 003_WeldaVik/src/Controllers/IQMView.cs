@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Content;
 using MonoCross.Navigation;
 using MonoCross.Utilities;
-using MeldeRaMobileData.Services;
 using WeldaVik.Util;
 using WeldaVik.Services;
 using WeldaVik.Model;

@@ -8,7 +8,6 @@ using Android.Graphics;
 using Android.OS;
 
 using MonoCross.Navigation;
-using GoogleAnalytics;
 
 using WeldaVik.Model;
 using WeldaVik.Util;
@@ -25,7 +24,7 @@ namespace WeldaVik.Controllers
 		{
 			base.Load(parameters);
 
-			if (Model.State == LeaderboardStateType.Entry) 
+			if (Model.State == LeaderboardStateType.Create) 
 			{
 				if (parameters != null) 
 				{
@@ -41,7 +40,7 @@ namespace WeldaVik.Controllers
 				{
 					QuizzleMeClientWebApi.GetCategoryLeaderboard(Model.CategoryID, Model.SubCategoryID, response =>
 					{
-						if (response.Status == ResponseStatusType.Ok) 
+						if (response.Status == ResponseStatusType.OK) 
 						{
 							Model.CurrentLeaders = Model.WorldLeaders = response.GetResult<List<LeaderboardItem>>();
 							if(Model.WorldLeaders.Any(l => l.QuizUserId == Model.ApplicationContext.QuizUser.Id)) 
@@ -108,7 +107,7 @@ namespace WeldaVik.Controllers
 				.Select(u=>u.QuizUserId).ToArray();
 			QuizzleMeClientWebApi.GetCategoryFriendsLeaderboard (Model.CategoryID, Model.SubCategoryID, friends, response => 
 			{
-				if (response.Status == ResponseStatusType.Ok) 
+				if (response.Status == ResponseStatusType.OK) 
 				{
 					List<QuizUserInfo> users = friendsResponse.Values.ToList();
 					QuizUser user = Model.ApplicationContext.QuizUser;

@@ -19,7 +19,7 @@ namespace WeldaVik.Controllers
 
             base.Load(parameters);
 
-            if(Model.State == LeaderboardStateType.Initialize)
+            if(Model.State == LeaderboardStateType.Create)
             {
                 Model.Title = "General Knowledges";
                 Model.CategoryID = "1";

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Content;
 using MonoCross.Navigation;
 using Android.OS;
-using GoogleAnalytics;
 
 using WeldaVik.Model;
 using WeldaVik.Util;
@@ -20,7 +19,7 @@ namespace WeldaVik.Controllers
 		{
 			base.Load (Parameters);
 				
-			if (Model.State == LoginUserStateType.Entry)
+			if (Model.State == LoginUserStateType.Create)
 			{
 				ChangeState (LoginUserStateType.View);
 			} 
@@ -44,7 +43,7 @@ namespace WeldaVik.Controllers
 				{
 					QuizzleMeClientWebApi.Login(Model.Username, Model.Password, response => 
 					{
-						if(response.Status == ResponseStatusType.Ok)
+						if(response.Status == ResponseStatusType.OK)
 						{
 							var us = new UserState {Username = Model.Username, Password = Model.Password};
 							FileStore.SaveObject<UserState>(us, QuizzleMeMobileConstants.CURRENT_USERSTATE_FILENAME);

@@ -44,7 +44,7 @@ namespace WeldaVik.Controllers
 				IsInit = true;
 			}
 			
-			if(Model.State == MainMenuStateType.Init)
+			if(Model.State == MainMenuStateType.Create)
 			{
 				GameConfig gameConfig = this.Model.ApplicationContext.ClientApiResponse.GameConfig.GameConfig;
 
@@ -160,7 +160,7 @@ namespace WeldaVik.Controllers
 			{
 				QuizzleMeClientWebApi.CreateRandomQuizUserGame(r =>
 				{
-					if(r.Status == QuizzleMeApiResponse.ResponseStatusType.Ok)
+					if(r.Status == ResponseStatusType.OK)
 					{
 						var game = r.GetResult<QuizUserGame>();
 						Model.ApplicationContext.CurrentGame = game;
@@ -311,7 +311,7 @@ namespace WeldaVik.Controllers
 				if(Model.SelectedGame.GameReadyType == GameReadyType.Ready)
 				{
 					var game = Model.ApplicationContext.CurrentGame;
-				    if(game.Player1.PlayerState == QuizPlayerState.Timedout || game.Player2.PlayerState == QuizPlayerState.Timedout)
+				    if(game.Player1.PlayerState == QuizPlayerState.Complete || game.Player2.PlayerState == QuizPlayerState.Complete)
 				    {
 				        Navigate("QuizGame Results");    
 				    }
@@ -349,7 +349,7 @@ namespace WeldaVik.Controllers
 					// ignored here.
 					QuizzleMeClientWebApi.AbortQuizUserGame(Model.SelectedGame.GameId, r =>
 						{
-							if(r.Status == QuizzleMeApiResponse.ResponseStatusType.Ok)
+							if(r.Status == ResponseStatusType.OK)
 								ChangeState(MainMenuStateType.Update);
 						});
 				}
@@ -370,7 +370,7 @@ namespace WeldaVik.Controllers
 		{
 			QuizzleMeClientWebApi.GetQuizUserGameState(r =>
 			{
-				if(r.Status == QuizzleMeApiResponse.ResponseStatusType.Ok)
+				if(r.Status == ResponseStatusType.OK)
 				{
 					QuizUserGameStateResponse apiResponse = r.GetResult<QuizUserGameStateResponse>();
 					this.HotTopics = apiResponse.HotTopics;
@@ -382,8 +382,8 @@ namespace WeldaVik.Controllers
 					Model.ApplicationContext.QuizUserCoins = apiResponse.Wallet.Coins;
 					
 					// This count is overwritten below once the games are sorted into groups.
-					Model.CurrentGamesCount = ActiveGames.Count(g => g.Player1.QuizUserId == Model.ApplicationContext.QuizUser.Id && g.Player2.PlayerState == QuizPlayerState.Accepted ||
-						g.Player2.QuizUserId == Model.ApplicationContext.QuizUser.Id && g.Player1.PlayerState == QuizPlayerState.Accepted);
+					Model.CurrentGamesCount = ActiveGames.Count(g => g.Player1.QuizUserId == Model.ApplicationContext.QuizUser.Id && g.Player2.PlayerState == QuizPlayerState.Ready ||
+						g.Player2.QuizUserId == Model.ApplicationContext.QuizUser.Id && g.Player1.PlayerState == QuizPlayerState.Ready);
 
 					Model.HotTopics = (from ht in HotTopics
 						select new HotTopic()

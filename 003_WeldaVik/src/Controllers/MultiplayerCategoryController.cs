@@ -41,7 +41,7 @@ namespace WeldaVik.Controllers
             // the server can pick categories for this pairing.
             bool localPlayerIsPlayer1 = Model.ApplicationContext.CurrentGame.Player1.QuizUserId == Model.ApplicationContext.QuizUser.Id;
             QuizPlayer opponent = !localPlayerIsPlayer1 ? Model.ApplicationContext.CurrentGame.Player1 : Model.ApplicationContext.CurrentGame.Player2;
-            if (Model.State == MultiplayerCategoryStateType.Initial)
+            if (Model.State == MultiplayerCategoryStateType.Create)
             {
                 Model.DisplayMode = MultiplayerCategoryDisplayMode.SubCategories;
                 Model.MoreCategoryCost = Model.ApplicationContext.ClientApiResponse.GameConfig.GameConfig.GetValue<int>("Coins.Cost.MoreCategories");
@@ -57,7 +57,7 @@ namespace WeldaVik.Controllers
                 Model.Category3Available = ShopManager.UserOwnsDurableProduct(QuizzleMeMobileConstants.QuizzleMeProProductItemConfig) || Model.ApplicationContext.ClientApiResponse.GameConfig.GameConfig.GetValue<bool>("NoProLimit.Category.AllowCategory3", Model.ApplicationContext.QuizUser.Statistics.QuizzesPlayed);
                 QuizzleMeClientWebApi.GetRandomQuizCategories(opponent.QuizUserId, (r) =>
                 {
-                    if (r.Status == QuizzleMeApiStatus.OK)
+                    if (r.Status == ResponseStatusType.OK)
                     {
                         var response = r.GetResult<QuizCategoryResponse>();
                         Model.Categories = response.Categories;

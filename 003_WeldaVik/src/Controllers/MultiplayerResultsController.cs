@@ -21,14 +21,14 @@ namespace WeldaVik.Controllers
             base.Load((Dictionary<string, object>)Parameters);
             // With no in-progress game state there is nothing local to score. The screen is then
             // rebuilt from the previous round's stored results instead.
-            if (Model.State == MultiplayerResultsStateType.Initial && Model.ApplicationContext.CurrentGameState == null)
+            if (Model.State == MultiplayerResultsStateType.CreateSubmit && Model.ApplicationContext.CurrentGameState == null)
             {
                 Model.State = MultiplayerResultsStateType.CreateView;
             }
             bool IsUserPlayer1 = Model.ApplicationContext.QuizUser.Id == Model.ApplicationContext.CurrentGame.Player1.QuizUserId;
             QuizPlayer playerResults = IsUserPlayer1 ? Model.ApplicationContext.CurrentGame.Player1 : Model.ApplicationContext.CurrentGame.Player2;
             QuizPlayer opponentResults = !IsUserPlayer1 ? Model.ApplicationContext.CurrentGame.Player1 : Model.ApplicationContext.CurrentGame.Player2;
-            if (Model.State == MultiplayerResultsStateType.Initial)
+            if (Model.State == MultiplayerResultsStateType.CreateSubmit)
             {
                 Model.ApplicationContext.CurrentGameState.SaveToFile();
                 QuizzleMeData.Quiz quiz = Model.ApplicationContext.CurrentGameState.QuizQuestionState.Quiz;
@@ -116,7 +116,7 @@ namespace WeldaVik.Controllers
                     // The result is added locally whether or not the save succeeds. The saved game
                     // file is deleted only on success, so a failed save can be retried.
                     Model.ApplicationContext.AddQuizResult(result);
-                    if (r.Status == QuizzleMeApiStatus.OK)
+                    if (r.Status == ResponseStatusType.OK)
                     {
                         if (Model.ApplicationContext.CurrentGameState != null)
                         {
@@ -150,7 +150,7 @@ namespace WeldaVik.Controllers
                 // Results[1] is the second round.
                 QuizzleMeClientWebApi.GetQuiz(opponentResults.Results[Model.ApplicationContext.CurrentGame.Round - 2].QuizId, delegate (QuizzleMeApiResponse r)
                 {
-                    if (r.Status == QuizzleMeApiStatus.OK)
+                    if (r.Status == ResponseStatusType.OK)
                     {
                         QuizzleMeData.Quiz quiz = r.GetResult<QuizzleMeData.Quiz>();
                         int resultIndex = Model.ApplicationContext.CurrentGame.Round - 2;

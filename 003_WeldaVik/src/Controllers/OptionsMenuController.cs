@@ -13,7 +13,7 @@ namespace WeldaVik.Controllers
         {
             base.Load(parameters);
             // Initial and View only display the menu.
-            if (Model.State != OptionsMenuStateType.Initial)
+            if (Model.State != OptionsMenuStateType.Create)
             {
                 if (Model.State == OptionsMenuStateType.View)
                 {

@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            if (Model.State == ProfileStateType.Initial)
+            if (Model.State == ProfileStateType.Create)
             {
                 Model.ProfileImageUrl = Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl;
                 Model.DisplayName = Model.ApplicationContext.QuizUser.Profile.DisplayName;
@@ -53,7 +53,7 @@ namespace WeldaVik.Controllers
                             QuizzleMeClientWebApi.SaveQuizUserData(profile, null, delegate (QuizzleMeApiResponse r)
                             {
                                 // The screen goes back whether the save succeeds or fails.
-                                if (r.Status == QuizzleMeApiStatus.OK)
+                                if (r.Status == ResponseStatusType.OK)
                                 {
                                     Model.NavigationContext.NavigateBack();
                                 }

@@ -18,7 +18,7 @@ namespace WeldaVik.Controllers
 			// The base receives the Parameters property, not the argument; the argument is only
 			// read when the state is None.
 			base.Load (Parameters);
-			if (Model.State == QuizGameCommentsStateType.None) {
+			if (Model.State == QuizGameCommentsStateType.Create) {
 				Model.NextUrl = (string)parameters [QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_NEXTURL];
                 // The whole incoming dictionary is kept so it can be passed on with NextUrl.
                 Model.NextParameters = parameters;

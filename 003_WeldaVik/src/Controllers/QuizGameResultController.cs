@@ -15,7 +15,7 @@ namespace WeldaVik.Controllers
 		public override string Load (Dictionary<string, object> parameters)
 		{
 			base.Load (Parameters);
-			if (Model.State == QuizGameResultStateType.None) {
+			if (Model.State == QuizGameResultStateType.Create) {
 				
 				// Whichever slot holds the current user becomes "me"; the other slot becomes the
 				// opponent.
@@ -35,7 +35,7 @@ namespace WeldaVik.Controllers
 				Model.OpponentImageUrl = opponent.ProfileImageUrl;
                 Model.OpponentCountryCode = opponent.CountryCode;
 				
-                Model.OpponentResigned = opponent.PlayerState == QuizzleMeData.QuizPlayerState.Resigned;
+                Model.OpponentResigned = opponent.PlayerState == QuizzleMeData.QuizPlayerState.Aborted;
 
 				// Got mine and my opponent's score set winning state
 				if (Model.PlayerScore > Model.OpponentScore) {
@@ -75,7 +75,7 @@ namespace WeldaVik.Controllers
 				// Close current user game
 				QuizzleMeClientWebApi.CloseQuizUserGame(Model.ApplicationContext.CurrentGame.Id, (r) =>
 				{
-					if (r.Status == QuizzleMeApiStatus.Ok)
+					if (r.Status == ResponseStatusType.OK)
 					    ChangeState(QuizGameResultStateType.Continue);
 					else
                         Model.NavigationContext.CurrentView.ServerErrorHandler(r.Status);

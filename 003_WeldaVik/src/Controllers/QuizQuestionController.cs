@@ -40,7 +40,7 @@ namespace WeldaVik.Controllers
 			}
 			IsInit = true;
 
-			if (Model.State == QuizQuestionStateType.None)
+			if (Model.State == QuizQuestionStateType.Create)
 			{
 				Model.ApplicationContext.CurrentGameState.QuizQuestionState = Model;
 

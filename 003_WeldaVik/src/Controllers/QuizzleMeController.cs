@@ -167,7 +167,7 @@ namespace WeldaVik.Controllers
 									password,
 									r =>
 									{
-										if (r.Status == ResponseStatusType.Success)
+										if (r.Status == ResponseStatusType.OK)
 										{
 											Model.ApplicationContext.QuizUser = r.GetResult<QuizUser>();
 											PostLogin(true);

@@ -4,6 +4,7 @@ using MonoCross.Navigation;
 using WeldaVik.Util;
 using QuizzleMeData;
 using WeldaVik.Services;
+using WeldaVik.Model;
 
 namespace WeldaVik.Controllers
 {
@@ -24,7 +25,7 @@ namespace WeldaVik.Controllers
 		public override string Load (Dictionary<string, object> parameters)
 		{
 			base.Load (parameters);
-			if (Model.State == SelectOpponentByContactsStateType.None)
+			if (Model.State == SelectOpponentByContactsStateType.Create)
 			{
                 // Load phone address book and merge it with local contact file
                 if (ContactManager.LoadContacts().Values.Count == 0)
@@ -43,7 +44,7 @@ namespace WeldaVik.Controllers
                 {
                     // Only contacts not marked NotPlaying are sent to the server; the NotPlaying
                     // ones are listed as they are.
-                    if (ContactInfo.State != QuizUserInfoState.NotPlaying)
+                    if (ContactInfo.State != QuizUserInfoState.Unknown)
                     {
                         CurrentContacts.Add(ContactInfo);
                     }
@@ -54,7 +55,7 @@ namespace WeldaVik.Controllers
                 }
                 QuizzleMeClientWebApi.GetQuizUserInfos(CurrentContacts, r =>
 				{
-					if (r.Status == QuizzleMeApiStatus.Ok)
+					if (r.Status == ResponseStatusType.OK)
                     {
                         Model.Contacts = new List<QuizUserInfo>();
 
@@ -66,11 +67,11 @@ namespace WeldaVik.Controllers
                         {
                             // Every user in the reply must have its Email as a key in Contacts, or
                             // the lookup throws.
-                            if (user.State == QuizUserInfoState.NotPlaying && ContactManager.Contacts[user.Email].State == QuizUserInfoState.Invited)
+                            if (user.State == QuizUserInfoState.Unknown && ContactManager.Contacts[user.Email].State == QuizUserInfoState.Invited)
                             {
                                 notInvited.Add(user);
                             }
-                            else if (user.State == QuizUserInfoState.Joined)
+                            else if (user.State == QuizUserInfoState.QuizUser)
                             {
                                 notPlaying.Add(user);
                             }
@@ -113,7 +114,7 @@ namespace WeldaVik.Controllers
 				{
 					QuizzleMeClientWebApi.InviteQuizUserInfos(Model.SelectedContacts, (r) =>
 		              {
-		            		if (r.Status == QuizzleMeApiStatus.Ok)
+		            		if (r.Status == ResponseStatusType.OK)
 		                	{
 		                   	 	foreach (QuizUserInfo user in Model.SelectedContacts)
 		                    	{
@@ -143,7 +144,7 @@ namespace WeldaVik.Controllers
 				// reads it.
 				QuizzleMeClientWebApi.CreateQuizUserGame(Model.SelectedQuizUserInfoToPlay.QuizUserId, r =>
 				{	
-					if (r.Status == QuizzleMeApiStatus.Ok)
+					if (r.Status == ResponseStatusType.OK)
 					{
                         QuizUserGame game = r.GetResult<QuizUserGame>();
 						Model.ApplicationContext.CurrentGame = game;

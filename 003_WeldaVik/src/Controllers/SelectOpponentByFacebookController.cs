@@ -20,7 +20,7 @@ namespace WeldaVik.Controllers
         {
             base.Load(parameters);
 
-            if (Model.State == SelectOpponentByFacebookStateType.Init)
+            if (Model.State == SelectOpponentByFacebookStateType.Create)
             {
                 if (parameters != null && parameters.ContainsKey(QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_CATEGORYID))
                 {
@@ -45,17 +45,17 @@ namespace WeldaVik.Controllers
 
                     foreach (QuizUserInfo quizUserInfo in Friends.Values)
                     {
-                        if (quizUserInfo.State == QuizUserInfoState.New || quizUserInfo.State == QuizUserInfoState.Invited)
+                        if (quizUserInfo.State == QuizUserInfoState.Unknown || quizUserInfo.State == QuizUserInfoState.Invited)
                         {
                             // New and Invited friends are taken from the cache, not the fresh
                             // result, and are kept in a list that never reaches Model.Contacts.
                             activeQuizUserInfos.Add(cachedFriends[quizUserInfo.FacebookId]);
                         }
-                        else if (quizUserInfo.State == QuizUserInfoState.Ready)
+                        else if (quizUserInfo.State == QuizUserInfoState.QuizUser)
                         {
                             quizUserInfos.Add(quizUserInfo);
                         }
-                        else if (quizUserInfo.State == QuizUserInfoState.Pending)
+                        else if (quizUserInfo.State == QuizUserInfoState.QuizUserInPlay)
                         {
                             invitedQuizUserInfos.Add(quizUserInfo);
                         }
@@ -134,7 +134,7 @@ namespace WeldaVik.Controllers
                     QuizzleMeClientWebApi.CreateQuizUserGame(Model.SelectedQuizUserInfoToPlay.QuizUserId,
                         delegate(QuizzleMeApiResponse r)
                         {
-                            if (r.Status == QuizzleMeApiStatus.Success)
+                            if (r.Status == ResponseStatusType.OK)
                             {
                                 QuizUserGame quizUserGame = r.GetResult<QuizUserGame>();
 

@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers
         {
             base.Load(parameters);
 
-            if (Model.State == SelectOpponentByUsernameStateType.Init)
+            if (Model.State == SelectOpponentByUsernameStateType.Create)
             {
 
             }
@@ -44,7 +44,7 @@ namespace WeldaVik.Controllers
                 QuizzleMeClientWebApi.GetQuizUserInfos(new List<QuizUserInfo>() { searchQuizUserInfo },
                     delegate(QuizzleMeApiResponse r)
                     {
-                        if (r.Status == QuizzleMeApiStatus.Success)
+                        if (r.Status == ResponseStatusType.OK)
                         {
                             // On failure Opponents stays empty but SearchComplete is still
                             // entered, so the view must cope with no results.
@@ -68,7 +68,7 @@ namespace WeldaVik.Controllers
             else if (Model.State == SelectOpponentByUsernameStateType.OpponentSelected)
             {
                 // A New user has no account yet, so they can only be invited, not played against.
-                if (Model.SelectedQuizUserInfo.State == QuizUserInfoState.New)
+                if (Model.SelectedQuizUserInfo.State == QuizUserInfoState.Unknown)
                 {
                     // don't send SelectedQuizUserInfo.Name
                     Model.SelectedQuizUserInfo.Name = "";
@@ -76,7 +76,7 @@ namespace WeldaVik.Controllers
                     QuizzleMeClientWebApi.InviteQuizUserInfos(new List<QuizUserInfo>() { Model.SelectedQuizUserInfo },
                         delegate(QuizzleMeApiResponse r)
                         {
-                            if (r.Status == QuizzleMeApiStatus.Success)
+                            if (r.Status == ResponseStatusType.OK)
                             {
                                 ChangeState(SelectOpponentByUsernameStateType.OpponentInvited);
                             }
@@ -93,7 +93,7 @@ namespace WeldaVik.Controllers
                     QuizzleMeClientWebApi.CreateQuizUserGame(Model.SelectedQuizUserInfo.QuizUserId,
                         delegate(QuizzleMeApiResponse r)
                         {
-                            if (r.Status == QuizzleMeApiStatus.Success)
+                            if (r.Status == ResponseStatusType.OK)
                             {
                                 QuizUserGame quizUserGame = r.GetResult<QuizUserGame>();
 

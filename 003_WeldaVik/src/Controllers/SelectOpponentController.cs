@@ -19,7 +19,7 @@ namespace WeldaVik.Controllers
         {
             base.Load(parameters);
 
-            if (Model.State == SelectOpponentStateType.Init)
+            if (Model.State == SelectOpponentStateType.Create)
             {
                 // The Init parameters must carry the active games list; a missing key throws here.
                 ActiveGames = (List<QuizUserGame>)parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_ACTIVEGAMES];
@@ -57,12 +57,12 @@ namespace WeldaVik.Controllers
             }
             else if (Model.State == SelectOpponentStateType.OptionSelected)
             {
-                if (Model.SelectedOption == SelectOpponentOption.RandomOpponent)
+                if (Model.SelectedOption == SelectOpponentOption.Random)
                 {
                     QuizzleMeClientWebApi.CreateRandomQuizUserGame(
                         delegate(QuizzleMeApiResponse r)
                         {
-                            if (r.Status == QuizzleMeApiStatus.Success)
+                            if (r.Status == ResponseStatusType.OK)
                             {
                                 QuizUserGame quizUserGame = r.GetResult<QuizUserGame>();
 
@@ -137,7 +137,7 @@ namespace WeldaVik.Controllers
                 QuizzleMeClientWebApi.CreateQuizUserGame(Model.SelectedQuizUserId,
                     delegate(QuizzleMeApiResponse r)
                     {
-                        if (r.Status == QuizzleMeApiStatus.Success)
+                        if (r.Status == ResponseStatusType.OK)
                         {
                             QuizUserGame quizUserGame = r.GetResult<QuizUserGame>();
 
@@ -183,21 +183,21 @@ namespace WeldaVik.Controllers
                             }
                             else
                             {
-                                Dictionary<string, Object> parameters = new Dictionary<string, Object>() { 
+                                Dictionary<string, Object> quizParameters = new Dictionary<string, Object>() { 
                                     { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZID, Model.ApplicationContext.CurrentGameState.QuizQuestionState.Quiz.Id },
                                     { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_CATEGORYID, Model.ApplicationContext.CurrentGameState.QuizQuestionState.Quiz.QuizCategoryId }
                                 };
 
-                                Navigate("Start Quiz", parameters);
+                                Navigate("Start Quiz", quizParameters);
                             }
                         }
                         else if (currentGameState.CategoryState != null && currentGameState.CategoryState.SelectedIndex != -1)
                         {
-                            Dictionary<string, Object> parameters = new Dictionary<string, Object>() { 
+                            Dictionary<string, Object> quizParameters = new Dictionary<string, Object>() { 
                                     { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_CATEGORYID, currentGameState.CategoryState.Categories[currentGameState.CategoryState.SelectedIndex].Id }
                                 };
 
-                            Navigate("Start Quiz", parameters);
+                            Navigate("Start Quiz", quizParameters);
                         }
                         else if (currentGameState.CategoryState != null)
                         {
@@ -205,12 +205,12 @@ namespace WeldaVik.Controllers
                         }
                         else
                         {
-                            Dictionary<string, Object> parameters = new Dictionary<string, Object>() { 
+                            Dictionary<string, Object> quizParameters = new Dictionary<string, Object>() { 
                                 { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZID, Model.SelectedGame.QuizId },
                                 { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_CATEGORYID, Model.SelectedGame.CategoryId }
                             };
 
-                            Model.NavigationContext.Navigate("Start Quiz", parameters);
+                            Model.NavigationContext.Navigate("Start Quiz", quizParameters);
                         }
                     }
                     catch
@@ -224,7 +224,7 @@ namespace WeldaVik.Controllers
                 {
                     QuizUserGame quizUserGame = Model.ApplicationContext.CurrentGame;
 
-                    if (quizUserGame.Player1.PlayerState == QuizPlayerState.Completed || quizUserGame.Player2.PlayerState == QuizPlayerState.Completed)
+                    if (quizUserGame.Player1.PlayerState == QuizPlayerState.Complete || quizUserGame.Player2.PlayerState == QuizPlayerState.Complete)
                     {
                         Navigate("QuizGame Results");
                     }
@@ -238,13 +238,13 @@ namespace WeldaVik.Controllers
                     }
                     else
                     {
-                        Dictionary<string, Object> parameters = new Dictionary<string, Object>() { 
+                        Dictionary<string, Object> quizParameters = new Dictionary<string, Object>() { 
                                         { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZID, Model.SelectedGame.QuizId },
                                         { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_CATEGORYID, Model.SelectedGame.CategoryId },
                                         { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZNAME, Model.SelectedGame.QuizName }
                                     };
 
-                        Navigate("Start Quiz", parameters);
+                        Navigate("Start Quiz", quizParameters);
                     }
                 }
                 else if (Model.SelectedGame.GameReadyType == GameReadyType.Abort)
@@ -254,7 +254,7 @@ namespace WeldaVik.Controllers
                     QuizzleMeClientWebApi.AbortQuizUserGame(Model.SelectedGame.GameId,
                         delegate(QuizzleMeApiResponse r)
                         {
-                            if (r.Status == QuizzleMeApiStatus.Success)
+                            if (r.Status == ResponseStatusType.OK)
                             {
                                 ChangeState(SelectOpponentStateType.Update);
                             }

@@ -14,7 +14,7 @@ namespace WeldaVik.Controllers
         {
             base.Load(parameters);
 
-            if (Model.State == SettingsMenuStateType.Init)
+            if (Model.State == SettingsMenuStateType.Create)
             {
                 Model.DownloadUrl = Model.ApplicationContext.ClientApiResponse.ClientMobileAppDownloadUrl;
                 // The environment suffix is added only on UAT builds; other builds end with a
@@ -31,7 +31,7 @@ namespace WeldaVik.Controllers
                 {
                     Model.ApplicationContext.QuizUserOptions.HasAnimations = !Model.ApplicationContext.QuizUserOptions.HasAnimations;
                 }
-                else if (Model.SelectedOption == SettingsMenuOptions.Sound)
+                else if (Model.SelectedOption == SettingsMenuOptions.SoundEffects)
                 {
                     Model.ApplicationContext.QuizUserOptions.HasSoundFX = !Model.ApplicationContext.QuizUserOptions.HasSoundFX;
                 }

@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers
 
 			// Idle loads the category list once and moves to View, so later reloads in View do not
 			// fetch it again.
-			if (Model.State == SinglePlayerCategoryStateType.Idle)
+			if (Model.State == SinglePlayerCategoryStateType.Create)
 			{
 				Model.Categories = QuizCategories.GetQuizCategories(true);
 				ChangeState(SinglePlayerCategoryStateType.View);

@@ -24,7 +24,7 @@ namespace WeldaVik.Controllers
 			// quiz name below is read from the argument.
 			base.Load((Dictionary<string, object>)Parameters);
 
-			if (Model.State == SinglePlayerResultsStateType.DataLoading)
+			if (Model.State == SinglePlayerResultsStateType.Create)
 			{
 				// set the current quiz game
 				Model.ApplicationContext.CurrentGameState.SaveToFile();
@@ -108,7 +108,7 @@ namespace WeldaVik.Controllers
 				SetUsedPowerUps(Results);
 				this.QuizzleMeClientWebApi.SaveSinglePlayerResult(Results, (QuizzleMeApiResponse r) =>
 				{
-					if (r.Status == ServerStatusCodes.Success)
+					if (r.Status == ResponseStatusType.OK)
 					{
 						var results = r.GetResult<QuizResult>();
 						// Need to save in application
@@ -122,7 +122,7 @@ namespace WeldaVik.Controllers
 					}
 					else
 					{
-						Model.NavigationContext.CurrentView.ServerErrorHandler((ServerStatusCodes)r.Status);
+						Model.NavigationContext.CurrentView.ServerErrorHandler(r.Status);
 					}
 				});
 

@@ -15,7 +15,7 @@ namespace WeldaVik.Controllers
 		{
 			base.Load(parameters);
 
-			if (Model.State == SinglePlayerSubCategoryStateType.Idle)
+			if (Model.State == SinglePlayerSubCategoryStateType.Create)
 			{
 				QuizCategory category = parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_CATEGORY] as QuizCategory;
 				Model.CategoryName = category.Name;
@@ -30,7 +30,7 @@ namespace WeldaVik.Controllers
 				{
 					this.QuizzleMeClientWebApi.GetQuizUserCategoryStats(category.Id, (QuizzleMeApiResponse r) =>
 					{
-						if (r.Status == ServerStatusCodes.Success)
+						if (r.Status == ResponseStatusType.OK)
 						{
 							// The server result is stored in the cache and also used for this
 							// view.
@@ -40,7 +40,7 @@ namespace WeldaVik.Controllers
 						}
 						else
 						{
-							Model.NavigationContext.CurrentView.ServerErrorHandler((ServerStatusCodes)r.Status);
+							Model.NavigationContext.CurrentView.ServerErrorHandler(r.Status);
 						}
 					});
 				}

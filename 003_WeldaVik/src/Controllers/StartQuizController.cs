@@ -25,7 +25,7 @@ namespace WeldaVik.Controllers
 		{
 			base.Load(base.Parameters);
 			
-			if(Model.State == StartQuizStateType.Initialize)
+			if(Model.State == StartQuizStateType.Create)
 			{
 				if (Model.ApplicationContext.CurrentGameState == null)
 				{
@@ -99,7 +99,7 @@ namespace WeldaVik.Controllers
 				{
 					QuizzleMeClientWebApi.GetQuiz((string)parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZID], delegate(QuizzleMeApiResponse r)
 					{
-		         		if (r.Status == ResponseStatusType.Ok)
+		         		if (r.Status == ResponseStatusType.OK)
 		         		{
 		         			Model.Quiz = r.GetResult<Quiz>();
 							ChangeState(StartQuizStateType.Loading);
@@ -116,7 +116,7 @@ namespace WeldaVik.Controllers
 					// in single player) and an empty subcategory id when none is set.
 					QuizzleMeClientWebApi.GetRandomQuiz(OpponentQuizUserId, Model.QuizCategoryId, Model.QuizSubCategory == null ? String.Empty : Model.QuizSubCategory.Id, delegate(QuizzleMeApiResponse r)
 					{
-		         		if (r.Status == ResponseStatusType.Ok)
+		         		if (r.Status == ResponseStatusType.OK)
 		         		{
 		         			Model.Quiz = r.GetResult<Quiz>();
 							ChangeState(StartQuizStateType.Loading);

@@ -34,7 +34,7 @@ namespace WeldaVik.Controllers
                 return "";
             }
 						
-			if(Model.State == StartupStateType.Initialize)
+			if(Model.State == StartupStateType.Startup)
 			{
 				Log.Debug("StartUpController - Startup State");
 
@@ -48,7 +48,7 @@ namespace WeldaVik.Controllers
 				{
 					QuizzleMeServiceWebApi.GetClientApi(DeviceInfo.GetInstance().DeviceType, App.ClientVersion, App.ClientPlatformVersion, delegate(QuizzleMeApiResponse r)
 					{
-		         		if (r.Status == ResponseStatusType.Ok)
+		         		if (r.Status == ResponseStatusType.OK)
 		         		{
 							ClientApiResponse ClientResponse = r.GetResult<ClientApiResponse>();
 							
@@ -134,7 +134,7 @@ namespace WeldaVik.Controllers
 		         					// we have data to login with, so attempt to login
 		         					QuizzleMeClientWebApi.Login(SavedUserData.Username, SavedUserData.Password, delegate(QuizzleMeApiResponse lr)
 		         					{
-	         				 			if (lr.Status == ResponseStatusType.Ok)
+	         				 			if (lr.Status == ResponseStatusType.OK)
 	         				 			{
 											// login successful, go to main menu and reset state
 											Model.ApplicationContext.QuizUser = lr.GetResult<QuizUser>();

@@ -28,7 +28,7 @@ namespace WeldaVik.Controllers
                 WebContentUrl = (string)parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_WEBCONTENTURL];
             }
             base.Load(parameters);
-            if (Model.State == WebContentStateType.Startup)
+            if (Model.State == WebContentStateType.Create)
             {
                 Model.WebContentUrl = WebContentUrl;
             }

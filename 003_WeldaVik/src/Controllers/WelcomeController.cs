@@ -7,8 +7,6 @@ using QuizzleMeData;
 using WeldaVik.Model;
 using WeldaVik.Services;
 using WeldaVik.Util;
-using WeldaVik.Util.Analytics;
-using QuizzleMeData.Util;
 
 namespace WeldaVik.Controllers
 {
@@ -26,7 +24,7 @@ namespace WeldaVik.Controllers
 
 			// Initial only moves to View. The selected option is acted on only once the state is
 			// OptionSelected.
-			if (Model.State == WelcomeStateType.Initial)
+			if (Model.State == WelcomeStateType.Create)
 			{
 				ChangeState(WelcomeStateType.View);
 			}
@@ -80,7 +78,7 @@ namespace WeldaVik.Controllers
 			string Password = GeneratePassword (6);
 			QuizzleMeClientWebApi.CreateAnonQuizUser (Password, (QuizzleMeApiResponse r) => 
 			  {
-				if (r.Status == ResponseStatusType.Success)
+				if (r.Status == ResponseStatusType.OK)
 				{
 					Model.ApplicationContext.QuizUser = r.GetResult<QuizUser>();
 

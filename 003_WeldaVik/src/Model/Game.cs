@@ -77,11 +77,11 @@ namespace WeldaVik.Model
 
             // A finished opponent always makes the game ready, checked before the user's own
             // state.
-            if (Opponent.PlayerState == QuizPlayerState.Finished)
+            if (Opponent.PlayerState == QuizPlayerState.Complete)
             {
                 GameReadyType = GameReadyType.Ready;
             }
-            else if (CurrentPlayer.PlayerState == QuizPlayerState.Waiting || (CurrentPlayer.PlayerState == QuizPlayerState.Playing && !IsCurrentPlayerPlayer1))
+            else if (CurrentPlayer.PlayerState == QuizPlayerState.Waiting || (CurrentPlayer.PlayerState == QuizPlayerState.Pending && !IsCurrentPlayerPlayer1))
             {
                 // Waiting games older than the configured number of hours since the last update
                 // are shown as abortable; with 48 hours, a game updated two days and one minute

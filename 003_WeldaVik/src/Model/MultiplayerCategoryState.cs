@@ -12,7 +12,7 @@ namespace WeldaVik.Model
 	{
 		#region [ Fields ]
 
-		public MultiplayerCategoryDisplayMode DisplayMode = MultiplayerCategoryDisplayMode.Category;
+		public MultiplayerCategoryDisplayMode DisplayMode = MultiplayerCategoryDisplayMode.Categories;
 		public List<QuizCategory> Categories;
 		public List<QuizSubCategory> SubCategories;
 		public int MoreCategoryCost;

@@ -5,9 +5,7 @@ using MonoCross.Utilities;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Android.OS;
-using MeldeRaData;
 using Newtonsoft.Json.Linq;
-using Xamarin.InAppBilling;
 
 
 namespace WeldaVik.Services {
@@ -26,8 +24,9 @@ namespace WeldaVik.Services {
     /// <summary>
     /// Whether a resource call may be served from the cache.
     /// </summary>
-    public enum MeldeRaResourceApiCacheType {
+    public enum QuizzleMeResourceApiCacheType {
         None,
-        Cache
+        Cache,
+        PermanentCache = Cache
     }
 }

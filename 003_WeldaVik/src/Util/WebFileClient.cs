@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Security;
-using MeldeRaMobileData.Services;
 using System.Text;
 using System.Security.Cryptography.X509Certificates;
 

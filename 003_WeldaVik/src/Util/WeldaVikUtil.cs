@@ -4,10 +4,8 @@ using Android.OS;
 using WeldaVik.Model;
 using MonoCross.Navigation;
 using MonoCross.Utilities;
-using ImageTools;
 using Android.Content;
 using WeldaVik.Services;
-using MeldeRaData;
 
 namespace WeldaVik.Util {
     /// <summary>

@@ -13,7 +13,7 @@ namespace WeldaVik.Controllers.TestControllers
 		{
 			base.Load(base.Parameters);
 			
-			if(Model.State == CreateUserStateType.Initialize)
+			if(Model.State == CreateUserStateType.Create)
 			{
 				ChangeState(CreateUserStateType.View);
 			}

@@ -12,7 +12,7 @@ namespace WeldaVik.Controllers.TestControllers
 		{
 			base.Load(parameters);
 			
-			if(Model.State == FeedbackStateType.Initialize)
+			if(Model.State == FeedbackStateType.Create)
 			{
 				ChangeState(FeedbackStateType.View);
 			}

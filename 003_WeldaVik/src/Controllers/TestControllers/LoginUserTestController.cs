@@ -12,7 +12,7 @@ namespace WeldaVik.Controllers.TestControllers
 		{
 			base.Load(base.Parameters);
 
-			if (Model.State == LoginUserStateType.Initialize)
+			if (Model.State == LoginUserStateType.Create)
 			{
 				ChangeState(LoginUserStateType.View);
 			}

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using QuizzleMeData;
 using System.Collections.Generic;
-using QuizzleMeMobile.Util;
 using Android.App;
 using Android.Telephony;
 using WeldaVik.Model;

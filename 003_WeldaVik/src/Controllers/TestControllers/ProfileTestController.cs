@@ -28,7 +28,7 @@ namespace WeldaVik.Controllers.TestControllers
 				{
 					case ProfileStateType.View:
 						break;
-					case ProfileStateType.Update:
+					case ProfileStateType.DataChanged:
 						break;
 				}
 			}

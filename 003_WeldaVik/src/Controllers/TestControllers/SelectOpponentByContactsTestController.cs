@@ -24,7 +24,7 @@ namespace WeldaVik.Controllers.TestControllers
 					Username = "AlexR", 
 					ProfileImageUrl = "https://images.example/u/1001/alex3d.png",
 					Email = "alex@mail.example",
-					State = QuizUserInfoState.OnQuizzle,
+					State = QuizUserInfoState.QuizUser,
 					UpdateDate = DateTime.Now});
 
 				// UpdateDate values are relative to now (today, 1 day ago, 4 days ago), so any
@@ -34,7 +34,7 @@ namespace WeldaVik.Controllers.TestControllers
 					Username = "SamT", 
 					ProfileImageUrl = "https://images.example/u/1001/SamAvatar.png",
 					Email = "sam@mail.example",
-					State = QuizUserInfoState.HasInvitation,
+					State = QuizUserInfoState.Invited,
 					UpdateDate = DateTime.Now.AddDays(-1)});
 
 				Model.Contacts.Add(new QuizUserInfo { 
@@ -42,7 +42,7 @@ namespace WeldaVik.Controllers.TestControllers
 					Username = "Jordan", 
 					ProfileImageUrl = "https://images.example/u/1001/jordan.jpg",
 					Email = "jordan@mail.example",
-					State = QuizUserInfoState.None,
+					State = QuizUserInfoState.Unknown,
 					UpdateDate = DateTime.Now.AddDays(-4)});
 
 				Model.Contacts.Add(new QuizUserInfo { 

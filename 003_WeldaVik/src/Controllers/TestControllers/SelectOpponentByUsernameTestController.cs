@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            if (Model.State == SelectOpponentByUsernameStateType.Startup)
+            if (Model.State == SelectOpponentByUsernameStateType.Create)
             {
             }
             else if (Model.State == SelectOpponentByUsernameStateType.Search)
@@ -37,11 +37,11 @@ namespace WeldaVik.Controllers.TestControllers
                 // becomes the Username.
                 if (IsValidEmail(Model.SearchTerm) == true)
                 {
-                    Model.Opponents.Add(new QuizzleMeData.QuizUserInfo() { QuizUserId = "1", Username = "NoName", Email = Model.SearchTerm, ProfileImageUrl = "", UpdateDate = DateTime.Now, State = QuizzleMeData.QuizUserInfoState.PreviousOpponent });
+                    Model.Opponents.Add(new QuizzleMeData.QuizUserInfo() { QuizUserId = "1", Username = "NoName", Email = Model.SearchTerm, ProfileImageUrl = "", UpdateDate = DateTime.Now, State = QuizzleMeData.QuizUserInfoState.QuizUser });
                 }
                 else
                 {
-                    Model.Opponents.Add(new QuizzleMeData.QuizUserInfo() { QuizUserId = "2", Username = Model.SearchTerm, Email = "no@email.com", ProfileImageUrl = "", UpdateDate = DateTime.Now.AddDays(-1), State = QuizzleMeData.QuizUserInfoState.Friend });
+                    Model.Opponents.Add(new QuizzleMeData.QuizUserInfo() { QuizUserId = "2", Username = Model.SearchTerm, Email = "no@email.com", ProfileImageUrl = "", UpdateDate = DateTime.Now.AddDays(-1), State = QuizzleMeData.QuizUserInfoState.QuizUser });
                 }
 
 
@@ -53,13 +53,10 @@ namespace WeldaVik.Controllers.TestControllers
             else if (Model.State == SelectOpponentByUsernameStateType.View)
             {
             }
-            else if (Model.State == SelectOpponentByUsernameStateType.Invite)
+            else if (Model.State == SelectOpponentByUsernameStateType.OpponentSelected)
             {
             }
-            else if (Model.State == SelectOpponentByUsernameStateType.InviteComplete)
-            {
-            }
-            else if (Model.State == SelectOpponentByUsernameStateType.Cancel)
+            else if (Model.State == SelectOpponentByUsernameStateType.OpponentInvited)
             {
             }
             return string.Empty;

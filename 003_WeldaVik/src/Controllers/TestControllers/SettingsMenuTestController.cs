@@ -18,7 +18,7 @@ namespace WeldaVik.Controllers.TestControllers
             base.Load(parameters);
             // Startup forces animations and sound on and debug off, overwriting whatever the
             // context held before.
-            if (Model.State == SettingsMenuStateType.Startup)
+            if (Model.State == SettingsMenuStateType.Create)
             {
                 Model.DownloadUrl = "http://NoneinTest";
                 Model.Version = string.Format("Version {0} {1}", "9.9", "Test");
@@ -29,9 +29,6 @@ namespace WeldaVik.Controllers.TestControllers
             else if (Model.State == SettingsMenuStateType.View)
             {
             }
-            else if (Model.State == SettingsMenuStateType.Leave)
-            {
-            }
             else if (Model.State == SettingsMenuStateType.OptionSelected)
             {
                 // Each selection flips exactly one flag, so selecting the same option twice
@@ -40,7 +37,7 @@ namespace WeldaVik.Controllers.TestControllers
                 {
                     Model.ApplicationContext.QuizUserOptions.HasAnimations = !Model.ApplicationContext.QuizUserOptions.HasAnimations;
                 }
-                else if (Model.SelectedOption == SettingsMenuOptions.SoundFX)
+                else if (Model.SelectedOption == SettingsMenuOptions.SoundEffects)
                 {
                     Model.ApplicationContext.QuizUserOptions.HasSoundFX = !Model.ApplicationContext.QuizUserOptions.HasSoundFX;
                 }

@@ -30,7 +30,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            if (Model.State == ShopStateType.Startup)
+            if (Model.State == ShopStateType.Create)
             {
             }
             // Starts a plain if, not else-if, but Startup and GetProducts are exclusive so only

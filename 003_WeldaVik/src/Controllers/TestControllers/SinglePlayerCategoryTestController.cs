@@ -17,7 +17,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            if (Model.State == SinglePlayerCategoryStateType.Startup)
+            if (Model.State == SinglePlayerCategoryStateType.Create)
             {
                 // Called with true; the flag's meaning lies in QuizCategories.
                 Model.Categories = QuizCategories.GetQuizCategories(true);

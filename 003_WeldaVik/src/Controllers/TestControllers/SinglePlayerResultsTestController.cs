@@ -18,7 +18,7 @@ namespace WeldaVik.Controllers.TestControllers
         {
             // Passes the Parameters property, not the parameters argument, to the base Load.
             base.Load((Dictionary<string, object>)Parameters);
-            if (Model.State == SinglePlayerResultsStateType.Startup)
+            if (Model.State == SinglePlayerResultsStateType.Create)
             {
 
                 QuizzleMeData.Quiz quiz = new QuizzleMeData.Quiz()

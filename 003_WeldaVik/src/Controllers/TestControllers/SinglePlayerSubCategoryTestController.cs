@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            if (Model.State == SinglePlayerSubCategoryStateType.Startup)
+            if (Model.State == SinglePlayerSubCategoryStateType.Create)
             {
                 // Each Next(0,100) yields 0 to 99, so only the last entry, fixed at 100, ever
                 // shows as complete.

@@ -4,7 +4,6 @@
 
 using System.Collections.Generic;
 
-using WeldaVik.Controllers.Util;
 using WeldaVik.Model;
 using WeldaVik.Util;
 
@@ -18,7 +17,7 @@ namespace WeldaVik.Controllers.TestControllers
         {
             // Uses the Parameters property rather than the parameters argument.
             base.Load((Dictionary<string, object>)Parameters);
-            if (Model.State == StartQuizStateType.Startup)
+            if (Model.State == StartQuizStateType.Create)
             {
                 // A fresh game state replaces any current one on the shared context, so other
                 // screens see this test game.

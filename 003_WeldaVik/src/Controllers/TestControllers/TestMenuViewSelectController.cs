@@ -9,7 +9,6 @@ using MonoCross.Navigation;
 using WeldaVik.Controllers;
 using WeldaVik.Model;
 using WeldaVik.Util;
-using WeldaVik.Views;
 
 namespace WeldaVik.Controllers.TestControllers
 {
@@ -22,7 +21,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            if (Model.State == TestMenuViewSelectStateType.Startup)
+            if (Model.State == TestMenuViewSelectStateType.Create)
             {
                 // Reads every public field of NavigationUrl by reflection, so a new url added
                 // there shows up without changes here.
@@ -33,9 +32,6 @@ namespace WeldaVik.Controllers.TestControllers
                     Model.NavigationUrls.Add( (string) navigationUrl.GetValue(navigationUrl));
                 }
                 ChangeState(TestMenuViewSelectStateType.View);
-            }
-            else if (Model.State == TestMenuViewSelectStateType.Exit)
-            {
             }
             else
             {

@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            if (Model.State == WebContentStateType.Startup)
+            if (Model.State == WebContentStateType.Create)
             {
                 Model.WebContentUrl = "http://www.google.com";
             }

@@ -21,7 +21,7 @@ namespace WeldaVik.Controllers.TestControllers
             // Forwards the Parameters property to the base, not the parameters argument.
             base.Load((Dictionary<string, object>)Parameters);
 
-            if (Model.State == WelcomeStateType.Startup)
+            if (Model.State == WelcomeStateType.Create)
             {
             }
 

@@ -35,7 +35,7 @@ namespace WeldaVik.Util.MD
                 PushNotificationSettings.AddPushNotificationId(DeviceType, DeviceId);
                 QuizzleMeBaseApi<QuizzleMeClientApi>.GetInstance().SaveQuizUserData(null, PushNotificationSettings, (r) =>
                 {
-                    string res = r.Status;
+                    var res = r.Status;
                     return;
                 });
             }

@@ -13,7 +13,7 @@ using WeldaVik.Services;
 
 namespace WeldaVik.Util.MD.Billing
 {
-    public class ShopManagerMDOLD : ShopManager
+    public class ShopManagerMD : ShopManager
     {
         public global::Billing.BillingService BillingService;
 
@@ -25,7 +25,7 @@ namespace WeldaVik.Util.MD.Billing
 
         protected List<string> OwnedItems = new List<string>();
 
-        public ShopManagerMDOLD(Android.Content.Context context, String key)
+        public ShopManagerMD(Android.Content.Context context, String key)
         {
             global::Billing.Security.base64EncodedPublicKey = key;
            
@@ -92,9 +92,9 @@ namespace WeldaVik.Util.MD.Billing
 
     public class QMPurchaseObserver : global::Billing.PurchaseObserver
     {
-        protected ShopManagerMDOLD ShopManager;
+        protected ShopManagerMD ShopManager;
 
-        public QMPurchaseObserver(ShopManagerMDOLD ShopManager, Activity activity, Handler handler)
+        public QMPurchaseObserver(ShopManagerMD ShopManager, Activity activity, Handler handler)
             : base(activity, handler)
         {
             this.ShopManager = ShopManager;

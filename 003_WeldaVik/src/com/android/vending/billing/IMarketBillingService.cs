@@ -1,7 +1,6 @@
 using Android.OS;
 
 using MonoCross.Utilities;
-using MeldeRaData;
 
 namespace com.android.vending.billing {
 	// This is the main interface of the In-App Purchase API

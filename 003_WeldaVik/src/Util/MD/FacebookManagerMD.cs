@@ -1,0 +1,9 @@
+using System;
+
+namespace WeldaVik.Util.MD
+{
+	public abstract class FacebookManagerMD : FacebookManager
+	{
+		public delegate void FacebookAuthorizeViewLoginRespose(string AccessToken, DateTime Expiry);
+	}
+}
