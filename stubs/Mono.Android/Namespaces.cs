@@ -1,8 +1,6 @@
 // Stand-in for Android (Mono.Android): namespaces the app imports and takes nothing from yet.
 namespace Android.Widget { internal class NamespacePlaceholder { } }
 namespace Android.Net { internal class NamespacePlaceholder { } }
-namespace Android.Locations { internal class NamespacePlaceholder { } }
-namespace Android.Views { internal class NamespacePlaceholder { } }
 namespace Android.Views.InputMethods { internal class NamespacePlaceholder { } }
 namespace Android.Graphics { internal class NamespacePlaceholder { } }
 namespace Android.Telephony { internal class NamespacePlaceholder { } }
