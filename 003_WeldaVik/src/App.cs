@@ -39,7 +39,8 @@ namespace WeldaVik
 		{
 			// The API is registered before any controller is resolved, so controllers that fetch
 			// the instance during construction find it ready.
-			QuizzleMeBaseApi<QuizzleMeServiceApi>.RegisterApi(QuizzleMeServiceUrls[RunTimeEnviroment]);
+			// The QUIZZLEME_SERVICE_URL setting points the app at another service, e.g. a local one.
+			QuizzleMeBaseApi<QuizzleMeServiceApi>.RegisterApi(System.Environment.GetEnvironmentVariable("QUIZZLEME_SERVICE_URL") ?? QuizzleMeServiceUrls[RunTimeEnviroment]);
 
 			if (RunTimeEnviroment == RunTimeEnviromentType.Live)
 			{

@@ -10,6 +10,14 @@ namespace Android.App
 {
 	public class Activity : Android.Content.Context
 	{
+		/// <summary>Runs the action now on the UI thread, else posts it there.</summary>
+		public void RunOnUiThread(System.Action action)
+		{
+			if (Android.OS.Looper.MyLooper() == Android.OS.Looper.MainLooper)
+				action();
+			else
+				new Android.OS.Handler().Post(action);
+		}
 	}
 }
 

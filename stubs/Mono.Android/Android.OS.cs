@@ -52,11 +52,19 @@ namespace Android.OS
 
 		readonly SortedDictionary<(long Due, long Seq), Action> Queue = new SortedDictionary<(long Due, long Seq), Action>();
 		readonly Stopwatch Clock = Stopwatch.StartNew();
+		readonly Thread Thread;
 		long Seq;
 
 		Looper()
 		{
-			new Thread(Loop) { IsBackground = true, Name = "UI" }.Start();
+			Thread = new Thread(Loop) { IsBackground = true, Name = "UI" };
+			Thread.Start();
+		}
+
+		/// <summary>The looper of the calling thread: the main looper on the UI thread, else none.</summary>
+		public static Looper MyLooper()
+		{
+			return Thread.CurrentThread == MainLooper.Thread ? MainLooper : null;
 		}
 
 		internal void Post(Action action, long delayMillis)

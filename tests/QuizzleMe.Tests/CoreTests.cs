@@ -25,7 +25,7 @@ namespace QuizzleMe.Tests
 			Assert.Equal("Username already taken", other.ErrorMessage);
 		}
 
-		static int FreePort()
+		internal static int FreePort()
 		{
 			var listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
