@@ -23,11 +23,23 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f040000
 			public const int Hold = 2130968576;
 			
+			// aapt resource value: 0x7f040003
+			public const int LeftSlideIn = 2130968579;
+			
+			// aapt resource value: 0x7f040004
+			public const int LeftSlideOut = 2130968580;
+			
 			// aapt resource value: 0x7f040001
 			public const int PullInFromLeft = 2130968577;
 			
 			// aapt resource value: 0x7f040002
 			public const int PullInFromRight = 2130968578;
+			
+			// aapt resource value: 0x7f040005
+			public const int RightSlideIn = 2130968581;
+			
+			// aapt resource value: 0x7f050021
+			public const int roundload = 2131034145;
 			
 			static Animation()
 			{
@@ -146,8 +158,17 @@ namespace QuizzleMe.MD
 		public class Boolean
 		{
 			
+			// aapt resource value: 0x7f0c0001
+			public const int IsBigScreen = 2131492865;
+			
 			// aapt resource value: 0x7f0c0000
 			public const int IsTablet = 2131492864;
+			
+			// aapt resource value: 0x7f0c0002
+			public const int iPad = 2131492866;
+			
+			// aapt resource value: 0x7f0c0003
+			public const int service_layout = 2131492867;
 			
 			static Boolean()
 			{
@@ -317,14 +338,53 @@ namespace QuizzleMe.MD
 		public class Drawable
 		{
 			
+			// aapt resource value: 0x7f0201b8
+			public const int about = 2130837944;
+			
+			// aapt resource value: 0x7f0201b9
+			public const int accept_icon = 2130837945;
+			
 			// aapt resource value: 0x7f020000
 			public const int Alert_NoInternet = 2130837504;
+			
+			// aapt resource value: 0x7f0201ba
+			public const int audioquiz = 2130837946;
+			
+			// aapt resource value: 0x7f0201bb
+			public const int avatar_blank_large = 2130837947;
 			
 			// aapt resource value: 0x7f020001
 			public const int Background_Image = 2130837505;
 			
 			// aapt resource value: 0x7f020002
 			public const int Background_Image_Style = 2130837506;
+			
+			// aapt resource value: 0x7f0201bc
+			public const int Blue_Button = 2130837948;
+			
+			// aapt resource value: 0x7f0201bd
+			public const int border_id_default = 2130837949;
+			
+			// aapt resource value: 0x7f0201be
+			public const int border_id_error = 2130837950;
+			
+			// aapt resource value: 0x7f0201bf
+			public const int border_id_ok = 2130837951;
+			
+			// aapt resource value: 0x7f0201c0
+			public const int btn_green = 2130837952;
+			
+			// aapt resource value: 0x7f0201c1
+			public const int btn_start = 2130837953;
+			
+			// aapt resource value: 0x7f0201c2
+			public const int btn_start_grey = 2130837954;
+			
+			// aapt resource value: 0x7f0201c3
+			public const int bullet = 2130837955;
+			
+			// aapt resource value: 0x7f0201c4
+			public const int button_active = 2130837956;
 			
 			// aapt resource value: 0x7f020003
 			public const int Button_Blue_Down_Style = 2130837507;
@@ -335,11 +395,20 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f020005
 			public const int Button_Blue_Up_Style = 2130837509;
 			
+			// aapt resource value: 0x7f0201c5
+			public const int button_coins_available = 2130837957;
+			
 			// aapt resource value: 0x7f020006
 			public const int Button_Dark_Green = 2130837510;
 			
+			// aapt resource value: 0x7f0201c6
+			public const int button_disabled = 2130837958;
+			
 			// aapt resource value: 0x7f020007
 			public const int Button_Disabled_Style = 2130837511;
+			
+			// aapt resource value: 0x7f0201c7
+			public const int button_dream_available = 2130837959;
 			
 			// aapt resource value: 0x7f020008
 			public const int Button_Green_Down_Style = 2130837512;
@@ -386,6 +455,60 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f020016
 			public const int ButtonIconInvisible = 2130837526;
 			
+			// aapt resource value: 0x7f0201c8
+			public const int category_circle_icon_01 = 2130837960;
+			
+			// aapt resource value: 0x7f0201c9
+			public const int category_circle_icon_02 = 2130837961;
+			
+			// aapt resource value: 0x7f0201ca
+			public const int category_circle_icon_03 = 2130837962;
+			
+			// aapt resource value: 0x7f0201cb
+			public const int category_circle_icon_04 = 2130837963;
+			
+			// aapt resource value: 0x7f0201cc
+			public const int category_circle_icon_05 = 2130837964;
+			
+			// aapt resource value: 0x7f0201cd
+			public const int category_circle_icon_06 = 2130837965;
+			
+			// aapt resource value: 0x7f0201ce
+			public const int category_circle_icon_07 = 2130837966;
+			
+			// aapt resource value: 0x7f0201cf
+			public const int category_circle_icon_08 = 2130837967;
+			
+			// aapt resource value: 0x7f0201d0
+			public const int category_circle_icon_09 = 2130837968;
+			
+			// aapt resource value: 0x7f0201d1
+			public const int category_white01 = 2130837969;
+			
+			// aapt resource value: 0x7f0201d2
+			public const int category_white02 = 2130837970;
+			
+			// aapt resource value: 0x7f0201d3
+			public const int category_white03 = 2130837971;
+			
+			// aapt resource value: 0x7f0201d4
+			public const int category_white04 = 2130837972;
+			
+			// aapt resource value: 0x7f0201d5
+			public const int category_white05 = 2130837973;
+			
+			// aapt resource value: 0x7f0201d6
+			public const int category_white06 = 2130837974;
+			
+			// aapt resource value: 0x7f0201d7
+			public const int category_white07 = 2130837975;
+			
+			// aapt resource value: 0x7f0201d8
+			public const int category_white08 = 2130837976;
+			
+			// aapt resource value: 0x7f0201d9
+			public const int category_white09 = 2130837977;
+			
 			// aapt resource value: 0x7f020017
 			public const int CategorySelect_1 = 2130837527;
 			
@@ -416,11 +539,32 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f020020
 			public const int Challenge = 2130837536;
 			
+			// aapt resource value: 0x7f0201da
+			public const int chatbubble = 2130837978;
+			
+			// aapt resource value: 0x7f0201db
+			public const int chevron = 2130837979;
+			
+			// aapt resource value: 0x7f0201dc
+			public const int clock = 2130837980;
+			
+			// aapt resource value: 0x7f0201dd
+			public const int clockblue = 2130837981;
+			
 			// aapt resource value: 0x7f020021
 			public const int Coin = 2130837537;
 			
+			// aapt resource value: 0x7f0201de
+			public const int coin_gold = 2130837982;
+			
 			// aapt resource value: 0x7f020022
 			public const int Coin_Grey = 2130837538;
+			
+			// aapt resource value: 0x7f0201df
+			public const int CoinBadge2x = 2130837983;
+			
+			// aapt resource value: 0x7f0201e0
+			public const int coingoldfilled = 2130837984;
 			
 			// aapt resource value: 0x7f020023
 			public const int Coins_10 = 2130837539;
@@ -575,8 +719,14 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f020054
 			public const int com_facebook_usersettingsfragment_background_gradient = 2130837588;
 			
+			// aapt resource value: 0x7f0201e1
+			public const int correct = 2130837985;
+			
 			// aapt resource value: 0x7f020055
 			public const int DefaultUserIcon = 2130837589;
+			
+			// aapt resource value: 0x7f0201e2
+			public const int DeviceWarning = 2130837986;
 			
 			// aapt resource value: 0x7f020056
 			public const int Discuss = 2130837590;
@@ -589,6 +739,12 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f020059
 			public const int Facebook_Icon = 2130837593;
+			
+			// aapt resource value: 0x7f0201e3
+			public const int FallingBomb = 2130837987;
+			
+			// aapt resource value: 0x7f0201e4
+			public const int FallingShuriken = 2130837988;
 			
 			// aapt resource value: 0x7f02005a
 			public const int Feedback_Spinner_Style = 2130837594;
@@ -1391,6 +1547,18 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f020164
 			public const int GraphicEqualiser_005 = 2130837860;
 			
+			// aapt resource value: 0x7f0201e5
+			public const int gray_button = 2130837989;
+			
+			// aapt resource value: 0x7f0201e6
+			public const int Gray_Button = 2130837990;
+			
+			// aapt resource value: 0x7f0201e7
+			public const int Green_Button = 2130837991;
+			
+			// aapt resource value: 0x7f0201e8
+			public const int green_button = 2130837992;
+			
 			// aapt resource value: 0x7f020165
 			public const int HasAudio = 2130837861;
 			
@@ -1454,17 +1622,44 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f020179
 			public const int Icon = 2130837881;
 			
+			// aapt resource value: 0x7f0201e9
+			public const int icon = 2130837993;
+			
+			// aapt resource value: 0x7f0201ea
+			public const int icon_correct_white = 2130837994;
+			
+			// aapt resource value: 0x7f0201eb
+			public const int icon_incorrect_white = 2130837995;
+			
+			// aapt resource value: 0x7f0201ec
+			public const int icon_play = 2130837996;
+			
+			// aapt resource value: 0x7f0201ed
+			public const int icon_powerups_question_pass4 = 2130837997;
+			
 			// aapt resource value: 0x7f02017a
 			public const int Image_Rounded_Corners = 2130837882;
 			
 			// aapt resource value: 0x7f02017b
 			public const int ImagePolaroidBackground = 2130837883;
 			
+			// aapt resource value: 0x7f0201ee
+			public const int imagequiz = 2130837998;
+			
 			// aapt resource value: 0x7f02017c
 			public const int Invisible = 2130837884;
 			
 			// aapt resource value: 0x7f02017d
 			public const int LeaderBoard = 2130837885;
+			
+			// aapt resource value: 0x7f0201ef
+			public const int left_gray_button = 2130837999;
+			
+			// aapt resource value: 0x7f0201f0
+			public const int left_white_button = 2130838000;
+			
+			// aapt resource value: 0x7f0201f1
+			public const int left_white_button_pressed = 2130838001;
 			
 			// aapt resource value: 0x7f02017e
 			public const int Loading_01 = 2130837886;
@@ -1484,17 +1679,29 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f020183
 			public const int Loading_06 = 2130837891;
 			
+			// aapt resource value: 0x7f0201f2
+			public const int lost = 2130838002;
+			
 			// aapt resource value: 0x7f020184
 			public const int Main_Logo = 2130837892;
 			
 			// aapt resource value: 0x7f020185
 			public const int NewCategoriesIcon = 2130837893;
 			
+			// aapt resource value: 0x7f0201f3
+			public const int newchatbubble = 2130838003;
+			
 			// aapt resource value: 0x7f020186
 			public const int NoAudio = 2130837894;
 			
 			// aapt resource value: 0x7f020187
 			public const int NoImage = 2130837895;
+			
+			// aapt resource value: 0x7f0201f4
+			public const int NoWiFiIcon = 2130838004;
+			
+			// aapt resource value: 0x7f0201f5
+			public const int orange_button = 2130838005;
 			
 			// aapt resource value: 0x7f020188
 			public const int Panel_Background = 2130837896;
@@ -1508,8 +1715,23 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f02018b
 			public const int Panel_Rounded_Corners_White = 2130837899;
 			
+			// aapt resource value: 0x7f0201f6
+			public const int Pixel_BlueDark = 2130838006;
+			
+			// aapt resource value: 0x7f0201f7
+			public const int Pixel_BlueLight = 2130838007;
+			
 			// aapt resource value: 0x7f02018c
 			public const int Play = 2130837900;
+			
+			// aapt resource value: 0x7f0201f8
+			public const int powerup_freepass_for_lose_or_no_answer = 2130838008;
+			
+			// aapt resource value: 0x7f0201f9
+			public const int powerup_timebonus = 2130838009;
+			
+			// aapt resource value: 0x7f0201fa
+			public const int profile_default = 2130838010;
 			
 			// aapt resource value: 0x7f02018d
 			public const int Question_Background = 2130837901;
@@ -1543,6 +1765,9 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f020197
 			public const int QuizzleMe_Icon = 2130837911;
+			
+			// aapt resource value: 0x7f0201fb
+			public const int quizzleme_share_icon = 2130838011;
 			
 			// aapt resource value: 0x7f020198
 			public const int Random = 2130837912;
@@ -1607,14 +1832,32 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f0201ac
 			public const int SlowTime = 2130837932;
 			
+			// aapt resource value: 0x7f0201fc
+			public const int slowtime = 2130838012;
+			
 			// aapt resource value: 0x7f0201ad
 			public const int SlowTime_Disabled = 2130837933;
+			
+			// aapt resource value: 0x7f0201fd
+			public const int slowtimeoff = 2130838013;
+			
+			// aapt resource value: 0x7f0201fe
+			public const int slowtimeon = 2130838014;
 			
 			// aapt resource value: 0x7f0201ae
 			public const int Splash = 2130837934;
 			
+			// aapt resource value: 0x7f0201ff
+			public const int SPResultscheckgreen2x = 2130838015;
+			
+			// aapt resource value: 0x7f020200
+			public const int SPResultsred2x = 2130838016;
+			
 			// aapt resource value: 0x7f0201af
 			public const int StartQuiz = 2130837935;
+			
+			// aapt resource value: 0x7f020201
+			public const int take2 = 2130838017;
 			
 			// aapt resource value: 0x7f0201b0
 			public const int TakeTwo = 2130837936;
@@ -1622,11 +1865,41 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f0201b1
 			public const int TakeTwo_Disabled = 2130837937;
 			
+			// aapt resource value: 0x7f020202
+			public const int topleft_blue_button = 2130838018;
+			
+			// aapt resource value: 0x7f020203
+			public const int trashcan = 2130838019;
+			
 			// aapt resource value: 0x7f0201b2
 			public const int TreasureChest = 2130837938;
 			
+			// aapt resource value: 0x7f020204
+			public const int UI_ARROW_BLACK_DOWN = 2130838020;
+			
+			// aapt resource value: 0x7f020205
+			public const int UI_ARROW_BLACK_UP = 2130838021;
+			
+			// aapt resource value: 0x7f020206
+			public const int UI_ARROW_WHITE_DOWN = 2130838022;
+			
+			// aapt resource value: 0x7f020207
+			public const int UI_ARROW_WHITE_UP = 2130838023;
+			
+			// aapt resource value: 0x7f020208
+			public const int uiq_arrow_collapsed = 2130838024;
+			
+			// aapt resource value: 0x7f020209
+			public const int uiq_arrow_open = 2130838025;
+			
 			// aapt resource value: 0x7f0201b3
 			public const int Welcome_Logo = 2130837939;
+			
+			// aapt resource value: 0x7f02020a
+			public const int win = 2130838026;
+			
+			// aapt resource value: 0x7f02020b
+			public const int wrong = 2130838027;
 			
 			// aapt resource value: 0x7f0201b4
 			public const int YouDraw_Background = 2130837940;
@@ -1650,6 +1923,48 @@ namespace QuizzleMe.MD
 		public class Id
 		{
 			
+			// aapt resource value: 0x7f0601fe
+			public const int AdView = 2131100158;
+			
+			// aapt resource value: 0x7f0601ff
+			public const int ChallengerName = 2131100159;
+			
+			// aapt resource value: 0x7f060200
+			public const int CoinAwardRelativeLayout = 2131100160;
+			
+			// aapt resource value: 0x7f060201
+			public const int Content = 2131100161;
+			
+			// aapt resource value: 0x7f060202
+			public const int CreateUserEmail = 2131100162;
+			
+			// aapt resource value: 0x7f060203
+			public const int CreateUserRegisterButton = 2131100163;
+			
+			// aapt resource value: 0x7f060204
+			public const int CreateUserRegisterLogin = 2131100164;
+			
+			// aapt resource value: 0x7f060205
+			public const int CreateUserRegisterProgress = 2131100165;
+			
+			// aapt resource value: 0x7f060206
+			public const int CreateUserUsername = 2131100166;
+			
+			// aapt resource value: 0x7f060207
+			public const int FriendListFriends = 2131100167;
+			
+			// aapt resource value: 0x7f060208
+			public const int Head = 2131100168;
+			
+			// aapt resource value: 0x7f060209
+			public const int Header = 2131100169;
+			
+			// aapt resource value: 0x7f06020a
+			public const int HeaderSection = 2131100170;
+			
+			// aapt resource value: 0x7f06020b
+			public const int HeaderView = 2131100171;
+			
 			// aapt resource value: 0x7f06005a
 			public const int Header_CoinImage = 2131099738;
 			
@@ -1668,6 +1983,12 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f060058
 			public const int Header_relRButton = 2131099736;
 			
+			// aapt resource value: 0x7f06020c
+			public const int Inputs = 2131100172;
+			
+			// aapt resource value: 0x7f06020d
+			public const int InviteFromFacebook = 2131100173;
+			
 			// aapt resource value: 0x7f06005b
 			public const int LeaderboardItem_Container = 2131099739;
 			
@@ -1685,6 +2006,147 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f06005f
 			public const int LeaderboardItem_lblUserName = 2131099743;
+			
+			// aapt resource value: 0x7f06020e
+			public const int LoginButUser = 2131100174;
+			
+			// aapt resource value: 0x7f06020f
+			public const int LoginLblCreateUser = 2131100175;
+			
+			// aapt resource value: 0x7f060210
+			public const int LoginUserTextPass = 2131100176;
+			
+			// aapt resource value: 0x7f060211
+			public const int LoginUserTextUser = 2131100177;
+			
+			// aapt resource value: 0x7f060212
+			public const int LogoutUserProgress = 2131100178;
+			
+			// aapt resource value: 0x7f060213
+			public const int MainContent = 2131100179;
+			
+			// aapt resource value: 0x7f060214
+			public const int NextButton = 2131100180;
+			
+			// aapt resource value: 0x7f060215
+			public const int OpponentFlag = 2131100181;
+			
+			// aapt resource value: 0x7f060216
+			public const int OpponentName = 2131100182;
+			
+			// aapt resource value: 0x7f060217
+			public const int OpponentPowerUpImage = 2131100183;
+			
+			// aapt resource value: 0x7f060218
+			public const int OpponentQuestionResultAnswerTime = 2131100184;
+			
+			// aapt resource value: 0x7f060219
+			public const int OpponentQuestionResultOutComeImage = 2131100185;
+			
+			// aapt resource value: 0x7f06021a
+			public const int OpponentQuestionResultPowerUpImage = 2131100186;
+			
+			// aapt resource value: 0x7f06021b
+			public const int OpponentTotalPoints = 2131100187;
+			
+			// aapt resource value: 0x7f06021c
+			public const int OptionHeader = 2131100188;
+			
+			// aapt resource value: 0x7f06021d
+			public const int PlayerFlag = 2131100189;
+			
+			// aapt resource value: 0x7f06021e
+			public const int PlayerPowerUp = 2131100190;
+			
+			// aapt resource value: 0x7f06021f
+			public const int PlayerQuestionResultAnswerTime = 2131100191;
+			
+			// aapt resource value: 0x7f060220
+			public const int PlayerQuestionResultOutComeImage = 2131100192;
+			
+			// aapt resource value: 0x7f060221
+			public const int PlayerQuestionResultPowerUpImage = 2131100193;
+			
+			// aapt resource value: 0x7f060222
+			public const int PlayerQuizUserImage = 2131100194;
+			
+			// aapt resource value: 0x7f060223
+			public const int PlayerTotalPoints = 2131100195;
+			
+			// aapt resource value: 0x7f060224
+			public const int ProfileImage = 2131100196;
+			
+			// aapt resource value: 0x7f060225
+			public const int QuestionResultQuestion = 2131100197;
+			
+			// aapt resource value: 0x7f060226
+			public const int QuestionResults = 2131100198;
+			
+			// aapt resource value: 0x7f060227
+			public const int QuizCategoryResultLoadingImage = 2131100199;
+			
+			// aapt resource value: 0x7f060228
+			public const int QuizGameCommentsNavHeader = 2131100200;
+			
+			// aapt resource value: 0x7f060229
+			public const int QuizName = 2131100201;
+			
+			// aapt resource value: 0x7f06022a
+			public const int QuizUserImage = 2131100202;
+			
+			// aapt resource value: 0x7f06022b
+			public const int ResultsAnswerTime = 2131100203;
+			
+			// aapt resource value: 0x7f06022c
+			public const int ResultsCheck = 2131100204;
+			
+			// aapt resource value: 0x7f06022d
+			public const int ResultsFreePassPowerUpImg = 2131100205;
+			
+			// aapt resource value: 0x7f06022e
+			public const int ResultsQuestionTextView = 2131100206;
+			
+			// aapt resource value: 0x7f06022f
+			public const int ScrollView = 2131100207;
+			
+			// aapt resource value: 0x7f060230
+			public const int SelectSubject = 2131100208;
+			
+			// aapt resource value: 0x7f060231
+			public const int SendFeedbackButton = 2131100209;
+			
+			// aapt resource value: 0x7f060232
+			public const int SettingsMenu_HeaderLayout = 2131100210;
+			
+			// aapt resource value: 0x7f060233
+			public const int SettingsMenu_animationOff = 2131100211;
+			
+			// aapt resource value: 0x7f060234
+			public const int SettingsMenu_animationOn = 2131100212;
+			
+			// aapt resource value: 0x7f060235
+			public const int SettingsMenu_butUpdate = 2131100213;
+			
+			// aapt resource value: 0x7f060236
+			public const int SettingsMenu_lblMenuHeader = 2131100214;
+			
+			// aapt resource value: 0x7f060237
+			public const int SettingsMenu_lblVersion = 2131100215;
+			
+			// aapt resource value: 0x7f060238
+			public const int SettingsMenu_relAnimation = 2131100216;
+			
+			// aapt resource value: 0x7f060239
+			public const int SettingsMenu_relSoundFX = 2131100217;
+			
+			// aapt resource value: 0x7f06023a
+			public const int SettingsMenu_soundOff = 2131100218;
+			
+			// aapt resource value: 0x7f06023b
+			public const int SettingsMenu_soundOn = 2131100219;
+			
+			// aapt resource value: 0x7f06023c
+			public const int ShopLayout = 2131100220;
 			
 			// aapt resource value: 0x7f060198
 			public const int SingleCatSquare_imgCat = 2131100056;
@@ -1793,6 +2255,27 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f0601b8
 			public const int SingleCat_relCat9 = 2131100088;
+			
+			// aapt resource value: 0x7f06023d
+			public const int SingleCat_rellayout = 2131100221;
+			
+			// aapt resource value: 0x7f06023e
+			public const int SinglePlayerResultsImgLoading = 2131100222;
+			
+			// aapt resource value: 0x7f06023f
+			public const int SinglePlayerResultsNextButton = 2131100223;
+			
+			// aapt resource value: 0x7f060240
+			public const int SinglePlayerResultsPlayerImageView = 2131100224;
+			
+			// aapt resource value: 0x7f060241
+			public const int SinglePlayerResultsPlayerPowerUpImg = 2131100225;
+			
+			// aapt resource value: 0x7f060242
+			public const int SinglePlayerResultsQuestionResultsLayout = 2131100226;
+			
+			// aapt resource value: 0x7f060243
+			public const int SinglePlayerResultsQuizName = 2131100227;
 			
 			// aapt resource value: 0x7f0601bc
 			public const int SingleResults_Header = 2131100092;
@@ -1905,6 +2388,57 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f0601f2
 			public const int TestMenu_linButs = 2131100146;
 			
+			// aapt resource value: 0x7f060244
+			public const int ToggleMusicOFF = 2131100228;
+			
+			// aapt resource value: 0x7f060245
+			public const int ToggleMusicOFF1 = 2131100229;
+			
+			// aapt resource value: 0x7f060246
+			public const int ToggleMusicON = 2131100230;
+			
+			// aapt resource value: 0x7f060247
+			public const int ToggleMusicON1 = 2131100231;
+			
+			// aapt resource value: 0x7f060248
+			public const int UIQMAlertViewImageView = 2131100232;
+			
+			// aapt resource value: 0x7f060249
+			public const int WebAdView = 2131100233;
+			
+			// aapt resource value: 0x7f06024a
+			public const int WebContentHeaderView = 2131100234;
+			
+			// aapt resource value: 0x7f06024b
+			public const int WelcomeMainLayout = 2131100235;
+			
+			// aapt resource value: 0x7f06024c
+			public const int WelcomeRelImageLoading = 2131100236;
+			
+			// aapt resource value: 0x7f06024d
+			public const int WelcomeRelLoading = 2131100237;
+			
+			// aapt resource value: 0x7f06024e
+			public const int WinLoseOrDraw = 2131100238;
+			
+			// aapt resource value: 0x7f06024f
+			public const int WinLoseRelativeLayout = 2131100239;
+			
+			// aapt resource value: 0x7f060250
+			public const int ad = 2131100240;
+			
+			// aapt resource value: 0x7f060251
+			public const int adMain = 2131100241;
+			
+			// aapt resource value: 0x7f060252
+			public const int adSettingsMenu = 2131100242;
+			
+			// aapt resource value: 0x7f060253
+			public const int aivStartupLoadingView = 2131100243;
+			
+			// aapt resource value: 0x7f060254
+			public const int aivWebContentLoadingView = 2131100244;
+			
 			// aapt resource value: 0x7f06000c
 			public const int alertImg = 2131099660;
 			
@@ -1913,6 +2447,129 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f060005
 			public const int box_count = 2131099653;
+			
+			// aapt resource value: 0x7f060255
+			public const int btnFriends = 2131100245;
+			
+			// aapt resource value: 0x7f060256
+			public const int btnInvite = 2131100246;
+			
+			// aapt resource value: 0x7f060257
+			public const int btnSearch = 2131100247;
+			
+			// aapt resource value: 0x7f060258
+			public const int btnTop = 2131100248;
+			
+			// aapt resource value: 0x7f060259
+			public const int butAction = 2131100249;
+			
+			// aapt resource value: 0x7f06025a
+			public const int butCategory1 = 2131100250;
+			
+			// aapt resource value: 0x7f06025b
+			public const int butCategory2 = 2131100251;
+			
+			// aapt resource value: 0x7f06025c
+			public const int butCategory3 = 2131100252;
+			
+			// aapt resource value: 0x7f06025d
+			public const int butContacts = 2131100253;
+			
+			// aapt resource value: 0x7f06025e
+			public const int butContinue = 2131100254;
+			
+			// aapt resource value: 0x7f06025f
+			public const int butCreateUser = 2131100255;
+			
+			// aapt resource value: 0x7f060260
+			public const int butCredits = 2131100256;
+			
+			// aapt resource value: 0x7f060261
+			public const int butFacebook = 2131100257;
+			
+			// aapt resource value: 0x7f060262
+			public const int butFeedback = 2131100258;
+			
+			// aapt resource value: 0x7f060263
+			public const int butFreePass = 2131100259;
+			
+			// aapt resource value: 0x7f060264
+			public const int butFriends = 2131100260;
+			
+			// aapt resource value: 0x7f060265
+			public const int butHelp = 2131100261;
+			
+			// aapt resource value: 0x7f060266
+			public const int butLeaderboard = 2131100262;
+			
+			// aapt resource value: 0x7f060267
+			public const int butLogout = 2131100263;
+			
+			// aapt resource value: 0x7f060268
+			public const int butMultiQuiz = 2131100264;
+			
+			// aapt resource value: 0x7f060269
+			public const int butPlayFriend = 2131100265;
+			
+			// aapt resource value: 0x7f06026a
+			public const int butProfile = 2131100266;
+			
+			// aapt resource value: 0x7f06026b
+			public const int butRandom = 2131100267;
+			
+			// aapt resource value: 0x7f06026c
+			public const int butResults = 2131100268;
+			
+			// aapt resource value: 0x7f06026d
+			public const int butSettings = 2131100269;
+			
+			// aapt resource value: 0x7f06026e
+			public const int butSettingsAllCoins = 2131100270;
+			
+			// aapt resource value: 0x7f06026f
+			public const int butSettingsClose = 2131100271;
+			
+			// aapt resource value: 0x7f060270
+			public const int butSettingsFeedback = 2131100272;
+			
+			// aapt resource value: 0x7f060271
+			public const int butSettingsLogOut = 2131100273;
+			
+			// aapt resource value: 0x7f060272
+			public const int butSettingsSwitchUser = 2131100274;
+			
+			// aapt resource value: 0x7f060273
+			public const int butSingleQuiz = 2131100275;
+			
+			// aapt resource value: 0x7f060274
+			public const int butSlowTime = 2131100276;
+			
+			// aapt resource value: 0x7f060275
+			public const int butStartQuiz = 2131100277;
+			
+			// aapt resource value: 0x7f060276
+			public const int butSubCategory1 = 2131100278;
+			
+			// aapt resource value: 0x7f060277
+			public const int butSubCategory2 = 2131100279;
+			
+			// aapt resource value: 0x7f060278
+			public const int butSubCategory3 = 2131100280;
+			
+			// aapt resource value: 0x7f060279
+			public const int butSubmit = 2131100281;
+			
+			// aapt resource value: 0x7f06027a
+			public const int butTakeTwo = 2131100282;
+			
+			// aapt resource value: 0x7f06027b
+			public const int butToggleFacebook = 2131100283;
+			
+			// aapt resource value: 0x7f06027c
+			public const int butUserEmail = 2131100284;
+			
+			// aapt resource value: 0x7f06027d
+			public const int butWelcomeFacebookLogin = 2131100285;
 			
 			// aapt resource value: 0x7f060004
 			public const int button = 2131099652;
@@ -1949,6 +2606,21 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f060009
 			public const int center = 2131099657;
+			
+			// aapt resource value: 0x7f06027e
+			public const int coin1I = 2131100286;
+			
+			// aapt resource value: 0x7f06027f
+			public const int coin2I = 2131100287;
+			
+			// aapt resource value: 0x7f060280
+			public const int coin3I = 2131100288;
+			
+			// aapt resource value: 0x7f060281
+			public const int coin4I = 2131100289;
+			
+			// aapt resource value: 0x7f060282
+			public const int coin5I = 2131100290;
 			
 			// aapt resource value: 0x7f060029
 			public const int com_facebook_body_frame = 2131099689;
@@ -2082,6 +2754,9 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f060044
 			public const int friends_linFriends = 2131099716;
 			
+			// aapt resource value: 0x7f060283
+			public const int frlProgressBar = 2131100291;
+			
 			// aapt resource value: 0x7f060050
 			public const int game_Play = 2131099728;
 			
@@ -2130,14 +2805,188 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f060045
 			public const int game_relContainer = 2131099717;
 			
+			// aapt resource value: 0x7f060284
+			public const int header = 2131100292;
+			
+			// aapt resource value: 0x7f060285
+			public const int headerQMMainMenu = 2131100293;
+			
+			// aapt resource value: 0x7f060286
+			public const int imIconSection = 2131100294;
+			
+			// aapt resource value: 0x7f060287
+			public const int image = 2131100295;
+			
+			// aapt resource value: 0x7f060288
+			public const int image_thumbnail = 2131100296;
+			
+			// aapt resource value: 0x7f060289
+			public const int imgAudio = 2131100297;
+			
+			// aapt resource value: 0x7f06028a
+			public const int imgBack = 2131100298;
+			
+			// aapt resource value: 0x7f06028b
+			public const int imgCategoryIcon = 2131100299;
+			
+			// aapt resource value: 0x7f06028c
+			public const int imgEqualizer = 2131100300;
+			
+			// aapt resource value: 0x7f06028d
+			public const int imgExpand = 2131100301;
+			
+			// aapt resource value: 0x7f06028e
+			public const int imgFlag = 2131100302;
+			
+			// aapt resource value: 0x7f06028f
+			public const int imgFriends = 2131100303;
+			
+			// aapt resource value: 0x7f060290
+			public const int imgImage = 2131100304;
+			
+			// aapt resource value: 0x7f060291
+			public const int imgLoading = 2131100305;
+			
 			// aapt resource value: 0x7f060032
 			public const int imgLogo = 2131099698;
+			
+			// aapt resource value: 0x7f060292
+			public const int imgMe = 2131100306;
+			
+			// aapt resource value: 0x7f060293
+			public const int imgNewComments = 2131100307;
+			
+			// aapt resource value: 0x7f060294
+			public const int imgOppFlag = 2131100308;
+			
+			// aapt resource value: 0x7f060295
+			public const int imgOpponent = 2131100309;
+			
+			// aapt resource value: 0x7f060296
+			public const int imgOpponentFlag = 2131100310;
+			
+			// aapt resource value: 0x7f060297
+			public const int imgOpponentPhoto = 2131100311;
+			
+			// aapt resource value: 0x7f060298
+			public const int imgOpponentResult = 2131100312;
+			
+			// aapt resource value: 0x7f060299
+			public const int imgPic = 2131100313;
+			
+			// aapt resource value: 0x7f06029a
+			public const int imgPlayerMax = 2131100314;
+			
+			// aapt resource value: 0x7f06029b
+			public const int imgPlayerMin = 2131100315;
+			
+			// aapt resource value: 0x7f06029c
+			public const int imgPlayerPic = 2131100316;
+			
+			// aapt resource value: 0x7f06029d
+			public const int imgPlayerResult = 2131100317;
+			
+			// aapt resource value: 0x7f06029e
+			public const int imgPlayerState = 2131100318;
+			
+			// aapt resource value: 0x7f06029f
+			public const int imgTimer = 2131100319;
+			
+			// aapt resource value: 0x7f0602a0
+			public const int imgUserImage = 2131100320;
+			
+			// aapt resource value: 0x7f0602a1
+			public const int imgViewSinglePlayerResultsCoinBadge1 = 2131100321;
+			
+			// aapt resource value: 0x7f0602a2
+			public const int imgViewSinglePlayerResultsCoinBadge2 = 2131100322;
+			
+			// aapt resource value: 0x7f0602a3
+			public const int imgViewSinglePlayerResultsCoinBadge3 = 2131100323;
+			
+			// aapt resource value: 0x7f0602a4
+			public const int imgViewSinglePlayerResultsCoinBadge4 = 2131100324;
+			
+			// aapt resource value: 0x7f0602a5
+			public const int imgViewSinglePlayerResultsCoinBadge5 = 2131100325;
+			
+			// aapt resource value: 0x7f0602a6
+			public const int inPlayArrow = 2131100326;
 			
 			// aapt resource value: 0x7f060007
 			public const int inline = 2131099655;
 			
 			// aapt resource value: 0x7f060002
 			public const int large = 2131099650;
+			
+			// aapt resource value: 0x7f0602a7
+			public const int lastPlayedArrow = 2131100327;
+			
+			// aapt resource value: 0x7f0602a8
+			public const int lblActionState = 2131100328;
+			
+			// aapt resource value: 0x7f0602a9
+			public const int lblCategory = 2131100329;
+			
+			// aapt resource value: 0x7f0602aa
+			public const int lblCategoryName = 2131100330;
+			
+			// aapt resource value: 0x7f0602ab
+			public const int lblCategoryPercentage = 2131100331;
+			
+			// aapt resource value: 0x7f0602ac
+			public const int lblCoins = 2131100332;
+			
+			// aapt resource value: 0x7f0602ad
+			public const int lblComment = 2131100333;
+			
+			// aapt resource value: 0x7f0602ae
+			public const int lblFiller = 2131100334;
+			
+			// aapt resource value: 0x7f0602af
+			public const int lblMeScore = 2131100335;
+			
+			// aapt resource value: 0x7f0602b0
+			public const int lblMenuHeader = 2131100336;
+			
+			// aapt resource value: 0x7f0602b1
+			public const int lblMyScore = 2131100337;
+			
+			// aapt resource value: 0x7f0602b2
+			public const int lblName = 2131100338;
+			
+			// aapt resource value: 0x7f0602b3
+			public const int lblOpponent = 2131100339;
+			
+			// aapt resource value: 0x7f0602b4
+			public const int lblOpponentName = 2131100340;
+			
+			// aapt resource value: 0x7f0602b5
+			public const int lblOpponentScore = 2131100341;
+			
+			// aapt resource value: 0x7f0602b6
+			public const int lblPlayerName = 2131100342;
+			
+			// aapt resource value: 0x7f0602b7
+			public const int lblPlayerPoints = 2131100343;
+			
+			// aapt resource value: 0x7f0602b8
+			public const int lblPosition = 2131100344;
+			
+			// aapt resource value: 0x7f0602b9
+			public const int lblQuizName = 2131100345;
+			
+			// aapt resource value: 0x7f0602ba
+			public const int lblSinglePlayerResultsPlayerPoints = 2131100346;
+			
+			// aapt resource value: 0x7f0602bb
+			public const int lblTotalPlayerOpponentScore = 2131100347;
+			
+			// aapt resource value: 0x7f0602bc
+			public const int lblTotalPlayerScore = 2131100348;
+			
+			// aapt resource value: 0x7f0602bd
+			public const int lblYouWin = 2131100349;
 			
 			// aapt resource value: 0x7f060061
 			public const int leaderboard_QMHeader = 2131099745;
@@ -2168,6 +3017,60 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f06000a
 			public const int left = 2131099658;
+			
+			// aapt resource value: 0x7f0602be
+			public const int linAnswerButtonPanel = 2131100350;
+			
+			// aapt resource value: 0x7f0602bf
+			public const int linComments = 2131100351;
+			
+			// aapt resource value: 0x7f0602c0
+			public const int linFriends = 2131100352;
+			
+			// aapt resource value: 0x7f0602c1
+			public const int linGames = 2131100353;
+			
+			// aapt resource value: 0x7f0602c2
+			public const int linLastPlayed = 2131100354;
+			
+			// aapt resource value: 0x7f0602c3
+			public const int linNewComments = 2131100355;
+			
+			// aapt resource value: 0x7f0602c4
+			public const int linPlayers = 2131100356;
+			
+			// aapt resource value: 0x7f0602c5
+			public const int linQuestionContainer = 2131100357;
+			
+			// aapt resource value: 0x7f0602c6
+			public const int linResults = 2131100358;
+			
+			// aapt resource value: 0x7f0602c7
+			public const int linSearchResults = 2131100359;
+			
+			// aapt resource value: 0x7f0602c8
+			public const int linTestButtons = 2131100360;
+			
+			// aapt resource value: 0x7f0602c9
+			public const int linTopicBut_Challenge = 2131100361;
+			
+			// aapt resource value: 0x7f0602ca
+			public const int linTopicBut_Leaderboard = 2131100362;
+			
+			// aapt resource value: 0x7f0602cb
+			public const int linTopicBut_Play = 2131100363;
+			
+			// aapt resource value: 0x7f0602cc
+			public const int linTopicSubsection = 2131100364;
+			
+			// aapt resource value: 0x7f0602cd
+			public const int linTrending = 2131100365;
+			
+			// aapt resource value: 0x7f0602ce
+			public const int linWelcomeTitle = 2131100366;
+			
+			// aapt resource value: 0x7f0602cf
+			public const int listContacts = 2131100367;
 			
 			// aapt resource value: 0x7f060074
 			public const int loginUser_butLogin = 2131099764;
@@ -2201,6 +3104,9 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f06003b
 			public const int mainContentView = 2131099707;
+			
+			// aapt resource value: 0x7f0602d0
+			public const int mainLayout = 2131100368;
 			
 			// aapt resource value: 0x7f060077
 			public const int main_Adverts = 2131099767;
@@ -2418,8 +3324,20 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f0600bc
 			public const int options_Adverts = 2131099836;
 			
+			// aapt resource value: 0x7f0602d1
+			public const int pbLogout = 2131100369;
+			
 			// aapt resource value: 0x7f060026
 			public const int picker_subtitle = 2131099686;
+			
+			// aapt resource value: 0x7f0602d2
+			public const int playerQuizCategoryResultMainLayout = 2131100370;
+			
+			// aapt resource value: 0x7f0602d3
+			public const int proAmount = 2131100371;
+			
+			// aapt resource value: 0x7f0602d4
+			public const int proSearch = 2131100372;
 			
 			// aapt resource value: 0x7f0600ce
 			public const int profile_Adverts = 2131099854;
@@ -2519,6 +3437,9 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f060102
 			public const int queResults_QuestionText = 2131099906;
+			
+			// aapt resource value: 0x7f0602d5
+			public const int question = 2131100373;
 			
 			// aapt resource value: 0x7f0600de
 			public const int quizCommentList_Background = 2131099870;
@@ -2727,6 +3648,72 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f06011a
 			public const int quizresults_lblResultsTime = 2131099930;
 			
+			// aapt resource value: 0x7f0602d6
+			public const int refreshLabel = 2131100374;
+			
+			// aapt resource value: 0x7f0602d7
+			public const int refreshLeftImg = 2131100375;
+			
+			// aapt resource value: 0x7f0602d8
+			public const int refreshProgress = 2131100376;
+			
+			// aapt resource value: 0x7f0602d9
+			public const int refreshRightImg = 2131100377;
+			
+			// aapt resource value: 0x7f0602da
+			public const int relInPlayHeader = 2131100378;
+			
+			// aapt resource value: 0x7f0602db
+			public const int relLastPlayedHeader = 2131100379;
+			
+			// aapt resource value: 0x7f0602dc
+			public const int relLoading = 2131100380;
+			
+			// aapt resource value: 0x7f0602dd
+			public const int relQuestionFiller = 2131100381;
+			
+			// aapt resource value: 0x7f0602de
+			public const int relQuestionTimer = 2131100382;
+			
+			// aapt resource value: 0x7f0602df
+			public const int relRefresh = 2131100383;
+			
+			// aapt resource value: 0x7f0602e0
+			public const int relSideDown = 2131100384;
+			
+			// aapt resource value: 0x7f0602e1
+			public const int relSinglePlayerResultsCoins = 2131100385;
+			
+			// aapt resource value: 0x7f0602e2
+			public const int relSinglePlayerResultsCoinsBg = 2131100386;
+			
+			// aapt resource value: 0x7f0602e3
+			public const int relSinglePlayerResultsPoints = 2131100387;
+			
+			// aapt resource value: 0x7f0602e4
+			public const int relTrendingHeader = 2131100388;
+			
+			// aapt resource value: 0x7f0602e5
+			public const int relWinLose = 2131100389;
+			
+			// aapt resource value: 0x7f0602e6
+			public const int relYouWin = 2131100390;
+			
+			// aapt resource value: 0x7f0602e7
+			public const int resultButton0 = 2131100391;
+			
+			// aapt resource value: 0x7f0602e8
+			public const int resultButton1 = 2131100392;
+			
+			// aapt resource value: 0x7f0602e9
+			public const int resultButton2 = 2131100393;
+			
+			// aapt resource value: 0x7f0602ea
+			public const int resultButton3 = 2131100394;
+			
+			// aapt resource value: 0x7f0602eb
+			public const int resultButton4 = 2131100395;
+			
 			// aapt resource value: 0x7f060124
 			public const int results_Header = 2131099940;
 			
@@ -2813,6 +3800,21 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f06000b
 			public const int right = 2131099659;
+			
+			// aapt resource value: 0x7f0602ec
+			public const int rlPercentageCircle = 2131100396;
+			
+			// aapt resource value: 0x7f0602ed
+			public const int rlXpCoins = 2131100397;
+			
+			// aapt resource value: 0x7f0602ee
+			public const int rowSection = 2131100398;
+			
+			// aapt resource value: 0x7f0602ef
+			public const int rvFriends = 2131100399;
+			
+			// aapt resource value: 0x7f0602f0
+			public const int scrollView = 2131100400;
 			
 			// aapt resource value: 0x7f060141
 			public const int selectContacts_Adverts = 2131099969;
@@ -3072,8 +4074,20 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f060193
 			public const int shop_txtItem4 = 2131100051;
 			
+			// aapt resource value: 0x7f0602f1
+			public const int singlecat_scroll_layout = 2131100401;
+			
 			// aapt resource value: 0x7f060000
 			public const int small = 2131099648;
+			
+			// aapt resource value: 0x7f0602f2
+			public const int soAdview = 2131100402;
+			
+			// aapt resource value: 0x7f0602f3
+			public const int sofAdview = 2131100403;
+			
+			// aapt resource value: 0x7f0602f4
+			public const int spinnerGender = 2131100404;
 			
 			// aapt resource value: 0x7f060003
 			public const int standard = 2131099651;
@@ -3138,14 +4152,62 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f0601df
 			public const int startup_txtTip = 2131100127;
 			
+			// aapt resource value: 0x7f0602f5
+			public const int svMain = 2131100405;
+			
 			// aapt resource value: 0x7f06006b
 			public const int text1 = 2131099755;
 			
 			// aapt resource value: 0x7f06006c
 			public const int text2 = 2131099756;
 			
+			// aapt resource value: 0x7f0602f6
+			public const int textEmail = 2131100406;
+			
+			// aapt resource value: 0x7f0602f7
+			public const int textName = 2131100407;
+			
+			// aapt resource value: 0x7f0602f8
+			public const int textUsername = 2131100408;
+			
+			// aapt resource value: 0x7f0602f9
+			public const int textYear = 2131100409;
+			
 			// aapt resource value: 0x7f060008
 			public const int top = 2131099656;
+			
+			// aapt resource value: 0x7f0602fa
+			public const int trendingArrow = 2131100410;
+			
+			// aapt resource value: 0x7f0602fb
+			public const int txtCatDesc = 2131100411;
+			
+			// aapt resource value: 0x7f0602fc
+			public const int txtCatName = 2131100412;
+			
+			// aapt resource value: 0x7f0602fd
+			public const int txtComment = 2131100413;
+			
+			// aapt resource value: 0x7f0602fe
+			public const int txtInviteText = 2131100414;
+			
+			// aapt resource value: 0x7f0602ff
+			public const int txtName = 2131100415;
+			
+			// aapt resource value: 0x7f060300
+			public const int txtSearch = 2131100416;
+			
+			// aapt resource value: 0x7f060301
+			public const int txtSlogan = 2131100417;
+			
+			// aapt resource value: 0x7f060302
+			public const int txtStartupTip = 2131100418;
+			
+			// aapt resource value: 0x7f060303
+			public const int vs = 2131100419;
+			
+			// aapt resource value: 0x7f060304
+			public const int webWebContent = 2131100420;
 			
 			// aapt resource value: 0x7f0601f5
 			public const int web_Adverts = 2131100149;
@@ -3199,6 +4261,12 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f030001
 			public const int Category = 2130903041;
 			
+			// aapt resource value: 0x7f03003c
+			public const int CategoryView = 2130903100;
+			
+			// aapt resource value: 0x7f03003d
+			public const int cell_activegame = 2130903101;
+			
 			// aapt resource value: 0x7f030002
 			public const int com_facebook_friendpickerfragment = 2130903042;
 			
@@ -3247,8 +4315,17 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f030011
 			public const int CreateUser = 2130903057;
 			
+			// aapt resource value: 0x7f03003e
+			public const int CreateUserView = 2130903102;
+			
+			// aapt resource value: 0x7f03003f
+			public const int FacebookAuthorizeView = 2130903103;
+			
 			// aapt resource value: 0x7f030012
 			public const int FeedbackView = 2130903058;
+			
+			// aapt resource value: 0x7f030040
+			public const int FriendList = 2130903104;
 			
 			// aapt resource value: 0x7f030013
 			public const int FriendListView = 2130903059;
@@ -3259,6 +4336,12 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f030015
 			public const int HeaderView = 2130903061;
 			
+			// aapt resource value: 0x7f030041
+			public const int HomeSubCatNew = 2130903105;
+			
+			// aapt resource value: 0x7f030042
+			public const int Item_Friend = 2130903106;
+			
 			// aapt resource value: 0x7f030016
 			public const int LeaderboardItemView = 2130903062;
 			
@@ -3268,11 +4351,23 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f030018
 			public const int ListItem = 2130903064;
 			
+			// aapt resource value: 0x7f030043
+			public const int ListItemQuizUserInfo = 2130903107;
+			
 			// aapt resource value: 0x7f030019
 			public const int LoginUser = 2130903065;
 			
+			// aapt resource value: 0x7f030044
+			public const int LoginUserView = 2130903108;
+			
 			// aapt resource value: 0x7f03001a
 			public const int MainMenu = 2130903066;
+			
+			// aapt resource value: 0x7f030045
+			public const int multiplayerPerQuestionResult = 2130903109;
+			
+			// aapt resource value: 0x7f030046
+			public const int multiplayerResultsView = 2130903110;
 			
 			// aapt resource value: 0x7f03001b
 			public const int OptionsMenu = 2130903067;
@@ -3280,14 +4375,26 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f03001c
 			public const int PanelHeader = 2130903068;
 			
+			// aapt resource value: 0x7f030047
+			public const int PanelHeaderView = 2130903111;
+			
 			// aapt resource value: 0x7f03001d
 			public const int Profile = 2130903069;
+			
+			// aapt resource value: 0x7f030048
+			public const int QMAlertLayout = 2130903112;
 			
 			// aapt resource value: 0x7f03001e
 			public const int Quiz = 2130903070;
 			
+			// aapt resource value: 0x7f030049
+			public const int QuizGameCommentContainer = 2130903113;
+			
 			// aapt resource value: 0x7f03001f
 			public const int QuizGameCommentListItem = 2130903071;
+			
+			// aapt resource value: 0x7f03004a
+			public const int QuizGameComments = 2130903114;
 			
 			// aapt resource value: 0x7f030020
 			public const int QuizGameCommentView = 2130903072;
@@ -3297,6 +4404,9 @@ namespace QuizzleMe.MD
 			
 			// aapt resource value: 0x7f030022
 			public const int QuizGameResultsView = 2130903074;
+			
+			// aapt resource value: 0x7f03004b
+			public const int QuizGameResultsView_ListItem = 2130903115;
 			
 			// aapt resource value: 0x7f030023
 			public const int QuizQuestionResultsView = 2130903075;
@@ -3313,23 +4423,44 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f030027
 			public const int QuizUserListItem = 2130903079;
 			
+			// aapt resource value: 0x7f03004c
+			public const int QuizUserListItemRow = 2130903116;
+			
+			// aapt resource value: 0x7f03004d
+			public const int ResultsQuestionLayout = 2130903117;
+			
 			// aapt resource value: 0x7f030028
 			public const int ResultsView = 2130903080;
 			
 			// aapt resource value: 0x7f030029
 			public const int SelectOpponentByContactsView = 2130903081;
 			
+			// aapt resource value: 0x7f03004e
+			public const int selectOpponentByFacebook = 2130903118;
+			
 			// aapt resource value: 0x7f03002a
 			public const int SelectOpponentByFacebookView = 2130903082;
+			
+			// aapt resource value: 0x7f03004f
+			public const int SelectOpponentByFacebookXml = 2130903119;
 			
 			// aapt resource value: 0x7f03002b
 			public const int SelectOpponentByUsernameView = 2130903083;
 			
+			// aapt resource value: 0x7f030050
+			public const int SelectOpponentByUsernameXml = 2130903120;
+			
 			// aapt resource value: 0x7f03002c
 			public const int SelectOpponentView = 2130903084;
 			
+			// aapt resource value: 0x7f030051
+			public const int SelectOpponentXml = 2130903121;
+			
 			// aapt resource value: 0x7f03002d
 			public const int Settings = 2130903085;
+			
+			// aapt resource value: 0x7f030052
+			public const int SettingsMenuView = 2130903122;
 			
 			// aapt resource value: 0x7f03002e
 			public const int ShopView = 2130903086;
@@ -3352,11 +4483,17 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f030034
 			public const int Splash = 2130903092;
 			
+			// aapt resource value: 0x7f030053
+			public const int SplashScreenLayout_Landscape = 2130903123;
+			
 			// aapt resource value: 0x7f030035
 			public const int StartQuiz = 2130903093;
 			
 			// aapt resource value: 0x7f030036
 			public const int Startup = 2130903094;
+			
+			// aapt resource value: 0x7f030054
+			public const int StartupView = 2130903124;
 			
 			// aapt resource value: 0x7f030037
 			public const int SubCategoryView = 2130903095;
@@ -3364,11 +4501,20 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f030038
 			public const int Test = 2130903096;
 			
+			// aapt resource value: 0x7f030055
+			public const int TestMenuLayout = 2130903125;
+			
 			// aapt resource value: 0x7f030039
 			public const int TestMenuViewSelectView = 2130903097;
 			
+			// aapt resource value: 0x7f030056
+			public const int view_main_menu = 2130903126;
+			
 			// aapt resource value: 0x7f03003a
 			public const int WebContentView = 2130903098;
+			
+			// aapt resource value: 0x7f030057
+			public const int WelcomeLayout = 2130903127;
 			
 			// aapt resource value: 0x7f03003b
 			public const int WelcomeView = 2130903099;
@@ -3386,6 +4532,15 @@ namespace QuizzleMe.MD
 		public class Raw
 		{
 			
+			// aapt resource value: 0x7f050014
+			public const int anim_activity_questionresult_loading = 2131034132;
+			
+			// aapt resource value: 0x7f050015
+			public const int Animation_Equalizer = 2131034133;
+			
+			// aapt resource value: 0x7f050016
+			public const int backgroundtune = 2131034134;
+			
 			// aapt resource value: 0x7f050000
 			public const int Button_Click = 2131034112;
 			
@@ -3395,8 +4550,26 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f050002
 			public const int Equalizer_Config = 2131034114;
 			
+			// aapt resource value: 0x7f050017
+			public const int IntroBackgroundMusic = 2131034135;
+			
+			// aapt resource value: 0x7f050018
+			public const int loading = 2131034136;
+			
 			// aapt resource value: 0x7f050003
 			public const int Loading_Config = 2131034115;
+			
+			// aapt resource value: 0x7f050019
+			public const int LoadingAnimation = 2131034137;
+			
+			// aapt resource value: 0x7f05001a
+			public const int LoadingAnimationConfig = 2131034138;
+			
+			// aapt resource value: 0x7f05001b
+			public const int MenuBackgroundMusic = 2131034139;
+			
+			// aapt resource value: 0x7f05001c
+			public const int music_submenu_react = 2131034140;
 			
 			// aapt resource value: 0x7f050004
 			public const int Question_Correct = 2131034116;
@@ -3425,6 +4598,18 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f05000c
 			public const int QuestionStart = 2131034124;
 			
+			// aapt resource value: 0x7f05001d
+			public const int quizmusic_audiothinking = 2131034141;
+			
+			// aapt resource value: 0x7f05001e
+			public const int quizmusic_question = 2131034142;
+			
+			// aapt resource value: 0x7f05001f
+			public const int quizmusic_questiontyping = 2131034143;
+			
+			// aapt resource value: 0x7f050020
+			public const int results_bckgrnd_music = 2131034144;
+			
 			// aapt resource value: 0x7f05000d
 			public const int Results_Lose = 2131034125;
 			
@@ -3437,8 +4622,50 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f050010
 			public const int ResultsTheme = 2131034128;
 			
+			// aapt resource value: 0x7f050021
+			public const int roundload = 2131034145;
+			
+			// aapt resource value: 0x7f050022
+			public const int SOUND_ButtonClick = 2131034146;
+			
+			// aapt resource value: 0x7f050023
+			public const int SOUND_Coin = 2131034147;
+			
+			// aapt resource value: 0x7f050024
+			public const int SOUND_Correct = 2131034148;
+			
+			// aapt resource value: 0x7f050025
+			public const int SOUND_Incorrect = 2131034149;
+			
+			// aapt resource value: 0x7f050026
+			public const int SOUND_Lose = 2131034150;
+			
+			// aapt resource value: 0x7f050027
+			public const int SOUND_Swoosh = 2131034151;
+			
+			// aapt resource value: 0x7f050028
+			public const int SOUND_Swoosh_Results = 2131034152;
+			
+			// aapt resource value: 0x7f050029
+			public const int SOUND_Timer = 2131034153;
+			
+			// aapt resource value: 0x7f05002a
+			public const int SOUND_TimerTick = 2131034154;
+			
+			// aapt resource value: 0x7f05002b
+			public const int SOUND_TimesUp = 2131034155;
+			
+			// aapt resource value: 0x7f05002c
+			public const int SOUND_Typing = 2131034156;
+			
+			// aapt resource value: 0x7f05002d
+			public const int SOUND_Win = 2131034157;
+			
 			// aapt resource value: 0x7f050011
 			public const int StartQuiz = 2131034129;
+			
+			// aapt resource value: 0x7f05002e
+			public const int startquiztimeranimation = 2131034158;
 			
 			// aapt resource value: 0x7f050012
 			public const int Startup = 2131034130;
@@ -4016,6 +5243,28 @@ namespace QuizzleMe.MD
 			}
 			
 			private Styleable()
+			{
+			}
+		}
+		
+		public class Xml
+		{
+			
+			// aapt resource value: 0x7f050014
+			public const int anim_activity_questionresult_loading = 2131034132;
+			
+			// aapt resource value: 0x7f050015
+			public const int Animation_Equalizer = 2131034133;
+			
+			// aapt resource value: 0x7f050019
+			public const int LoadingAnimation = 2131034137;
+			
+			static Xml()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Xml()
 			{
 			}
 		}
