@@ -8,6 +8,7 @@ namespace QuizzleMeData
         Unknown,
         Invited,
         QuizUser,
-        QuizUserInPlay
+        QuizUserInPlay,
+        NotPlaying
     }
 }

@@ -379,7 +379,7 @@ namespace QuizzleMeServer
 			QuizUser found = Users.FirstOrDefault(u => Same(u.Credentials.Email, Info.Email) || Same(u.Credentials.Username, Info.Username) || Same(u.Credentials.FacebookId, Info.FacebookId));
 			if (found == null)
 			{
-				Info.State = Keys(Info).Any(k => Invites.Contains(Caller.Id + "|" + k)) ? QuizUserInfoState.Invited : QuizUserInfoState.Unknown;
+				Info.State = Keys(Info).Any(k => Invites.Contains(Caller.Id + "|" + k)) ? QuizUserInfoState.Invited : QuizUserInfoState.NotPlaying;
 				return;
 			}
 			Info.QuizUserId = found.Id;

@@ -44,7 +44,7 @@ namespace WeldaVik.Controllers
                 {
                     // Only contacts not marked NotPlaying are sent to the server; the NotPlaying
                     // ones are listed as they are.
-                    if (ContactInfo.State != QuizUserInfoState.Unknown)
+                    if (ContactInfo.State != QuizUserInfoState.NotPlaying)
                     {
                         CurrentContacts.Add(ContactInfo);
                     }
@@ -67,7 +67,7 @@ namespace WeldaVik.Controllers
                         {
                             // Every user in the reply must have its Email as a key in Contacts, or
                             // the lookup throws.
-                            if (user.State == QuizUserInfoState.Unknown && ContactManager.Contacts[user.Email].State == QuizUserInfoState.Invited)
+                            if (user.State == QuizUserInfoState.NotPlaying && ContactManager.Contacts[user.Email].State == QuizUserInfoState.Invited)
                             {
                                 notInvited.Add(user);
                             }

@@ -45,7 +45,7 @@ namespace WeldaVik.Controllers
 
                     foreach (QuizUserInfo quizUserInfo in Friends.Values)
                     {
-                        if (quizUserInfo.State == QuizUserInfoState.Unknown || quizUserInfo.State == QuizUserInfoState.Invited)
+                        if (quizUserInfo.State == QuizUserInfoState.NotPlaying || quizUserInfo.State == QuizUserInfoState.Invited)
                         {
                             // New and Invited friends are taken from the cache, not the fresh
                             // result, and are kept in a list that never reaches Model.Contacts.

@@ -35,10 +35,10 @@ namespace WeldaVik.Controllers
                 Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "9", Username = "Betty", ProfileImageUrl = "https://images.example/player3.jpg", Email = "sunny@mail.example", State = QuizUserInfoState.Invited, UpdateDate = DateTime.Now.AddDays(-4) });
                 // NotInstalled entries carry the current time like the previous opponents, so the
                 // two groups share a date.
-                Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "a", Username = "Oscar", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.Unknown, UpdateDate = DateTime.Now });
-                Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "b", Username = "ozzy", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.Unknown, UpdateDate = DateTime.Now });
-                Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "c", Username = "Ozzy Bob", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.Unknown, UpdateDate = DateTime.Now });
-                Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "d", Username = "imozzy", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.Unknown, UpdateDate = DateTime.Now });
+                Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "a", Username = "Oscar", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.NotPlaying, UpdateDate = DateTime.Now });
+                Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "b", Username = "ozzy", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.NotPlaying, UpdateDate = DateTime.Now });
+                Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "c", Username = "Ozzy Bob", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.NotPlaying, UpdateDate = DateTime.Now });
+                Model.Contacts.Add(new QuizUserInfo() { QuizUserId = "d", Username = "imozzy", ProfileImageUrl = "https://images.example/player4.jpg", Email = "oscar@mail.example", State = QuizUserInfoState.NotPlaying, UpdateDate = DateTime.Now });
 
                 // Moving to View after seeding means a later Load in View state does not add the
                 // thirteen contacts a second time.

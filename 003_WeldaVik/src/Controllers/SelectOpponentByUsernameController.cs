@@ -68,7 +68,7 @@ namespace WeldaVik.Controllers
             else if (Model.State == SelectOpponentByUsernameStateType.OpponentSelected)
             {
                 // A New user has no account yet, so they can only be invited, not played against.
-                if (Model.SelectedQuizUserInfo.State == QuizUserInfoState.Unknown)
+                if (Model.SelectedQuizUserInfo.State == QuizUserInfoState.NotPlaying)
                 {
                     // don't send SelectedQuizUserInfo.Name
                     Model.SelectedQuizUserInfo.Name = "";

@@ -42,7 +42,7 @@ namespace WeldaVik.Controllers.TestControllers
 					Username = "Jordan", 
 					ProfileImageUrl = "https://images.example/u/1001/jordan.jpg",
 					Email = "jordan@mail.example",
-					State = QuizUserInfoState.Unknown,
+					State = QuizUserInfoState.NotPlaying,
 					UpdateDate = DateTime.Now.AddDays(-4)});
 
 				Model.Contacts.Add(new QuizUserInfo { 
