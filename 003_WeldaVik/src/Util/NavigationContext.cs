@@ -16,6 +16,7 @@ namespace WeldaVik.Util
 		public bool IsNavigatedBack { get; set; }
 
 		protected string CurrentUrl;
+		protected string IgnoredUrl;
 		protected List<KeyValuePair<string, Dictionary<string, object>>> History = new List<KeyValuePair<string, Dictionary<string, object>>>();
 
 		public static void RegisterNavigationContext(NavigationContext Instance)
@@ -43,16 +44,18 @@ namespace WeldaVik.Util
 		}
 
 		/// <summary>
-		/// Records a screen being entered. A screen already in the history cuts it back to that
+		/// Records a screen being entered. A screen kept out of the history is shown over the
+		/// current one, which stays current. A screen already in the history cuts it back to that
 		/// entry, so going back never returns into a finished flow.
 		/// </summary>
 		public void AddUrl(string Url, Dictionary<string, object> Parameters, bool IgnoreHistory)
 		{
-			CurrentUrl = Url;
 			if (IgnoreHistory)
 			{
+				IgnoredUrl = Url;
 				return;
 			}
+			CurrentUrl = Url;
 			int index = History.FindIndex(h => h.Key == Url);
 			if (index >= 0)
 			{
@@ -68,11 +71,20 @@ namespace WeldaVik.Util
 
 		public void Navigate(string Url, Dictionary<string, object> Parameters)
 		{
+			IgnoredUrl = null;
 			MXContainer.Navigate(CurrentView as IMXView, Url, Parameters);
 		}
 
+		/// <summary>
+		/// Leaves the current screen for the one before it; from a screen kept out of the
+		/// history, back to a fresh load of the screen it was shown over.
+		/// </summary>
 		public void NavigateBack()
 		{
+			if (IgnoredUrl != null)
+			{
+				CurrentUrl = IgnoredUrl;
+			}
 			if (History.Count > 0 && History[History.Count - 1].Key == CurrentUrl)
 			{
 				History.RemoveAt(History.Count - 1);
