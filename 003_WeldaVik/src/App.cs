@@ -33,6 +33,7 @@ namespace WeldaVik
 			QuizzleMeServiceUrls.Add(RunTimeEnviromentType.UAT, "http://uatapi.service.example/ServiceApi.ashx");
 			QuizzleMeServiceUrls.Add(RunTimeEnviromentType.Live, "https://api.service.example/ServiceApi.ashx");
 			QuizzleMeServiceUrls.Add(RunTimeEnviromentType.Test, "http://uatapi.service.example/ServiceApi.ashx");
+			QuizzleMeServiceUrls.Add(RunTimeEnviromentType.Unit_Test, "http://uatapi.service.example/ServiceApi.ashx");
 		}
 
 		public override void OnAppLoad()

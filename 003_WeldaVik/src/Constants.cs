@@ -21,6 +21,6 @@ namespace WeldaVik {
     /// The server environment the app runs against.
     /// </summary>
     public enum RunTimeEnviromentType {
-        Dev, UAT, Live, Test
+        Dev, UAT, Live, Test, Unit_Test
     }
 }

@@ -29,7 +29,10 @@ namespace WeldaVik.Model {
     public enum FriendListStateType {
         Create,
         View,
-        FriendSelected
+        FriendSelected,
+        LoadFriendsFailed,
+        NewGameSuccess,
+        NewGameFailed
     }
 
     /// <summary>

@@ -23,7 +23,7 @@ namespace WeldaVik.Util {
     /// None is the first value, so it is the default for an unset PowerUps field.
     /// </summary>
     public enum PowerUps {
-        None, TakeTwo, SlowTime, BlockPowerUps
+        None, TakeTwo, SlowTime, BlockPowerUps, FreePass, Bomb
     }
 
     // for facebook posts - matches method names : ISO-cased enum
