@@ -48,7 +48,7 @@ namespace QuizzleMe.MD
 	        #region Register Loggers...
 	        
 	        // Release gets the base Logger type and every other environment gets LoggerMD.
-	        if(App.RunTimeEnviroment == RunTimeEnviromentType.Release)
+	        if(App.RunTimeEnviroment == RunTimeEnviromentType.Live)
 			{			
 				Logger.RegisterLogger(typeof(Logger));
 			}
@@ -68,7 +68,7 @@ namespace QuizzleMe.MD
 				new ApplicationContext());
 			
 			// Register our Analytics		
-			if (App.RunTimeEnviroment == RunTimeEnviromentType.Release)
+			if (App.RunTimeEnviroment == RunTimeEnviromentType.Live)
 			{				
 				// Release sends to the live analytics config and every other environment to the
 				// demo config, so test runs stay out of the live data.
@@ -90,7 +90,7 @@ namespace QuizzleMe.MD
 			System.Console.WriteLine("Load ShopManager");
 			// Only Release builds a ShopManagerMD with the license key; other environments
 			// register ShopManagerTest.
-			if (App.RunTimeEnviroment == RunTimeEnviromentType.Release)
+			if (App.RunTimeEnviroment == RunTimeEnviromentType.Live)
 			{
 				ShopManager.RegisterShopManager(
 					new ShopManagerMD(Context, key) as ShopManager);
@@ -127,7 +127,7 @@ namespace QuizzleMe.MD
 			#region Register our Facebook Manager
 			
 			// Register our facebook app id
-			if (App.RunTimeEnviroment == RunTimeEnviromentType.Debug
+			if (App.RunTimeEnviroment == RunTimeEnviromentType.Dev
 				|| App.RunTimeEnviroment == RunTimeEnviromentType.Test)
 			{				
                 // Initialize the Session manager for this device
@@ -140,7 +140,7 @@ namespace QuizzleMe.MD
 				FacebookManager.RegisterFacebookManager(
 					new FacebookManagerMD(Activity, "FACEBOOK_APP_ID_DEBUG"));
 			}
-			else if(App.RunTimeEnviroment == RunTimeEnviromentType.Demo)
+			else if(App.RunTimeEnviroment == RunTimeEnviromentType.UAT)
 			{
 
 			  	// Demo gets its own app id, separate from Debug/Test and Release.

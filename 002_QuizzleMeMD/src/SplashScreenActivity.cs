@@ -23,7 +23,6 @@ using QuizzleMe.MD.Views;
 using WeldaVik.Util.MD.Notifications;
 using QuizzleMe.MD.Util;
 using WeldaVik;
-using QuizzleMe.MD.Views.InfoView;
 
 namespace QuizzleMe.MD
 {
@@ -55,16 +54,16 @@ namespace QuizzleMe.MD
             }
 			
 			#if DEBUG
-            WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.DEMOLOCAL;
+            WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.Test;
 			#endif
             #if DEMO
-            WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.DEMO;
+            WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.UAT;
             #endif
             #if STAGING
-            WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.STAGING;
+            WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.UAT;
             #endif
             #if RELEASE
-            WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.RELEASE;
+            WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.Live;
             #endif
 
             Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += (sender, args) =>
@@ -77,7 +76,7 @@ namespace QuizzleMe.MD
                 BootStrapper.Init(this, this);
                 QMMXDroidContainer.Initialize(new WeldaVik.App(), this.ApplicationContext);
 
-                if (WeldaVik.App.RunTimeEnviroment == RunTimeEnviromentType.DEMOLOCAL)
+                if (WeldaVik.App.RunTimeEnviroment == RunTimeEnviromentType.Test)
                 {
                     MXContainer.AddView<WeldaVik.Model.TestMenuViewSelectState>(typeof(QuizzleMe.MD.Views.TestMenuViewSelectView.TestMenuViewSelectView), "");
                     MXContainer.Instance.App.NavigateOnLoad = "Test Menu View Select";

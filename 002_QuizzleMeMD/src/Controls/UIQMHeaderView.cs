@@ -5,7 +5,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using WeldaVik.Util;
-using WeldaVik.Translations;
 using QuizzleMe.MD.Util;
 
 namespace QuizzleMe.MD.Controls

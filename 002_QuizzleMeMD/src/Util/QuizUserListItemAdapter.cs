@@ -91,7 +91,7 @@ namespace QuizzleMe.MD.Util
             textName.Text = (currentUser.Name != null && currentUser.Name.Length > 18) ? currentUser.Name.Substring(0, 15) + "..." : currentUser.Name;
             textEmail.Text = String.IsNullOrEmpty(currentUser.Email) ? "" : (currentUser.Email.Length > 27 ? currentUser.Email.Substring(0, 24) + "..." : currentUser.Email);
 
-            if (currentUser.State == QuizUserInfoState.PLAYABLE)
+            if (currentUser.State == QuizUserInfoState.QuizUser)
             {
                 // Username is used when no name is set; a null Username then throws.
                 textName.Text = (String.IsNullOrEmpty(currentUser.Name))
@@ -104,7 +104,7 @@ namespace QuizzleMe.MD.Util
                 butAction.SetCompoundDrawablesWithIntrinsicBounds(null, null, null, null);
                 butAction.Enabled = true;
             }
-            else if (currentUser.State == QuizUserInfoState.IN_PLAY)
+            else if (currentUser.State == QuizUserInfoState.QuizUserInPlay)
             {
                 textEmail.Text = "Already playing this opponent!";
                 butAction.SetBackgroundResource(Resource.Drawable.Gray_Button);
@@ -113,7 +113,7 @@ namespace QuizzleMe.MD.Util
                 butAction.Enabled = false;
                 butAction.Visibility = ViewStates.Visible;
             }
-            else if (currentUser.State == QuizUserInfoState.INVITABLE)
+            else if (currentUser.State == QuizUserInfoState.Unknown)
             {
                 // Without an email or Facebook id there is nothing to send an invite to, so the
                 // button is hidden.
@@ -137,7 +137,7 @@ namespace QuizzleMe.MD.Util
                     butAction.Enabled = true;
                 }
             }
-            else if (currentUser.State == QuizUserInfoState.INVITED)
+            else if (currentUser.State == QuizUserInfoState.Invited)
             {
                 if (this.checkContactsEvent != null)
                 {
@@ -188,15 +188,15 @@ namespace QuizzleMe.MD.Util
 
             //we need to either set the user as a player, or flip the switch on an invite.  Its not that important to get it right away, and
             //is more important for the successful invites to be in place, so we just toggle no matter what.
-            if (user.State == QuizUserInfoState.INVITABLE)
+            if (user.State == QuizUserInfoState.Unknown)
             {
                 button.SetBackgroundResource(Resource.Drawable.Green_Button);
                 button.Text = "Invite";
                 button.SetCompoundDrawablesWithIntrinsicBounds(null, null, Context.Resources.GetDrawable(Resource.Drawable.accept_icon), null);
                 // Changes the shared list item, so the next GetView draws it as INVITED.
-                items[position].State = QuizUserInfoState.INVITED;
+                items[position].State = QuizUserInfoState.Invited;
             }
-            else if (user.State == QuizUserInfoState.PLAYABLE)
+            else if (user.State == QuizUserInfoState.QuizUser)
             {
                 // The user is playable, so we need to do nothing.
             }
@@ -205,7 +205,7 @@ namespace QuizzleMe.MD.Util
                 button.SetBackgroundResource(Resource.Drawable.Green_Button);
                 button.Text = "Invite";
                 button.SetCompoundDrawablesWithIntrinsicBounds(null, null, Context.Resources.GetDrawable(Resource.Drawable.quizzleme_share_icon), null);
-                items[position].State = QuizUserInfoState.INVITABLE;
+                items[position].State = QuizUserInfoState.Unknown;
             }
         }
     }

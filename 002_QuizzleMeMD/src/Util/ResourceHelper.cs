@@ -9,7 +9,6 @@ using Android.Graphics.Drawables;
 using Android.Content.Res;
 using WeldaVik.Util;
 using WeldaVik.Services;
-using QuizzleMeData.Models;
 using System.Text;
 using Android.Widget;
 using Android.Views;

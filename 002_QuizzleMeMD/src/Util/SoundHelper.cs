@@ -14,7 +14,6 @@ using System.Linq;
 
 using WeldaVik.Util;
 using QuizzleMe.MD.Util;
-using QuizzleMeData.Models;
 using QuizzleMe.MD.Views;
 
 

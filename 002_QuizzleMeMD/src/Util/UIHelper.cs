@@ -109,7 +109,7 @@ namespace QuizzleMe.MD.Util
 					view.SetImageBitmap(getCircularBitmapWithBorder(BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.avatar_blank_large), Width, HexColor));
 				}
 				else
-					QuizzleMeResourceApi.GetResourceURL(Url, QuizzleMeResourceApiCacheType.UseAndSave, Block ?? (Block = (string url, string file, Exception ex) =>
+					QuizzleMeResourceApi.GetResourceURL(Url, QuizzleMeResourceApiCacheType.Cache, Block ?? (Block = (string url, string file, Exception ex) =>
 						{
 							if (file != null)
 							{
@@ -139,7 +139,7 @@ namespace QuizzleMe.MD.Util
 					view.SetImageBitmap(BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.avatar_blank_large));
 				}
 				else
-					QuizzleMeResourceApi.GetResourceURL(Url, QuizzleMeResourceApiCacheType.UseAndSave, Block ?? (Block = (string url, string file, Exception ex) =>
+					QuizzleMeResourceApi.GetResourceURL(Url, QuizzleMeResourceApiCacheType.Cache, Block ?? (Block = (string url, string file, Exception ex) =>
 						{
 							if (file != null)
 							{

@@ -86,7 +86,7 @@ namespace QuizzleMe.MD.Views
         {
             // Back only works when the screen opts in or the app runs single-user local, and only
             // once the view has rendered, so a half-loaded state cannot be navigated away from.
-            if (AllowBackNavigation || App.RunTimeEnviroment == RunTimeEnviromentType.SingleUserLocal)
+            if (AllowBackNavigation || App.RunTimeEnviroment == RunTimeEnviromentType.Test)
             {
                 if (Model.IsViewRendered)
                 {
@@ -255,13 +255,13 @@ namespace QuizzleMe.MD.Views
         {
             UIQMAlertView alert;
 
-            if (Status == ResponseStatusType.ServerNotFound)
+            if (Status == ResponseStatusType.NoInternet)
             {
                 // ServerNotFound is split into no internet versus server down by checking
                 // connectivity when the alert is built.
                 alert = UIQMAlertView.CreateImageAlert(this, this.DeviceInfo.HasInternetConnection() ? "Server not Available" : "No Internet Connection", Resource.Drawable.DeviceWarning, false);
             }
-            else if (Status == ResponseStatusType.NotAuthenticated)
+            else if (Status == ResponseStatusType.AuthenticationError)
             {
                 alert = UIQMAlertView.CreateTextAlert(this, "Authentication Error", "You have been logged out from the server.", false);
             }

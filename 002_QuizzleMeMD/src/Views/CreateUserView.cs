@@ -59,7 +59,7 @@ namespace QuizzleMe.MD.Views
 				// name.
 				this.Model.Email = this.txtEmail.Text.ToLower();
 				this.Model.Username = this.txtUsername.Text.ToLower();
-				ChangeState(CreateUserStateType.InitiateCreateUser);
+				ChangeState(CreateUserStateType.Update);
 			};
 		
 			this.lblLogin.Click += delegate 
@@ -76,13 +76,13 @@ namespace QuizzleMe.MD.Views
 			
 			// Initial and CreateUserFailure change nothing on screen, so after a failure the
 			// button stays disabled and the progress bar stays visible.
-			if (this.Model.State == CreateUserStateType.Initial)
+			if (this.Model.State == CreateUserStateType.Create)
             {
 				
-            } else if (Model.State == CreateUserStateType.CreateUserSuccess) {
+            } else if (Model.State == CreateUserStateType.View) {
                 this.progress.Visibility = ViewStates.Invisible;
                 this.butRegister.Enabled = true;
-            } else if (Model.State == CreateUserStateType.CreateUserFailure) {
+            } else if (Model.State == CreateUserStateType.Update) {
             }
 
             base.RenderView (); 

@@ -65,7 +65,7 @@ namespace QuizzleMe.MD.Views
                                     relLoading.Visibility = ViewStates.Visible;
                                     imgLoading.Start();
 
-                                    this.ChangeState(LeaderboardStateType.Top);
+                                    this.ChangeState(LeaderboardStateType.GetWorldLeaders);
                                 };
 
             btnFriends.Click += (s, e) =>
@@ -73,7 +73,7 @@ namespace QuizzleMe.MD.Views
                                     relLoading.Visibility = ViewStates.Visible;
                                     imgLoading.Start();
 
-                                    this.ChangeState(LeaderboardStateType.Friends);
+                                    this.ChangeState(LeaderboardStateType.LoginFacebook);
                                 };
             #endregion
 
@@ -90,7 +90,7 @@ namespace QuizzleMe.MD.Views
 
             FindViewById<TextView>(Resource.Id.Head).Text = Model.Title;
 
-            if (Model.State == LeaderboardStateType.Rendering
+            if (Model.State == LeaderboardStateType.View
                 && Model.CurrentLeaders != null)
             {
                 ////create items

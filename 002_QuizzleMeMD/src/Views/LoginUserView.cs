@@ -56,18 +56,18 @@ namespace QuizzleMe.MD.Views
             string msg = "RenderView() Called " + this.Model.State.ToString();
             Log.Debug(msg);
            
-            if (this.Model.State == LoginUserStateType.Initial)
+            if (this.Model.State == LoginUserStateType.Create)
             {
 
-            } else if (Model.State == LoginUserStateType.LoginPost) {
+            } else if (Model.State == LoginUserStateType.Login) {
                 // The model fills ErrorText when the post fails, and that is redirected into the
                 // failure state so the reset and alert code lives in one place.
                 if (!string.IsNullOrEmpty(Model.ErrorText))
                 {
-					ChangeState(LoginUserStateType.LoginFailure);           
+					ChangeState(LoginUserStateType.IncorrectDetails);           
                 }
                 
-            } else if (Model.State == LoginUserStateType.LoginFailure) {
+            } else if (Model.State == LoginUserStateType.IncorrectDetails) {
 				this.txtPassword.Text = string.Empty;
 				this.butLogin.Enabled = true;
                 this.butLogin.SetBackgroundResource(Resource.Drawable.Pixel_BlueLight);
@@ -105,7 +105,7 @@ namespace QuizzleMe.MD.Views
 	            // The name is lower-cased as at sign-up; the password is sent exactly as typed.
 	            this.Model.Username = this.txtUsername.Text.ToLower();
 				this.Model.Password = this.txtPassword.Text;
-				this.Model.State = LoginUserStateType.LoginPost;
+				this.Model.State = LoginUserStateType.Login;
 				Navigate("Login User");
 			}
 

@@ -6,7 +6,6 @@ using MonoCross.Navigation;
 using QuizzleMe;
 using QuizzleMe.MD.Util;
 using WeldaVik.Model;
-using WeldaVik.Controller;
 using WeldaVik.Util;
 using WeldaVik.Util.MD.Notifications;
 
@@ -197,19 +196,19 @@ namespace QuizzleMe.MD.Views
 			butSingleQuiz.Click += (param0, param1) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
-				ChangeState(MainMenuStateType.PlaySinglePlayerQuiz);
+				ChangeState(MainMenuStateType.SinglePlayerSelected);
 			};
 			
 			butPlayFriend.Click += (param0, param1) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
-				ChangeState(MainMenuStateType.PlayFacebook);
+				ChangeState(MainMenuStateType.PlayFriendSelected);
 			};
 
 			butMultiQuiz.Click += (param0, param1) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
-				ChangeState(MainMenuStateType.PlayQuizRandomOpponent);
+				ChangeState(MainMenuStateType.PlayRandomSelected);
 			};
 			
 			butCreateGame.Click += (param0, param1) =>
@@ -343,7 +342,7 @@ namespace QuizzleMe.MD.Views
 						if (!refreshingStateChanged) 
 						{
 							refreshingStateChanged = true;
-							ChangeState(MainMenuStateType.Refresh);
+							ChangeState(MainMenuStateType.Update);
 						}
 					}
 					else if(!refreshingStateChanged)
@@ -373,13 +372,13 @@ namespace QuizzleMe.MD.Views
 			butSecondAction.Click += delegate(object param0, EventArgs param1) {
 				butSecondAction.Enabled = false;
 				butSecondAction.SetBackgroundResource(Resource.Drawable.left_white_button_pressed);
-				ChangeState(MainMenuStateType.PlayQuizRandomOpponent);
+				ChangeState(MainMenuStateType.PlayRandomSelected);
 			};
 			
 			butFacebook.Click += delegate(object param0, EventArgs param1) {
 				butFacebook.Enabled = false;
 				butFacebook.SetBackgroundResource(Resource.Drawable.left_white_button_pressed);
-				ChangeState(MainMenuStateType.PlayFacebook);
+				ChangeState(MainMenuStateType.PlayFriendSelected);
 			};
 			 
 			// IsInit is static, so push registration runs once per process, not on every
@@ -397,7 +396,7 @@ namespace QuizzleMe.MD.Views
 					PreviousOrientation = Resources.Configuration.Orientation;
 				}
 				else {
-					ChangeState(MainMenuStateType.Initial);
+					ChangeState(MainMenuStateType.Create);
 					PreviousOrientation = Resources.Configuration.Orientation;
 				}
 			}
@@ -412,7 +411,7 @@ namespace QuizzleMe.MD.Views
             switch (Model.State)
             {
 				//Init the models. Refresh in the background.
-				case MainMenuStateType.Initial:
+				case MainMenuStateType.Create:
 					EventQueue.Clear();
 						
 					butCreateGame.Visibility = ViewStates.Invisible;
@@ -435,7 +434,7 @@ namespace QuizzleMe.MD.Views
 					break;
 				
 				//Show and load the games in play. Back ground update the other data.
-				case MainMenuStateType.CreatedData:
+				case MainMenuStateType.View:
 					
 					//Check to see if we should prompt the user to rate it.
 					if(Model.ShowRateItDialog)
@@ -553,10 +552,10 @@ namespace QuizzleMe.MD.Views
 				
 				// Refresh draws nothing itself. The spinner was already shown by the touch
 				// handler, and UpdateData clears it.
-				case MainMenuStateType.Refresh:
+				case MainMenuStateType.Update:
 					break;
 				
-				case MainMenuStateType.UpdateData:
+				case MainMenuStateType.UpdateComplete:
 
 					if (Model.ShowRateItDialog) 
 					{
@@ -737,7 +736,7 @@ namespace QuizzleMe.MD.Views
 					
 					linComment.Click += delegate {
 					Model.SelectedGame = game;
-					ChangeState(MainMenuStateType.ViewComments);
+					ChangeState(MainMenuStateType.GameDiscuss);
 					};
 
                     butAction.Click += delegate
@@ -749,7 +748,7 @@ namespace QuizzleMe.MD.Views
 						// Removable games ask for confirmation first. Confirming still goes to
 						// PlayGame with this game selected, which then handles the removal. Cancel
 						// puts the button back.
-						if(game.GameReadyType == GameReadyType.IsRemovable)
+						if(game.GameReadyType == GameReadyType.Abort)
 						{
 							alert = AlertView.UIQMAlertView.CreateTextAlert(
 							this, 
@@ -761,7 +760,7 @@ namespace QuizzleMe.MD.Views
 							alert.Close += delegate 
 							{
 								Model.SelectedGame = game;
-					                          	ChangeState(MainMenuStateType.PlayGame);
+					                          	ChangeState(MainMenuStateType.GameSelected);
 							};
 							
 							alert.Cancel += delegate {
@@ -774,7 +773,7 @@ namespace QuizzleMe.MD.Views
 						else
 						{
 							Model.SelectedGame = game;
-	                          		ChangeState(MainMenuStateType.PlayGame);						
+	                          		ChangeState(MainMenuStateType.GameSelected);						
 						}
                     };
 
@@ -790,7 +789,7 @@ namespace QuizzleMe.MD.Views
 					{
 						ActionText.Text = "Continue";
 					}
-					else if(game.GameReadyType == GameReadyType.IsRemovable)
+					else if(game.GameReadyType == GameReadyType.Abort)
 					{
 						ActionText.Text = "Remove";
 						ActionImage.SetImageBitmap(BitmapFactory.DecodeResource(Resources,Resource.Drawable.trashcan));
@@ -996,13 +995,13 @@ namespace QuizzleMe.MD.Views
 			switch(Action)
 			{
 			case Controls.UIQMSubCategoryView.QuizSubCategoryViewAction.Play:
-				ChangeState(MainMenuStateType.PlaySingleQuiz);
+				ChangeState(MainMenuStateType.PlayCategory);
 				break;
 			case Controls.UIQMSubCategoryView.QuizSubCategoryViewAction.Challenge:
-				ChangeState(MainMenuStateType.PlayGameRandomOpponent);
+				ChangeState(MainMenuStateType.ChallengeCategory);
 				break;
 			case Controls.UIQMSubCategoryView.QuizSubCategoryViewAction.Leaderboard:
-				ChangeState(MainMenuStateType.Leaderboard);
+				ChangeState(MainMenuStateType.LeaderboardCategory);
 				break;
 			default:
 				throw new Exception("Specified SubCategory Action not found");
@@ -1014,11 +1013,11 @@ namespace QuizzleMe.MD.Views
 		/// </summary>
 		protected void HandleActionButtonTouchedUpInside(Game Game)
 		{
-			if(Game.GameReadyType == GameReadyType.IsRemovable)
+			if(Game.GameReadyType == GameReadyType.Abort)
 				return;
 
 			Model.SelectedGame = Game;
-			ChangeState(MainMenuStateType.PlayGame);
+			ChangeState(MainMenuStateType.GameSelected);
 		}
     }
 }

@@ -86,19 +86,19 @@ namespace QuizzleMe.MD.Views
 
             // Buttons stay hidden while loading; Loading then moves straight on to Rendering,
             // which triggers a fresh render.
-            if (Model.State == MultiplayerCategoryStateType.Creating || Model.State == MultiplayerCategoryStateType.Loading)
+            if (Model.State == MultiplayerCategoryStateType.Create || Model.State == MultiplayerCategoryStateType.Resume)
             {
                 HideButtons();
 
                 // Update Coins
                 header.SetCoins(Model.ApplicationContext.QuizUserCoins);
 
-                if (Model.State == MultiplayerCategoryStateType.Loading)
+                if (Model.State == MultiplayerCategoryStateType.Resume)
                 {
-                    this.ChangeState(MultiplayerCategoryStateType.Rendering);
+                    this.ChangeState(MultiplayerCategoryStateType.View);
                 }
             }
-            else if (Model.State == MultiplayerCategoryStateType.Rendering)
+            else if (Model.State == MultiplayerCategoryStateType.View)
             {
                 // Exactly three buttons exist, so Categories must hold at least three items and so
                 // must SubCategories in sub-category mode.
@@ -113,7 +113,7 @@ namespace QuizzleMe.MD.Views
 
 
                 // load sub category buttons
-                if (Model.DisplayMode == MultiplayerCategoryDisplayMode.SubCategory
+                if (Model.DisplayMode == MultiplayerCategoryDisplayMode.SubCategories
                     && Model.SubCategories != null)
                 {
                     // The sub-category buttons also loop to the category count, which works only
@@ -124,13 +124,13 @@ namespace QuizzleMe.MD.Views
 
                 EQ.Invoke();
             }
-            else if (Model.State == MultiplayerCategoryStateType.InsuffientCoins)
+            else if (Model.State == MultiplayerCategoryStateType.BuyProRequired)
             {
                 // The upgrade prompt only sets the next state when Buy is pressed; dismissing it
                 // leaves the state unchanged.
                 UIQMAlertView alert = UIQMAlertView.CreateTextAlert(this, "Shop", "Please buy the Pro version to unlock all the Categories, remove adverts, and allow unlimted games", true);
                 alert.CancelButtonText = "Buy";
-                alert.Cancel += (a, b) => { this.ChangeState(MultiplayerCategoryStateType.UpgradeShop); };
+                alert.Cancel += (a, b) => { this.ChangeState(MultiplayerCategoryStateType.BuyProSelected); };
                 alert.Show();
             }
             base.RenderView();
@@ -159,13 +159,13 @@ namespace QuizzleMe.MD.Views
         {
             SoundHelper.PlaySoundFX(Sounds.ButtonClick);
             Model.SelectedIndex = CategoryIndex;
-            this.ChangeState(MultiplayerCategoryStateType.LoadingQuiz);
+            this.ChangeState(MultiplayerCategoryStateType.CategorySelected);
         }
 
         protected void SelectSubCategory(Button button, int SubCategoryIndex)
         {
             Model.SelectedIndex = SubCategoryIndex;
-            this.ChangeState(MultiplayerCategoryStateType.LoadingSubCategories);
+            this.ChangeState(MultiplayerCategoryStateType.SubCategorySelected);
         }
 
         protected void HideButtons()

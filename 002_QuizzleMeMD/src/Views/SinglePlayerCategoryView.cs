@@ -63,7 +63,7 @@ namespace QuizzleMe.MD.Views
 
             // Categories map in order onto slots SingleCat_relCat1, SingleCat_relCat2 and so on;
             // too few slots gives a null button.
-            if (Model.State == SinglePlayerCategoryStateType.Idle)
+            if (Model.State == SinglePlayerCategoryStateType.View)
             {
                 int index = 1;
                 foreach (QuizCategory QuizCategory in this.Model.Categories)
@@ -89,7 +89,7 @@ namespace QuizzleMe.MD.Views
                         // Looks up the index at click time instead of reusing the loop counter,
                         // which has already advanced.
                         Model.SelectedCategoryIndex = Model.Categories.IndexOf(QuizCategory);
-                        ChangeState(SinglePlayerCategoryStateType.DataSave);
+                        ChangeState(SinglePlayerCategoryStateType.CategorySelected);
                     };
 
                     index++;

@@ -17,7 +17,6 @@ using WeldaVik.Util;
 using QuizzleMe.MD.Util;
 using System.Timers;
 using Android.Media;
-using QuizzleMe.MD.Core;
 
 
 
@@ -101,7 +100,7 @@ namespace QuizzleMe.MD.Views
 			Action nextButtonDelegate = delegate 
 			{
 				SoundHelper.PlaySoundFX(Sounds.ButtonClick);
-                ChangeState(SinglePlayerResultsStateType.Replay);
+                ChangeState(SinglePlayerResultsStateType.NextButtonPressed);
 			};
 			butNext.Click += (sender, e) => {nextButtonDelegate();};
 
@@ -120,7 +119,7 @@ namespace QuizzleMe.MD.Views
 		{
             Log.Debug(string.Format("RenderView() Called {0}", Model.State.ToString()));
 
-            if (Model.State == SinglePlayerResultsStateType.Initial)
+            if (Model.State == SinglePlayerResultsStateType.Create)
 			{
                 QuestionResultsLayout.RemoveAllViews();
                 EventQueue.Clear();
@@ -129,13 +128,13 @@ namespace QuizzleMe.MD.Views
 				ResultsAnimationCounter = 0;
 				PlayerScoreRunningTotal = 0;
 				QuizName.Text = Model.CategoryName;
-                if (Model.State == SinglePlayerResultsStateType.Initial)
+                if (Model.State == SinglePlayerResultsStateType.Create)
                 {
                     imgLoading.Visibility = ViewStates.Visible;
                     imgLoading.Start();
                 }
 			}
-            else if (Model.State == SinglePlayerResultsStateType.ResultsDisplay)
+            else if (Model.State == SinglePlayerResultsStateType.View)
 			{
                 SoundHelper.PlayBackgroundMusic(this, Resource.Raw.IntroBackgroundMusic, 0.4f);
 
@@ -208,7 +207,7 @@ namespace QuizzleMe.MD.Views
                 // Nothing queued above runs until this call.
                 EventQueue.Invoke();
 			}
-            else if (Model.State == SinglePlayerResultsStateType.Replay)
+            else if (Model.State == SinglePlayerResultsStateType.NextButtonPressed)
 			{
                 // Clears pending steps before removing the rows they refer to.
                 EventQueue.Clear();

@@ -60,7 +60,7 @@ namespace QuizzleMe.MD.Views
         {
             Log.Debug(String.Format("RenderView() Called {0}", this.Model.State.ToString()));
 
-            if (Model.State == SinglePlayerSubCategoryStateType.Idle)
+            if (Model.State == SinglePlayerSubCategoryStateType.View)
             {
                 {
                     bool first = true;
@@ -108,13 +108,13 @@ namespace QuizzleMe.MD.Views
             switch (Action)
             {
                 case UIQMSubCategoryView.QuizSubCategoryViewAction.Play:
-                    ChangeState(SinglePlayerSubCategoryStateType.DataSave);
+                    ChangeState(SinglePlayerSubCategoryStateType.PlayCategory);
                     break;
                 case UIQMSubCategoryView.QuizSubCategoryViewAction.Challenge:
-                    ChangeState(SinglePlayerSubCategoryStateType.ChallengeFriend);
+                    ChangeState(SinglePlayerSubCategoryStateType.ChallengeCategory);
                     break;
                 case UIQMSubCategoryView.QuizSubCategoryViewAction.Leaderboard:
-                    ChangeState(SinglePlayerSubCategoryStateType.ViewLeaderboard);
+                    ChangeState(SinglePlayerSubCategoryStateType.LeaderboardCategory);
                     break;
                 default:
                     throw new Exception("Specified SubCategory Action not found");

@@ -46,12 +46,12 @@ namespace QuizzleMe.MD.Views
 		public override void RenderView ()
 		{
             Log.Debug(string.Format("RenderView() {0}", Model.State.ToString()));
-			if (Model.State == StartupStateType.Initial) {
+			if (Model.State == StartupStateType.Startup) {
 				txtTip.Text = Model.Tip;
 				aivLoadingView.Start();	
                 SoundHelper.PlayBackgroundMusic(this, Resource.Raw.MenuBackgroundMusic, 0.4f);
 			}
-			else if (Model.State == StartupStateType.UpgradeRequired) {
+			else if (Model.State == StartupStateType.UpdateRequired) {
 				aivLoadingView.Stop();
 				// Closing this prompt opens Model.DownloadUrl in the browser.
 				UIQMAlertView uiPopUp = UIQMAlertView.CreateTextAlert(this, "An update is required",
@@ -62,7 +62,7 @@ namespace QuizzleMe.MD.Views
 				};
 				uiPopUp.Show();
 			}
-			else if (Model.State == StartupStateType.NoInternetConnection) {
+			else if (Model.State == StartupStateType.NoInternet) {
 				aivLoadingView.Stop();
 				// Retry goes back to Initial, which restarts the loading animation and the startup
 				// flow.
@@ -71,7 +71,7 @@ namespace QuizzleMe.MD.Views
 				// Sets CloseDelay to 2000 on the alert.
 				uiPopUp.CloseDelay = 2000;
 				uiPopUp.Close += delegate {
-					ChangeState(StartupStateType.Initial);
+					ChangeState(StartupStateType.Startup);
 				};
 				uiPopUp.Show();
 			}

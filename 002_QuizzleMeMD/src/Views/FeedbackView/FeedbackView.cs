@@ -7,7 +7,6 @@ using Android.Util;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using Android.Gms.Analytics;
 
 using MonoCross.Navigation;
 
@@ -57,7 +56,7 @@ namespace QuizzleMe.MD.Views.FeedbackView
                 // tap throws.
                 this.Model.Subject = this.spnSubject.SelectedItem.ToString();
                 this.Model.Content = this.txtContent.Text;
-                ChangeState(FeedbackStateType.SendFeedback);
+                ChangeState(FeedbackStateType.Submit);
             };		
         }
         
@@ -66,18 +65,18 @@ namespace QuizzleMe.MD.Views.FeedbackView
             string msg = "RenderView() Called " + this.Model.State.ToString();
             Log.Debug(msg);
             
-            if (this.Model.State == FeedbackStateType.Initial) 
+            if (this.Model.State == FeedbackStateType.Create) 
             {
                 // Ads are turned on only in the Initial state, meaning once when the screen first
                 // renders.
                 if (Model.AdsEnabled)
                 {
-                    EnableAds ();
+                    LoadAdvert ();
                 }
-            } else if (this.Model.State == FeedbackStateType.SendFeedbackSuccess)
+            } else if (this.Model.State == FeedbackStateType.View)
             {
 				
-            } else if (this.Model.State == FeedbackStateType.SendFeedback) {
+            } else if (this.Model.State == FeedbackStateType.Submit) {
                 this.Navigate("Main Menu");
             }
             

@@ -62,7 +62,7 @@ namespace QuizzleMe.MD.Views.OptionsMenuView
 			};
 			
 			butResults.Click += delegate {
-				SelectOption (OptionsMenuOptions.Results);
+				SelectOption (OptionsMenuOptions.MyResults);
 			};
 			
 			butLeaderboard.Click += delegate {
@@ -78,7 +78,7 @@ namespace QuizzleMe.MD.Views.OptionsMenuView
 			};
 			
 			butFeedback.Click += delegate {
-				SelectOption (OptionsMenuOptions.UserFeedback);
+				SelectOption (OptionsMenuOptions.Feedback);
 			};
 			
 			butHelp.Click += delegate {
@@ -91,7 +91,7 @@ namespace QuizzleMe.MD.Views.OptionsMenuView
 			Log.Debug(string.Format("RenderView() Called {0}", Model.State.ToString () ));
 			
 			// Init needs no building because every button already exists in the layout.
-			if (Model.State == OptionsMenuStateType.Init) {
+			if (Model.State == OptionsMenuStateType.Create) {
 				// no need to build with Android, UI is layed out in AXML
 			}
 			

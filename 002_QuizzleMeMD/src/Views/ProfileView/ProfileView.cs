@@ -120,7 +120,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 						PushClient.UnRegister(this);
 							
 						//Logout
-						this.ChangeState (ProfileStateType.Logout);
+						this.ChangeState (ProfileStateType.LogOut);
 					});
 				};
 				
@@ -128,7 +128,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 			};
 			
 			btnFacebook.Click += delegate {
-				this.ChangeState (ProfileStateType.Facebook);
+				this.ChangeState (ProfileStateType.FacebookSelected);
 			};
 			
 			imgUserImage.Click += delegate {
@@ -145,7 +145,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 		{
 			Log.Debug(string.Format("RenderView() Called {0}", Model.State.ToString () ));
 			
-			if (Model.State == ProfileStateType.Init) {		
+			if (Model.State == ProfileStateType.Create) {		
 				
 				lblUsername.Text = Model.ApplicationContext.QuizUser.Profile.DisplayName;
 				UIHelper.LoadImage(this, imgUserImage, Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl);
@@ -159,7 +159,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 				
 				btnFacebook.Visibility = Model.ShowFacebookButton ? ViewStates.Visible : ViewStates.Gone;
 				
-			} else if (Model.State == ProfileStateType.Updated) {
+			} else if (Model.State == ProfileStateType.View) {
 						
 				ShowHideLoading(false);
 				
@@ -202,7 +202,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 					image.Dispose();
 					imageStream.Dispose();
 					
-					ChangeState (ProfileStateType.SaveImage);
+					ChangeState (ProfileStateType.UploadImage);
 				}
 				catch
 				{
@@ -237,7 +237,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 				
 				// Saving replaces normal back navigation; the screen is left only via the SaveData
 				// state.
-				ChangeState (ProfileStateType.SaveData);
+				ChangeState (ProfileStateType.DataChanged);
 			} else {
 				base.OnBackPressed ();
 			}

@@ -91,12 +91,12 @@ namespace QuizzleMe.MD.Views.QuizGameCommentView
 		public override void RenderView ()
 		{
 			
-			if (Model.State == QuizGameCommentsStateType.Init) {
+			if (Model.State == QuizGameCommentsStateType.Create) {
 				
 				// Init moves straight to DataDisplay so the list is built in one place.
-				ChangeState (QuizGameCommentsStateType.DataDisplay);
+				ChangeState (QuizGameCommentsStateType.View);
 			}
-			else if (Model.State == QuizGameCommentsStateType.DataDisplay) {
+			else if (Model.State == QuizGameCommentsStateType.View) {
 				
 				// Each render in DataDisplay appends all comments again, so it must run once per
 				// load.
@@ -112,7 +112,7 @@ namespace QuizzleMe.MD.Views.QuizGameCommentView
 					});
 				
 			}
-			else if (Model.State == QuizGameCommentsStateType.Submitting) {
+			else if (Model.State == QuizGameCommentsStateType.Submit) {
 				
 				// A skipped or empty comment navigates on right away with no animation.
 				if (Model.NewGameComment == null || string.IsNullOrEmpty(Model.NewGameComment.Comment))

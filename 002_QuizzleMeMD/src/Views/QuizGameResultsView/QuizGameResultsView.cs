@@ -4,15 +4,11 @@ using System.Net.Sockets;
 using MonoCross.Navigation;
 
 using WeldaVik.Model;
-using WeldaVik.Helpers;
 using WeldaVik.Util;
 using WeldaVik.Services;
-using WeldaVik.Services.JSONServices;
 
 using QuizzleMe.MD.Util;
-using QuizzleMe.MD.Util.Notifications;
 using QuizzleMe.MD.Controls;
-using QuizzleMe.MD.Controls.Adapters;
 
 using Android.App;
 using Android.Content;
@@ -90,7 +86,7 @@ namespace QuizzleMe.MD.Views.QuizGameResultsView
             
             switch (Model.State)
             {                    
-                case QuizGameResultStateType.Init:
+                case QuizGameResultStateType.Create:
                 	
                 		lblOpponent.Text = Model.OpponentName;
                 		
@@ -110,7 +106,7 @@ namespace QuizzleMe.MD.Views.QuizGameResultsView
     					
     						// Leaving Init keeps later RenderView calls from resetting the scores
     						// or queuing the rounds a second time.
-    						ChangeState(QuizGameResultStateType.Normal);
+    						ChangeState(QuizGameResultStateType.View);
     						
                 break;
             }

@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Android.Gms.Analytics;
 
 using MonoCross.Navigation;
 using Java.Lang;
@@ -50,12 +49,12 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
         {
             Log.Debug ("RenderView() Called " + this.Model.State.ToString ());
             
-            if (this.Model.State == FriendListStateType.Initial) {
+            if (this.Model.State == FriendListStateType.Create) {
                 if (Model.AdsEnabled)
                 {
-                    EnableAds ();
+                    LoadAdvert ();
                 }
-            } else if (this.Model.State == FriendListStateType.LoadFriendsSuccess)
+            } else if (this.Model.State == FriendListStateType.View)
             {
                 this.header.SetCoins (Model.ApplicationContext.QuizUserCoins); 
                 
@@ -123,7 +122,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     play.Enabled = false;
                     pb.Visibility = ViewStates.Visible;
                     play.SetBackgroundResource ( Resource.Drawable.Pixel_BlueDark );
-                    ChangeState ( FriendListStateType.NewGame);
+                    ChangeState ( FriendListStateType.FriendSelected);
                 };
                 
                 this.linFriends.AddView ( RL );
@@ -140,7 +139,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
         protected void FriendSelected ( string FriendUserID )
         {
             this.Model.SelectedFriendUserId = FriendUserID;
-            ChangeState(FriendListStateType.NewGame);
+            ChangeState(FriendListStateType.FriendSelected);
         }
         
         private void WaxOnFriends () {

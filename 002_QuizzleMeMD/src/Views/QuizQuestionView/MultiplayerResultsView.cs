@@ -84,7 +84,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 			
 			butNext.Click += delegate {
 				SoundHelper.PlaySoundFX(Util.Sounds.ButtonClick);
-                ChangeState(MultiplayerResultsStateType.Close);
+                ChangeState(MultiplayerResultsStateType.NextButtonPressed);
 			};
 			
 			imgLoading.LoadAnimationConfig(Resource.Xml.anim_activity_questionresult_loading);
@@ -102,7 +102,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             // Start and InProgress both reset the screen and clear any queued steps so a re-render
             // does not replay a previous reveal on top of this one; only Start shows the loading
             // animation.
-            if (this.Model.State == MultiplayerResultsStateType.Start || this.Model.State == MultiplayerResultsStateType.InProgress) {
+            if (this.Model.State == MultiplayerResultsStateType.CreateSubmit || this.Model.State == MultiplayerResultsStateType.CreateView) {
 				QuestionResultsLayout.RemoveAllViews();
 				this.EventQueue.Clear();
 				UIHelper.LoadImageWithCircleBorder(this, PlayerImg, Model.PlayerImageUrl, 15, "#ffffff");
@@ -132,13 +132,13 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 				OpponentScoreRunningTotal = 0;
 				QuizName.Text = Model.CategoryName;
 				
-				if (this.Model.State == MultiplayerResultsStateType.Start) {
+				if (this.Model.State == MultiplayerResultsStateType.CreateSubmit) {
 					//Loading Screen
 					imgLoading.Visibility = ViewStates.Visible;
 					imgLoading.Start();
 				}
 			}
-			else if (this.Model.State == MultiplayerResultsStateType.Display) {
+			else if (this.Model.State == MultiplayerResultsStateType.View) {
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.results_bckgrnd_music, .4f);
 				relWinLose.Visibility = ViewStates.Visible;
 			
@@ -244,7 +244,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 				EventQueue.Invoke();
 
 			}
-            else if (this.Model.State == MultiplayerResultsStateType.Close) {
+            else if (this.Model.State == MultiplayerResultsStateType.NextButtonPressed) {
 				relCoins.Visibility = ViewStates.Invisible;
 				CleanUpView();
 			}
@@ -336,7 +336,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 				PlayerPowerUp.Visibility = ViewStates.Visible;
 				PlayerPowerUp.SetImageBitmap(BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.powerup_freepass_for_lose_or_no_answer));
 			}
-			else if (Model.PlayerPowerUp == PowerUps.TimeBonus)
+			else if (Model.PlayerPowerUp == PowerUps.SlowTime)
 			{
 				PlayerPowerUp.Visibility = ViewStates.Visible;
 				PlayerPowerUp.SetImageBitmap(BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.powerup_timebonus));
@@ -351,7 +351,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 				OpponentPowerUpImg.Visibility = ViewStates.Visible;
 				OpponentPowerUpImg.SetImageBitmap(BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.powerup_freepass_for_lose_or_no_answer));
 			}
-			else if (Model.OpponentPowerUp == PowerUps.TimeBonus)
+			else if (Model.OpponentPowerUp == PowerUps.SlowTime)
 			{
 				OpponentPowerUpImg.Visibility = ViewStates.Visible;
 				OpponentPowerUpImg.SetImageBitmap(BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.powerup_timebonus));

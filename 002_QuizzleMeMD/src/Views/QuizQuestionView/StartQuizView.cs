@@ -13,7 +13,6 @@ using System.Drawing;
 using Android.Views;
 using QuizzleMe.MD.Views.AlertView;
 using QuizzleMe.MD.Controls;
-using QuizzleMe.MD.Controls.GoogleWebService;
 using Android.Graphics.Drawables;
 using Android.Text;
 using Android.Util;
@@ -78,7 +77,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 butTakeTwo.SetBackgroundResource(Resource.Drawable.slowtimeoff);
                 
                 //Change State to Play the Quiz
-                ChangeState(StartQuizStateType.Action_Start);
+                ChangeState(StartQuizStateType.StartQuiz);
             };
             butSlowTime.Click += delegate(object sender, EventArgs e)
             {
@@ -88,13 +87,13 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             };
             butTakeTwo.Click += delegate(object sender, EventArgs e)
             {
-                PowerUpSelected((Button)sender, PowerUps.Take2, Model.TakeTwoState);
+                PowerUpSelected((Button)sender, PowerUps.TakeTwo, Model.TakeTwoState);
             };
         }
         public override void RenderView()
         {
             Log.Debug(String.Format("RenderView() Called {0}", Model.State.ToString()));
-            if (Model.State == StartQuizStateType.Start_Normal)
+            if (Model.State == StartQuizStateType.Create)
             {
                 lblCategoryName.Text = Model.QuizName;                
                 Drawable drawable = GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(Model.QuizCategoryId, true), 32, 32);
@@ -155,7 +154,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     {
                         butSlowTime.SetBackgroundResource(Resource.Drawable.slowtimeon);
                     }
-                    else if (Model.ApplicationContext.CurrentGameState.ActivePowerUp == PowerUps.Take2)
+                    else if (Model.ApplicationContext.CurrentGameState.ActivePowerUp == PowerUps.TakeTwo)
                     {
                         butTakeTwo.SetBackgroundResource(Resource.Drawable.slowtimeon);
                     }                        
@@ -165,12 +164,12 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     butStartQuiz.Text= "Start Quiz";
                     // Shop counts as enabled so the player can tap the button to open the shop
                     // dialog and buy the power-up.
-                    butSlowTime.Enabled = (Model.SlowTimeState == PowerUpState.Enabled || Model.SlowTimeState == PowerUpState.Shop);
+                    butSlowTime.Enabled = (Model.SlowTimeState == PowerUpState.Available || Model.SlowTimeState == PowerUpState.InsufficentCoins);
                     if (!butSlowTime.Enabled)
                     {
                         butSlowTime.SetBackgroundResource(Resource.Drawable.slowtimeoff);
                     }
-                    butTakeTwo.Enabled = (Model.TakeTwoState == PowerUpState.Enabled || Model.TakeTwoState == PowerUpState.Shop);
+                    butTakeTwo.Enabled = (Model.TakeTwoState == PowerUpState.Available || Model.TakeTwoState == PowerUpState.InsufficentCoins);
 
                     if (!butTakeTwo.Enabled)
                     {
@@ -184,7 +183,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
                 }
             }
-            else if (Model.State == StartQuizStateType.Process_DownloadResources)
+            else if (Model.State == StartQuizStateType.View)
             {
                 //Cycle though the resources.
                 for (int i = 0; i < Model.Quiz.Questions.Count; i++)
@@ -196,7 +195,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                             // The media key is Sounds.Question offset by the question index, so
                             // question i's audio is stored under its own key. ResourceUrls must
                             // have an entry for every index that has an audio MIME type.
-                            SoundHelper.LoadMedia(this,  Sounds.Question + i, Model.ResourceUrls[i]);
+                            SoundHelper.LoadMedia(this,  Sounds.QuestionResource1 + i, Model.ResourceUrls[i]);
                         }
                     }
                 }
@@ -221,7 +220,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     queue.Add(PlayExperienceDelay, () => { butStartQuiz.Visibility = ViewStates.Visible; });
                 queue.Invoke();
             }
-            else if (Model.State == StartQuizStateType.Process_NetworkConnectivityIssue)
+            else if (Model.State == StartQuizStateType.Error)
             {
                 imgTimer.Stop();
                 imgTimer.Visibility = ViewStates.Invisible;
@@ -297,7 +296,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 Model.SelectedPowerUp = PowerUps.None;
             }
             //If the powerup is enabled then change the state
-            else if (PowerUpState == PowerUpState.Enabled)
+            else if (PowerUpState == PowerUpState.Available)
             {
                 //Play the Swoosh coin sound
                 SoundHelper.PlaySoundFX(Util.Sounds.Coin);
@@ -305,7 +304,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 Model.SelectedPowerUp = PowerUp;
             }
             //If the powerup is in the shop present the shop dialog.
-            else if (PowerUpState == PowerUpState.Shop)
+            else if (PowerUpState == PowerUpState.InsufficentCoins)
             {
                 ShowShopDialog();
             }

@@ -49,8 +49,8 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 		
 		public override void RenderView()
 		{
-			if (this.Model.State != SelectOpponentByContactsStateType.NoAction) {
-                if (this.Model.State == SelectOpponentByContactsStateType.Load) {
+			if (this.Model.State != SelectOpponentByContactsStateType.Create) {
+                if (this.Model.State == SelectOpponentByContactsStateType.View) {
 					Header.SetCoins(Model.ApplicationContext.QuizUserCoins);
 					EventQueue.Add(40, () => {
 						UIHelper.WaxOn(linContacts);
@@ -60,7 +60,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 					// the invite selection; tapping a contact who already plays starts a game with
 					// them.
 					adapter.QuizUserListItemHandlerInvoker += delegate(QuizUserInfo user) {
-						if (user.State == QuizUserInfoState.NotPlaying || user.State == QuizUserInfoState.NotOfQuizzleMeAge) {
+						if (user.State == QuizUserInfoState.Unknown || user.State == QuizUserInfoState.Invited) {
 							if (Model.SelectedContacts.Contains(user))
 							{
 								Model.SelectedContacts.Remove(user);
@@ -70,9 +70,9 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 								Model.SelectedContacts.Add(user);
 							}
 						}
-						else if (user.State == QuizUserInfoState.Playing){
+						else if (user.State == QuizUserInfoState.QuizUser){
 							Model.SelectedQuizUserInfoToPlay = user;
-                            ChangeState(SelectOpponentByContactsStateType.PlayOpponent);
+                            ChangeState(SelectOpponentByContactsStateType.CreateGame);
 						}
 						
 						// The invite button is re-evaluated after every tap, so it is enabled only

@@ -57,7 +57,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 
             btnInvite.Click += ((object param0, EventArgs param1) =>
             {
-                ChangeState(SelectOpponentByFacebookStateType.TriggerSendFacebookRequest);
+                ChangeState(SelectOpponentByFacebookStateType.Invite);
             });
 
             AllowBackNavigation = true;
@@ -67,9 +67,9 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 
         public override void RenderView()
         {
-            if (Model.State != SelectOpponentByFacebookStateType.Nil)
+            if (Model.State != SelectOpponentByFacebookStateType.Create)
             {
-                if (Model.State == SelectOpponentByFacebookStateType.Load)
+                if (Model.State == SelectOpponentByFacebookStateType.View)
                 {
                     Header.SetCoins(Model.ApplicationContext.QuizUserCoins);
                     CreateQuizUserInfoListItems();
@@ -78,14 +78,14 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     // depends on the base view or the queue helper running it.
                     this.EventQueue.Add(40, () => { UIHelper.WaxOn(listContacts); });
                 }
-                else if (Model.State == SelectOpponentByFacebookStateType.TriggerSendFacebookRequest)
+                else if (Model.State == SelectOpponentByFacebookStateType.Invite)
                 {
                     // This branch does nothing yet, whatever the number of selected contacts.
                     if (Model.SelectedContacts.Count > 0)
                     {
                     }
                 }
-                else if (Model.State == SelectOpponentByFacebookStateType.SendingRequest)
+                else if (Model.State == SelectOpponentByFacebookStateType.InviteComplete)
                 {
                     Toast.MakeText(this, "Success! Invites Sent!", ToastLength.Short).Show();
                 }
@@ -117,11 +117,11 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 butAction.Click += (object param0, EventArgs param1) =>
                 {
                     Model.SelectedQuizUserInfoToPlay = user;
-                    ChangeState(SelectOpponentByFacebookStateType.TriggerPlayGame);
+                    ChangeState(SelectOpponentByFacebookStateType.CreateGame);
                 };
 
                 txtSlogan.Text = string.Empty;
-                if (user.State == QuizUserInfoState.Available)
+                if (user.State == QuizUserInfoState.QuizUser)
                 {
                     // Names longer than 18 characters are cut to 15 characters plus "...", so a
                     // 20-character name shows as 18 characters. Name wins over Username; a null
@@ -134,7 +134,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     butAction.SetCompoundDrawablesWithIntrinsicBounds(null, null, null, null);
                     butAction.Enabled = true;
                 }
-                else if (user.State == QuizUserInfoState.InPlay)
+                else if (user.State == QuizUserInfoState.QuizUserInPlay)
                 {
                     txtSlogan.Text = "Already playing this opponent!";
                     butAction.SetBackgroundResource(Resource.Drawable.gray_button);

@@ -68,7 +68,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 }
 
                 Model.SearchTerm = txtSearch.Text;
-                ChangeState(SelectOpponentByUsernameStateType.TriggerSearch);
+                ChangeState(SelectOpponentByUsernameStateType.Search);
             });
 
             CleanUpView();
@@ -76,16 +76,16 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 
         public override void RenderView()
         {
-            if (Model.State == SelectOpponentByUsernameStateType.Nil)
+            if (Model.State == SelectOpponentByUsernameStateType.Create)
             {
                 linSearchResults.Visibility = ViewStates.Invisible;
                 Header.SetCoins(Model.ApplicationContext.QuizUserCoins);
             }
-            else if (Model.State == SelectOpponentByUsernameStateType.Load)
+            else if (Model.State == SelectOpponentByUsernameStateType.View)
             {
                 EventQueue.Add(40, () => { UIHelper.WaxOn(linSearchResults); });
             }
-            else if (Model.State == SelectOpponentByUsernameStateType.TriggerSearch)
+            else if (Model.State == SelectOpponentByUsernameStateType.Search)
             {
                 // Remove all previous search results
                 for (int i = linSearchResults.ChildCount - 1; i >= 1; i--)
@@ -93,7 +93,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     linSearchResults.RemoveViewAt(i);
                 }
             }
-            else if (Model.State == SelectOpponentByUsernameStateType.Results)
+            else if (Model.State == SelectOpponentByUsernameStateType.SearchComplete)
             {
                 if (Model.Opponents.Count == 1)
                 {
@@ -126,7 +126,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 
                 proSearch.Visibility = ViewStates.Invisible;
             }
-            else if (Model.State == SelectOpponentByUsernameStateType.Invited)
+            else if (Model.State == SelectOpponentByUsernameStateType.OpponentInvited)
             {
                 // A separate queue is used so the invite-finish animations run without touching
                 // the queued row fade-ins, which CleanUpView clears.
@@ -190,12 +190,12 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 txtName.Text = Opponent.Username;
                 txtSlogan.Text = Opponent.Email;
 
-                if (Opponent.State == QuizUserInfoState.InPlay)
+                if (Opponent.State == QuizUserInfoState.QuizUserInPlay)
                 {
                     txtSlogan.Text = "Already playing this opponent!";
                     butAction.Visibility = ViewStates.Invisible;
                 }
-                else if (Opponent.State == QuizUserInfoState.Empty)
+                else if (Opponent.State == QuizUserInfoState.Unknown)
                 {
                     if (string.IsNullOrEmpty(Opponent.Email))
                     {
@@ -225,7 +225,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     // For an Empty user with an e-mail the button turns into an invite; the orange
                     // background is set and then replaced by gray a few lines below, so only gray
                     // is shown.
-                    if (Opponent.State == QuizUserInfoState.Empty)
+                    if (Opponent.State == QuizUserInfoState.Unknown)
                     {
                         butAction.SetBackgroundResource(Resource.Drawable.orange_button);
                         butAction.Text = "Invited";
@@ -240,7 +240,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     }
                     butAction.SetBackgroundResource(Resource.Drawable.gray_button);
 
-                    ChangeState(SelectOpponentByUsernameStateType.TriggerInvite);
+                    ChangeState(SelectOpponentByUsernameStateType.OpponentSelected);
                 };
 
                 linSearchResults.AddView(RL);

@@ -69,14 +69,14 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
             {
                 DiableButtons();
                 butContacts.SetBackgroundResource(Resource.Drawable.gray_button);
-                SelectOption(SelectOpponentOption.Friends);
+                SelectOption(SelectOpponentOption.Contacts);
             });
 
             butUserEmail.Click += ((object param0, EventArgs param1) =>
             {
                 DiableButtons();
                 butUserEmail.SetBackgroundResource(Resource.Drawable.gray_button);
-                SelectOption(SelectOpponentOption.Username);
+                SelectOption(SelectOpponentOption.UsernameEmail);
             });
 
             butFacebook.Click += ((object param0, EventArgs param1) =>
@@ -93,9 +93,9 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 
         public override void RenderView()
         {
-            if (Model.State != SelectOpponentStateType.Nil)
+            if (Model.State != SelectOpponentStateType.Create)
             {
-                if (Model.State == SelectOpponentStateType.Load)
+                if (Model.State == SelectOpponentStateType.View)
                 {
                     Header.SetCoins(Model.ApplicationContext.QuizUserCoins);
 
@@ -130,7 +130,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
         {
             Model.SelectedQuizUserId = OpponentUserId;
 
-            ChangeState(SelectOpponentStateType.TriggerPlayGame);
+            ChangeState(SelectOpponentStateType.FriendSelected);
         }
 
         public override void CleanUpView()
@@ -178,7 +178,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     play.Enabled = false;
                     pb.Visibility = ViewStates.Visible;
                     play.SetBackgroundResource(Resource.Drawable.gray_button);
-                    ChangeState(SelectOpponentStateType.TriggerPlayGame);
+                    ChangeState(SelectOpponentStateType.FriendSelected);
                 };
 
                 linFriends.AddView(RL);
@@ -201,7 +201,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
         protected void SelectOption(SelectOpponentOption Option)
         {
             Model.SelectedOption = Option;
-            ChangeState(SelectOpponentStateType.TriggerFindOpponent);
+            ChangeState(SelectOpponentStateType.OptionSelected);
         }
     }
 }

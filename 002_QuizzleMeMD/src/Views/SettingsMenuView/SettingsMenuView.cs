@@ -67,7 +67,7 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 	        // Opens the model's download URL in the browser instead of updating in-app.
 	        butUpdate.Click += (param0, param1) => ActivityHelper.StartBrowserActivity(this, Model.DownloadUrl);
 			relAnimations.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.Animations); };
-			relSoundFX.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.SoundFX); };
+			relSoundFX.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.SoundEffects); };
 		
 		
 	    	#endregion	
@@ -77,7 +77,7 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 		{
 			switch(Model.State)
 			{
-			case SettingsMenuStateType.Init:
+			case SettingsMenuStateType.Create:
 			    // Only the Init state paints the toggles from QuizUserOptions; later states leave
 			    // them as the user last flipped them, so the images stay the source of what was
 			    // chosen.
@@ -107,14 +107,14 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 				animationsOn.Visibility = animationsOn.Visibility == ViewStates.Visible ? ViewStates.Invisible : ViewStates.Visible;
 				animationsOff.Visibility = animationsOff.Visibility == ViewStates.Visible ? ViewStates.Invisible : ViewStates.Visible;
 				break;
-			case SettingsMenuOptions.SoundFX:
+			case SettingsMenuOptions.SoundEffects:
 				soundFXOn.Visibility = soundFXOn.Visibility == ViewStates.Visible ? ViewStates.Invisible : ViewStates.Visible;
 				soundFXOff.Visibility = soundFXOff.Visibility == ViewStates.Visible ? ViewStates.Invisible : ViewStates.Visible;
 				break;
 			}
 			
 			Model.SelectedOption = Option;
-            ChangeState(SettingsMenuStateType.DataSave);
+            ChangeState(SettingsMenuStateType.OptionSelected);
 		}
 
 }

@@ -63,10 +63,10 @@ namespace QuizzleMe.MD.Views.ShopView
         public override void RenderView()
         {
             Android.Util.Log.Debug("shopmanager", "Render View");
-            if (Model.State == ShopStateType.Init)
+            if (Model.State == ShopStateType.Create)
             {
                 /* Initialise BillingService only one */
-                if (App.RunTimeEnviroment == RunTimeEnviromentType.AndroidDevice) shopManager.InitialRegisterContext(this);
+                if (App.RunTimeEnviroment == RunTimeEnviromentType.Live) shopManager.InitialRegisterContext(this);
                 // Moves straight on to fetching products once billing is set up.
                 ChangeState(ShopStateType.GetProducts);
             }
@@ -78,7 +78,7 @@ namespace QuizzleMe.MD.Views.ShopView
                 Header.DisableCoinButton(false);
                 Header.Clickable = false;
             }
-            else if (Model.State == ShopStateType.SetupButtons)
+            else if (Model.State == ShopStateType.RecievedProducts)
             {
                 if (!setUpButtons)
                 {
@@ -109,7 +109,7 @@ namespace QuizzleMe.MD.Views.ShopView
                         {
                             button.Enabled = false;
                             Model.PurchaseProductCode = product.ProductItemConfig.ProductCode;
-                            ChangeState(ShopStateType.PurchaseProduct);
+                            ChangeState(ShopStateType.RequestPurchase);
                         };
                         
                         i++;
@@ -120,26 +120,26 @@ namespace QuizzleMe.MD.Views.ShopView
                     // Queued so the header is re-enabled and the Idle switch happens after the
                     // buttons are wired.
                     renderEvents.Add(0, () => this.Header.Clickable = true);
-                    renderEvents.Add(0, () => ChangeState(ShopStateType.Idle));
+                    renderEvents.Add(0, () => ChangeState(ShopStateType.View));
 
                     renderEvents.Invoke();
                 }
             }
-            else if (Model.State == ShopStateType.Idle)
+            else if (Model.State == ShopStateType.View)
             {
             }
-            else if (Model.State == ShopStateType.PurchaseProduct)
+            else if (Model.State == ShopStateType.RequestPurchase)
             {
                 EnableControls(false);
             }
-            else if (Model.State == ShopStateType.PurchaseSuccess)
+            else if (Model.State == ShopStateType.PurchaseComplete)
             {
                 EnableControls(true);
                 Header.SetCoins(this.Model.ApplicationContext.QuizUserCoins);
                 UIQMAlertView alert = UIQMAlertView.CreateTextAlert(this, "Success", "Your transaction has been successful", false);
                 alert.Show();
             }
-            else if (Model.State == ShopStateType.PurchaseFailure)
+            else if (Model.State == ShopStateType.PurchaseFailed)
             {
                 EnableControls(true);
                 UIQMAlertView alert = UIQMAlertView.CreateTextAlert(this, "Transaction Failed", "The item was not purchased. You have not been charged", false);
@@ -160,7 +160,7 @@ namespace QuizzleMe.MD.Views.ShopView
         protected override void OnStart()
         {
             base.OnStart();
-            if (App.RunTimeEnviroment == RunTimeEnviromentType.AndroidDevice) shopManager.RegisterObserver();
+            if (App.RunTimeEnviroment == RunTimeEnviromentType.Live) shopManager.RegisterObserver();
         }
 
         protected override void OnStop()
@@ -174,7 +174,7 @@ namespace QuizzleMe.MD.Views.ShopView
         protected override void OnDestroy()
         {
             base.OnDestroy();
-            if (App.RunTimeEnviroment == RunTimeEnviromentType.AndroidDevice) shopManager.UnbindService();
+            if (App.RunTimeEnviroment == RunTimeEnviromentType.Live) shopManager.UnbindService();
         }
 
         protected void EnableControls(bool Enabled)

@@ -38,7 +38,7 @@ namespace QuizzleMe.MD.Views.TestMenuViewSelectView
 		public override void RenderView ()
 		{
             Log.Debug(string.Format("RenderView() {0}", Model.State.ToString()));
-			if (Model.State == TestMenuViewSelectStateType.Initial) {
+			if (Model.State == TestMenuViewSelectStateType.View) {
 				foreach (string NavigationUrlView in Model.NavigationUrls) {
 					// Skips this menu's own entry so it does not link to itself.
 					if (NavigationUrlView != "Test Menu View Select") {

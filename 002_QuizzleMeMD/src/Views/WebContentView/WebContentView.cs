@@ -61,7 +61,7 @@ namespace QuizzleMe.MD.Views.WebContentView
 		public override void RenderView ()
 		{
             Log.Debug(string.Format("RenderView() Called {0}", Model.State.ToString()));
-			if (Model.State == WebContentStateType.Initial) {
+			if (Model.State == WebContentStateType.Create) {
                 
 				aivLoadingView.Visibility = ViewStates.Visible;
 				aivLoadingView.Start();

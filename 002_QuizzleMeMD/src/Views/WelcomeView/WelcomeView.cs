@@ -51,8 +51,8 @@ namespace QuizzleMe.MD.Views.WelcomeView
 			imgLoading.LoadAnimationConfig(Resource.Raw.LoadingAnimationConfig);
             // Both buttons block the main layout and show the loading overlay before passing the
             // choice on. ShowOptions or OnPostResume later undoes this.
-            butCreateUser.Click += (object sender, EventArgs e) => { relMain.Clickable = false; relLoading.Visibility = ViewStates.Visible; imgLoading.Start(); SelectOption(WelcomeOptions.CreateLogin); };
-            butFacebook.Click += (object sender, EventArgs e) => { relMain.Clickable = false; relLoading.Visibility = ViewStates.Visible; imgLoading.Start(); SelectOption(WelcomeOptions.FacebookLogin); };
+            butCreateUser.Click += (object sender, EventArgs e) => { relMain.Clickable = false; relLoading.Visibility = ViewStates.Visible; imgLoading.Start(); SelectOption(WelcomeOptions.CreateUser); };
+            butFacebook.Click += (object sender, EventArgs e) => { relMain.Clickable = false; relLoading.Visibility = ViewStates.Visible; imgLoading.Start(); SelectOption(WelcomeOptions.Facebook); };
 		}
 		
         protected override void OnPostResume()
@@ -60,7 +60,7 @@ namespace QuizzleMe.MD.Views.WelcomeView
  	        base.OnPostResume();
             // Coming back from a Facebook login that did not complete restores the options, so the
             // user is not left stuck on the loading overlay.
-            if (Model.SelectedOption == WelcomeOptions.FacebookLogin && !FacebookManager.GetInstance().IsLoggedIn())
+            if (Model.SelectedOption == WelcomeOptions.Facebook && !FacebookManager.GetInstance().IsLoggedIn())
             {
                 relMain.Clickable = true;
                 relLoading.Visibility = ViewStates.Invisible;
@@ -71,7 +71,7 @@ namespace QuizzleMe.MD.Views.WelcomeView
         public override void RenderView()
 		{
             Log.Debug(string.Format("RenderView() Called {0}", Model.State.ToString()));
-			if (Model.State == WelcomeStateType.Initial) {
+			if (Model.State == WelcomeStateType.Create) {
 				try
                 {
                     // Logs a SHA digest of each package signing certificate in Base64, in both
@@ -92,7 +92,7 @@ namespace QuizzleMe.MD.Views.WelcomeView
                 {
                 }
             }
-			else if (Model.State == WelcomeStateType.ShowOptions) {
+			else if (Model.State == WelcomeStateType.View) {
                 relMain.Clickable = true;
 
                 imgLoading.Stop();

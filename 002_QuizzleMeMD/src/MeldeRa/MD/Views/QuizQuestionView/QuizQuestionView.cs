@@ -11,19 +11,19 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using MonoCross.Navigation;
-using MeldeRa.MD.Controls;
-using MeldeRa.MD.Util;
+using QuizzleMe.MD.Controls;
+using QuizzleMe.MD.Util;
 using WeldaVik;
 using WeldaVik.Model;
 using WeldaVik.Services;
 using WeldaVik.Util;
-using MeldeRaData;
+using QuizzleMeData;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Timers;
 
-namespace MeldeRa.MD.Views.QuizQuestionView
+namespace QuizzleMe.MD.Views.QuizQuestionView
 {
     [Activity]
     public class QuizQuestionView : BaseView<QuizQuestionState, QuizQuestionStateType>
@@ -220,7 +220,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
         {
             Log.Debug("RenderView() Called " + this.Model.State.ToString());
 
-            if (Model.State == QuizQuestionStateType.NewQuiz || Model.State == QuizQuestionStateType.Waiting)
+            if (Model.State == QuizQuestionStateType.Create || Model.State == QuizQuestionStateType.Resume)
             {
                 lblCategoryName.Text = Model.Quiz.QuizName;
 
@@ -229,9 +229,9 @@ namespace MeldeRa.MD.Views.QuizQuestionView
               
                 // The header is filled once, then the state moves to Ready, and that renders the
                 // first question.
-                this.ChangeState(QuizQuestionStateType.Ready);
+                this.ChangeState(QuizQuestionStateType.QuestionStarted);
             }
-            else if (Model.State == QuizQuestionStateType.Ready)
+            else if (Model.State == QuizQuestionStateType.QuestionStarted)
             {
                 ResetView();
                 this.butFreePass.Enabled = (Model.FreePassState == PowerUpState.Available);
@@ -258,23 +258,23 @@ namespace MeldeRa.MD.Views.QuizQuestionView
                 // buttons before this point are ignored.
                 IsAnswerSelected = false; //We're starting a new q.  Reset this
             }
-            else if (Model.State == QuizQuestionStateType.MoveNext)
+            else if (Model.State == QuizQuestionStateType.QuestionAnswered)
             {
                 // QuestionIndex has already been moved forward when MoveNext renders, so the
                 // question that just ended is at QuestionIndex - 1.
                 int currentIndex = Model.QuestionIndex - 1;
-                if (Model.Quiz.Questions[currentIndex].ResourceMimeType == WeldaVik.MeldeRaMobileConstants.RESOURCEMEME_AUDIO)
+                if (Model.Quiz.Questions[currentIndex].ResourceMimeType == WeldaVik.QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
                 {
                     imgEqualizer.Stop();
                     // Each question has its own audio entry, counted from Question1Audio by
                     // question index.
-                    SoundHelper.StopQuestionMusic((Sounds)(Sounds.Question1Audio + currentIndex));
+                    SoundHelper.StopQuestionMusic((Sounds)(Sounds.QuestionResource1 + currentIndex));
                 }
 
                 // Past the last question the state is left as is, so no further question is shown
                 // from here.
                 if (Model.QuestionIndex < Model.Quiz.Questions.Count)
-                    this.ChangeState(QuizQuestionStateType.Ready);
+                    this.ChangeState(QuizQuestionStateType.QuestionStarted);
 
                 ResetView();
             }
@@ -375,7 +375,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
                 }
 
                 //Now, either add another answer or move to the next state
-                eq.Add(MoveToNextQuestionDelay, () => { ChangeState(QuizQuestionStateType.MoveNext); });
+                eq.Add(MoveToNextQuestionDelay, () => { ChangeState(QuizQuestionStateType.QuestionAnswered); });
                 // The steps run one after another, and MoveNext comes last, so the result stays on
                 // screen for MoveToNextQuestionDelay before the next question.
                 eq.Invoke();
@@ -415,7 +415,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
                 });
 
                 //Now, either add another answer or move to the next state
-                EQ1.Add(this.MoveToNextQuestionDelay, () => { ChangeState(QuizQuestionStateType.MoveNext); });
+                EQ1.Add(this.MoveToNextQuestionDelay, () => { ChangeState(QuizQuestionStateType.QuestionAnswered); });
 
                 //Go
                 EQ1.Invoke();
@@ -428,10 +428,10 @@ namespace MeldeRa.MD.Views.QuizQuestionView
             if (!String.IsNullOrEmpty(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType))
             {
                 //if it is image, just show the image view.  Hide the animated imageview
-                if(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == MeldeRaMobileConstants.RESOURCEMEME_IMAGE)
+                if(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_IMAGE)
                 {
-                    MeldeRaResourceApi.GetResourceURL(Model.Quiz.Questions[Model.QuestionIndex].ResourceUrl,
-                        MeldeRaResourceApiCacheType.Tall,
+                    QuizzleMeResourceApi.GetResourceURL(Model.Quiz.Questions[Model.QuestionIndex].ResourceUrl,
+                        QuizzleMeResourceApiCacheType.Cache,
                         (String url, String file, Exception ex) =>
                         {
                             // An empty file name means the picture could not be fetched, and the
@@ -472,12 +472,12 @@ namespace MeldeRa.MD.Views.QuizQuestionView
                                 if (Resources.Configuration.Orientation == Android.Content.Res.Orientation.Portrait)
                                 {
                                     rl.AddRule(LayoutRules.Below, lblQuestion.Id);
-                                    rl.TopMargin = MeldeRa.MD.Util.UIHelper.
+                                    rl.TopMargin = UIHelper.
                                         GetPadding(Resources, 200);
                                 }
                                 else
                                 {
-                                    rl.TopMargin = MeldeRa.MD.Util.UIHelper.
+                                    rl.TopMargin = UIHelper.
                                         GetPadding(Resources, 103);
                                 }
                                 imgQuestionImage.LayoutParameters = rl;
@@ -486,7 +486,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
                     );
                 }
 
-                if(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == MeldeRaMobileConstants.RESOURCEMEME_AUDIO)
+                if(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
                 {
                     imgEqualizer.Visibility = ViewStates.Visible;
                 }
@@ -537,7 +537,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
 
             //show image img not thumbnail
             if (!String.IsNullOrEmpty(q.ResourceMimeType)
-                && q.ResourceMimeType.ToLower() == MeldeRaMobileConstants.RESOURCEMEME_IMAGE)
+                && q.ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMEME_IMAGE)
             {
                 UIDispatcherBase.InvokeDelay(TimeSpan.FromMilliseconds(AnswerDisplayDelay), () =>
                 {
@@ -584,11 +584,11 @@ namespace MeldeRa.MD.Views.QuizQuestionView
             QuizQuestion q = Model.Quiz.Questions[Model.QuestionIndex];
             EventQueue EQ = new EventQueue();
 
-            if (q.ResourceMimeType == MeldeRaMobileConstants.RESOURCEMEME_AUDIO)
+            if (q.ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
             {
                 this.imgEqualizer.Visibility = ViewStates.Visible;
                 this.imgEqualizer.Start();
-                SoundHelper.PlayQuestionMusic((Sounds)(Sounds.Question1Audio + Model.QuestionIndex));
+                SoundHelper.PlayQuestionMusic((Sounds)(Sounds.QuestionResource1 + Model.QuestionIndex));
             }
             else if (Model.TimeMultiplier == 1)
             {
@@ -600,7 +600,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
             }
 
             if (!String.IsNullOrEmpty(q.ResourceMimeType)
-                && q.ResourceMimeType.ToLower() == MeldeRaMobileConstants.RESOURCEMEME_IMAGE)
+                && q.ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMEME_IMAGE)
             {
                 EQ.Add(this.AnswerDisplayInterval, () =>
                 {
@@ -636,7 +636,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
             }
 
             //Only do this if we are ready
-            if (Model.FreePassState == PowerUpState.Available || Model.FreePassState == PowerUpState.NotEnoughMoney)
+            if (Model.FreePassState == PowerUpState.Available || Model.FreePassState == PowerUpState.InsufficentCoins)
             {
                 EQ.Add(ShowFreePassDelay, () => { this.butFreePass.Visibility = ViewStates.Visible; });
             }
@@ -675,7 +675,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
         {
             //only save state if the state is within question and havent saved game yet
             if (!PausedMidGame &&
-                Model.State != QuizQuestionStateType.SaveGame
+                Model.State != QuizQuestionStateType.Stop
                 && Model.QuestionIndex < 5 )
             {
                 Android.Util.Log.Debug("ONSTOP", "the game hit on stop");
@@ -683,14 +683,14 @@ namespace MeldeRa.MD.Views.QuizQuestionView
                 // The view is cleared and the state set to SaveGame, so OnRestart knows the quiz
                 // was left partway.
                 ResetView();                
-                Model.State = QuizQuestionStateType.SaveGame;
+                Model.State = QuizQuestionStateType.Stop;
 
                 //remove audio question if exist
                 if (Model.QuestionIndex != -1 &&
-                    Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == MeldeRaMobileConstants.RESOURCEMEME_AUDIO)
+                    Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
                 {
                     imgEqualizer.Stop();
-                    SoundHelper.StopQuestionMusic((Sounds)(Sounds.Question1Audio + Model.QuestionIndex));
+                    SoundHelper.StopQuestionMusic((Sounds)(Sounds.QuestionResource1 + Model.QuestionIndex));
                 }
                 SoundHelper.Stop(Sounds.QuestionTyping);
             } 
@@ -701,7 +701,7 @@ namespace MeldeRa.MD.Views.QuizQuestionView
         protected override void OnRestart()
         {
             if (PausedMidGame && 
-                this.Model.State == QuizQuestionStateType.SaveGame)
+                this.Model.State == QuizQuestionStateType.Stop)
             {
                 Android.Util.Log.Debug("ONRESTART", "the game has restarted");
                 PausedMidGame = false;
