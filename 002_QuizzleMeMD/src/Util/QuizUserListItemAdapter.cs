@@ -113,7 +113,7 @@ namespace QuizzleMe.MD.Util
                 butAction.Enabled = false;
                 butAction.Visibility = ViewStates.Visible;
             }
-            else if (currentUser.State == QuizUserInfoState.Unknown)
+            else if (currentUser.State == QuizUserInfoState.NotPlaying)
             {
                 // Without an email or Facebook id there is nothing to send an invite to, so the
                 // button is hidden.
@@ -188,7 +188,7 @@ namespace QuizzleMe.MD.Util
 
             //we need to either set the user as a player, or flip the switch on an invite.  Its not that important to get it right away, and
             //is more important for the successful invites to be in place, so we just toggle no matter what.
-            if (user.State == QuizUserInfoState.Unknown)
+            if (user.State == QuizUserInfoState.NotPlaying)
             {
                 button.SetBackgroundResource(Resource.Drawable.Green_Button);
                 button.Text = "Invite";
@@ -205,7 +205,7 @@ namespace QuizzleMe.MD.Util
                 button.SetBackgroundResource(Resource.Drawable.Green_Button);
                 button.Text = "Invite";
                 button.SetCompoundDrawablesWithIntrinsicBounds(null, null, Context.Resources.GetDrawable(Resource.Drawable.quizzleme_share_icon), null);
-                items[position].State = QuizUserInfoState.Unknown;
+                items[position].State = QuizUserInfoState.NotPlaying;
             }
         }
     }

@@ -60,7 +60,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 					// the invite selection; tapping a contact who already plays starts a game with
 					// them.
 					adapter.QuizUserListItemHandlerInvoker += delegate(QuizUserInfo user) {
-						if (user.State == QuizUserInfoState.Unknown || user.State == QuizUserInfoState.Invited) {
+						if (user.State == QuizUserInfoState.NotPlaying || user.State == QuizUserInfoState.Invited) {
 							if (Model.SelectedContacts.Contains(user))
 							{
 								Model.SelectedContacts.Remove(user);

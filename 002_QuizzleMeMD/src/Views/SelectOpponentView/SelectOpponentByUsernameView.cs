@@ -195,7 +195,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     txtSlogan.Text = "Already playing this opponent!";
                     butAction.Visibility = ViewStates.Invisible;
                 }
-                else if (Opponent.State == QuizUserInfoState.Unknown)
+                else if (Opponent.State == QuizUserInfoState.NotPlaying)
                 {
                     if (string.IsNullOrEmpty(Opponent.Email))
                     {
@@ -225,7 +225,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     // For an Empty user with an e-mail the button turns into an invite; the orange
                     // background is set and then replaced by gray a few lines below, so only gray
                     // is shown.
-                    if (Opponent.State == QuizUserInfoState.Unknown)
+                    if (Opponent.State == QuizUserInfoState.NotPlaying)
                     {
                         butAction.SetBackgroundResource(Resource.Drawable.orange_button);
                         butAction.Text = "Invited";
