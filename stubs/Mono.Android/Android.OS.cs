@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace Android.OS
@@ -24,8 +25,34 @@ namespace Android.OS
 	{
 	}
 
-	public class Bundle : Java.Lang.Object
+	public interface IBinder : Android.Runtime.IJavaObject
 	{
+	}
+
+	/// <summary>Named values handed along with an intent.</summary>
+	public sealed class Bundle : Java.Lang.Object
+	{
+		readonly Dictionary<string, string> Values = new Dictionary<string, string>();
+
+		public string GetString(string key)
+		{
+			lock (Values) {
+				string value;
+				return Values.TryGetValue(key, out value) ? value : null;
+			}
+		}
+
+		public void PutString(string key, string value)
+		{
+			lock (Values)
+				Values[key] = value;
+		}
+
+		public ICollection<string> KeySet()
+		{
+			lock (Values)
+				return Values.Keys.ToList();
+		}
 	}
 
 	/// <summary>Posts work to the UI thread's looper.</summary>
@@ -54,6 +81,7 @@ namespace Android.OS
 		readonly Stopwatch Clock = Stopwatch.StartNew();
 		readonly Thread Thread;
 		long Seq;
+		bool Running;
 
 		Looper()
 		{
@@ -76,6 +104,33 @@ namespace Android.OS
 			}
 		}
 
+		/// <summary>Whether an action runs now or one falls due within the horizon.</summary>
+		internal bool IsBusy(long horizonMillis)
+		{
+			lock (Queue)
+				return Running || (Queue.Count > 0 && Queue.Keys.First().Due - Clock.ElapsedMilliseconds <= horizonMillis);
+		}
+
+		/// <summary>Runs the function on this looper's thread and waits for its result.</summary>
+		internal T Send<T>(Func<T> function)
+		{
+			if (MyLooper() == this)
+				return function();
+			T result = default(T);
+			Exception error = null;
+			using (ManualResetEventSlim done = new ManualResetEventSlim()) {
+				Post(() => {
+					try { result = function(); }
+					catch (Exception ex) { error = ex; }
+					finally { done.Set(); }
+				}, 0);
+				done.Wait();
+			}
+			if (error != null)
+				ExceptionDispatchInfo.Capture(error).Throw();
+			return result;
+		}
+
 		void Loop()
 		{
 			while (true)
@@ -88,6 +143,7 @@ namespace Android.OS
 						Monitor.Wait(Queue, Queue.Count == 0 ? Timeout.Infinite : (int)wait);
 					next = Queue.First();
 					Queue.Remove(next.Key);
+					Running = true;
 				}
 				try
 				{
@@ -95,8 +151,10 @@ namespace Android.OS
 				}
 				catch (Exception ex)
 				{
-					Console.Error.WriteLine("E/Looper: " + ex);
+					Android.Runtime.AndroidEnvironment.RaiseThrowable(ex);
 				}
+				lock (Queue)
+					Running = false;
 			}
 		}
 	}

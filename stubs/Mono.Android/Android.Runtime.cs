@@ -371,6 +371,51 @@ namespace Android.Runtime
 			return null;
 		}
 	}
+
+	/// <summary>Where an exception that escapes the app's code on the UI thread is reported.</summary>
+	public static class AndroidEnvironment
+	{
+		public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
+
+		/// <summary>Logs the exception and tells the app's handlers; a handler that throws is logged too.</summary>
+		internal static void RaiseThrowable(Exception exception)
+		{
+			Console.Error.WriteLine("E/AndroidRuntime: " + exception);
+			try {
+				EventHandler<RaiseThrowableEventArgs> handler = UnhandledExceptionRaiser;
+				if (handler != null)
+					handler(null, new RaiseThrowableEventArgs(exception));
+			} catch (Exception ex) {
+				Console.Error.WriteLine("E/AndroidRuntime: " + ex);
+			}
+		}
+	}
+
+	public class RaiseThrowableEventArgs : EventArgs
+	{
+		public RaiseThrowableEventArgs(Exception exception)
+		{
+			Exception = exception;
+		}
+
+		public Exception Exception { get; private set; }
+
+		public bool Handled { get; set; }
+	}
+
+	public static class ResourceIdManager
+	{
+		/// <summary>The app's Resource constants are final here; there is nothing to update.</summary>
+		public static void UpdateIdValues()
+		{
+		}
+	}
+
+	/// <summary>Keeps a member from the linker; nothing to do here.</summary>
+	[AttributeUsage(AttributeTargets.All)]
+	public sealed class PreserveAttribute : Attribute
+	{
+	}
 }
 
 namespace Java.Interop

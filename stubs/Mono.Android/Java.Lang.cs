@@ -58,6 +58,10 @@ namespace Java.Lang
 
 	public abstract class Enum : Object
 	{
+		internal Enum()
+		{
+		}
+
 		protected Enum(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
 		{
 		}
@@ -75,6 +79,17 @@ namespace Java.Lang
 		}
 
 		public Throwable(string message) : base(message)
+		{
+		}
+	}
+
+	public class Exception : Throwable
+	{
+		public Exception()
+		{
+		}
+
+		public Exception(string message) : base(message)
 		{
 		}
 	}
