@@ -111,6 +111,14 @@ namespace Android.OS
 				return Running || (Queue.Count > 0 && Queue.Keys.First().Due - Clock.ElapsedMilliseconds <= horizonMillis);
 		}
 
+		internal void Send(Action action)
+		{
+			Send<object>(() => {
+				action();
+				return null;
+			});
+		}
+
 		/// <summary>Runs the function on this looper's thread and waits for its result.</summary>
 		internal T Send<T>(Func<T> function)
 		{
