@@ -60,6 +60,11 @@ namespace WeldaVik.Util.MD.Billing
             BillingService.Unbind();
         }
 
+        // The market billing service reports purchases to the PurchaseObserver, not through activity results.
+        public void MDHandleActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
         public override void GetProductData(ReceivedProductDataHandler ReceivedProductDataHandler)
         {
             base.GetProductData(ReceivedProductDataHandler);
