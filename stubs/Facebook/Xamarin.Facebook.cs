@@ -60,7 +60,7 @@ namespace Xamarin.Facebook
 			Context = context;
 			ApplicationId = applicationId;
 			AccessToken = Preferences.GetString("token", null);
-			ExpirationDate = new Java.Util.Date(Preferences.GetLong("expires", 0));
+			ExpirationDate = new Java.Util.Date(long.Parse(Preferences.GetString("expires", "0")));
 			State = AccessToken == null ? SessionState.Created : SessionState.CreatedTokenLoaded;
 		}
 
@@ -109,7 +109,7 @@ namespace Xamarin.Facebook
 				{
 					AccessToken = Guid.NewGuid().ToString("N");
 					ExpirationDate = new Java.Util.Date(DateTimeOffset.UtcNow.AddDays(60).ToUnixTimeMilliseconds());
-					Preferences.Edit().PutString("token", AccessToken).PutLong("expires", ExpirationDate.Time).Commit();
+					Preferences.Edit().PutString("token", AccessToken).PutString("expires", ExpirationDate.Time.ToString()).Commit();
 					State = SessionState.Opened;
 					callback.Call(this, State, null);
 				})
@@ -132,7 +132,7 @@ namespace Xamarin.Facebook
 
 		public void CloseAndClearTokenInformation()
 		{
-			Preferences.Edit().Clear().Commit();
+			Preferences.Edit().PutString("token", null).Commit();
 			AccessToken = null;
 			State = SessionState.Closed;
 		}

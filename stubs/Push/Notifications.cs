@@ -42,7 +42,8 @@ namespace WeldaVik.Util.MD.Notifications
 		public static void Deliver(Context context, Bundle extras)
 		{
 			Intent intent = new Intent(ActionReceive);
-			intent.PutExtras(extras);
+			foreach (string key in extras.KeySet())
+				intent.PutExtra(key, extras.GetString(key));
 			Broadcast(context, intent);
 		}
 
