@@ -42,8 +42,8 @@ namespace DeviceStandIn
 			DataDir = dataDir ?? Environment.GetEnvironmentVariable("DEVICE_DIR") ?? Path.Combine(Path.GetTempPath(), "quizzleme-device");
 			App = app ?? Assembly.Load("QuizzleMeMD");
 			string here = Path.GetDirectoryName(typeof(Device).Assembly.Location);
-			ContactsFile = Path.Combine(here, "Contacts.json");
-			FacebookFile = Path.Combine(here, "Facebook.json");
+			ContactsFile = Path.Combine(here, "contacts.json");
+			FacebookFile = Path.Combine(here, "facebook.json");
 		}
 
 		public string DataDir { get; private set; }
@@ -51,14 +51,14 @@ namespace DeviceStandIn
 		/// <summary>The phone's contacts: a JSON array of {"Name": ..., "Email": ...}.</summary>
 		public string ContactsFile { get; set; }
 
-		/// <summary>The Facebook account on the phone; handed to the Facebook stand-in as $DEVICE_FACEBOOK_FILE.</summary>
+		/// <summary>The Facebook account on the phone and its friends, as the Facebook stand-in reads them.</summary>
 		public string FacebookFile { get; set; }
 
 		/// <summary>Starts the app's launcher activity, with the link (e.g. quizzleme://...) as a view intent's data when given, and waits until idle.</summary>
 		public void Start(string link = null)
 		{
 			Directory.CreateDirectory(DataDir);
-			Environment.SetEnvironmentVariable("DEVICE_FACEBOOK_FILE", FacebookFile);
+			Xamarin.Facebook.Session.AccountFile = FacebookFile;
 			Type launcher = App.GetTypes().First(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract
 				&& t.GetCustomAttribute<ActivityAttribute>() != null && t.GetCustomAttribute<ActivityAttribute>().MainLauncher);
 			Looper.MainLooper.Send(() => {

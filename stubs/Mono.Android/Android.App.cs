@@ -348,9 +348,9 @@ namespace Android.App
 		{
 			Buttons.RemoveAll(b => b.Which == which);
 			Buttons.Add((which, text, () => {
+				Dismiss();
 				if (press != null)
 					press(this, which);
-				Dismiss();
 			}));
 		}
 	}
@@ -539,23 +539,11 @@ namespace Android.App
 
 	public abstract class Service : ContextWrapper
 	{
-		public virtual void OnCreate() { }
-
-		public virtual void OnDestroy() { }
-
 		public abstract IBinder OnBind(Intent intent);
 	}
 
 	public abstract class IntentService : Service
 	{
-		protected IntentService()
-		{
-		}
-
-		protected IntentService(string name)
-		{
-		}
-
 		protected abstract void OnHandleIntent(Intent intent);
 
 		public override IBinder OnBind(Intent intent)

@@ -119,10 +119,6 @@ namespace Android.Content
 		/// <summary>The activity class the intent names, if any.</summary>
 		internal Type Component;
 
-		public Intent()
-		{
-		}
-
 		public Intent(string action)
 		{
 			Action = action;
@@ -155,6 +151,15 @@ namespace Android.Content
 		public Intent AddFlags(ActivityFlags flags)
 		{
 			Flags |= flags;
+			return this;
+		}
+
+		public Intent PutExtras(Bundle extras)
+		{
+			if (Extras == null)
+				Extras = new Bundle();
+			foreach (string key in extras.KeySet())
+				Extras.PutString(key, extras.GetString(key));
 			return this;
 		}
 
@@ -208,23 +213,34 @@ namespace Android.Content
 	{
 		ISharedPreferencesEditor Edit();
 		string GetString(string key, string defValue);
+		long GetLong(string key, long defValue);
 	}
 
 	public interface ISharedPreferencesEditor : IJavaObject
 	{
 		ISharedPreferencesEditor PutString(string key, string value);
+		ISharedPreferencesEditor PutLong(string key, long value);
+		ISharedPreferencesEditor Clear();
 		bool Commit();
 	}
 
 	sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
 	{
-		readonly Dictionary<string, string> Values = new Dictionary<string, string>();
+		readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 
 		public string GetString(string key, string defValue)
 		{
 			lock (Values) {
-				string value;
-				return Values.TryGetValue(key, out value) ? value : defValue;
+				object value;
+				return Values.TryGetValue(key, out value) ? (string)value : defValue;
+			}
+		}
+
+		public long GetLong(string key, long defValue)
+		{
+			lock (Values) {
+				object value;
+				return Values.TryGetValue(key, out value) ? (long)value : defValue;
 			}
 		}
 
@@ -233,10 +249,12 @@ namespace Android.Content
 			return new Editor(this);
 		}
 
+		/// <summary>Changes take effect on Commit: a Clear first, then the values put.</summary>
 		sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
 		{
 			readonly SharedPreferences Preferences;
-			readonly Dictionary<string, string> Changes = new Dictionary<string, string>();
+			readonly Dictionary<string, object> Changes = new Dictionary<string, object>();
+			bool Cleared;
 
 			public Editor(SharedPreferences preferences)
 			{
@@ -249,20 +267,35 @@ namespace Android.Content
 				return this;
 			}
 
+			public ISharedPreferencesEditor PutLong(string key, long value)
+			{
+				Changes[key] = value;
+				return this;
+			}
+
+			public ISharedPreferencesEditor Clear()
+			{
+				Cleared = true;
+				return this;
+			}
+
 			public bool Commit()
 			{
-				lock (Preferences.Values)
-					foreach (KeyValuePair<string, string> change in Changes)
+				lock (Preferences.Values) {
+					if (Cleared)
+						Preferences.Values.Clear();
+					foreach (KeyValuePair<string, object> change in Changes)
 						Preferences.Values[change.Key] = change.Value;
+				}
 				return true;
 			}
 		}
 	}
 
 	/// <summary>
-	/// The phone's content providers: the contacts, read from the device's contacts file, a JSON array of
-	/// {"Name": ..., "Email": ...}. Each contact is one row (_id, contact_id, display_name, data1 = the address);
-	/// selection and sort order are not applied. Other content has no provider here, so its query gives null.
+	/// The phone's content providers: the contacts' e-mail addresses, read from the device's contacts file, a JSON
+	/// array of {"Name": ..., "Email": ...}. Each contact is one row (display_name, data1 = the address); selection
+	/// and sort order are not applied. Other content has no provider here, so its query gives null.
 	/// </summary>
 	public abstract class ContentResolver : Java.Lang.Object
 	{
@@ -272,18 +305,14 @@ namespace Android.Content
 
 		public ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
 		{
-			string name = uri.ToString();
-			if (name != Android.Provider.ContactsContract.Contacts.ContentUri.ToString()
-				&& name != Android.Provider.ContactsContract.CommonDataKinds.Email.ContentUri.ToString())
+			if (uri.ToString() != Android.Provider.ContactsContract.CommonDataKinds.Email.ContentUri.ToString())
 				return null;
-			string[] columns = { "_id", "contact_id", "display_name", "data1" };
+			string[] columns = { "display_name", "data1" };
 			List<string[]> rows = new List<string[]>();
 			if (ContactsFile != null && File.Exists(ContactsFile))
 				using (JsonDocument contacts = JsonDocument.Parse(File.ReadAllText(ContactsFile)))
-					foreach (JsonElement contact in contacts.RootElement.EnumerateArray()) {
-						string id = (rows.Count + 1).ToString();
-						rows.Add(new[] { id, id, contact.GetProperty("Name").GetString(), contact.GetProperty("Email").GetString() });
-					}
+					foreach (JsonElement contact in contacts.RootElement.EnumerateArray())
+						rows.Add(new[] { contact.GetProperty("Name").GetString(), contact.GetProperty("Email").GetString() });
 			if (projection == null)
 				return new Cursor(columns, rows);
 			int[] picked = projection.Select(c => Array.IndexOf(columns, c)).ToArray();

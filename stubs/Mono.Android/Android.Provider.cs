@@ -18,8 +18,6 @@ namespace Android.Provider
 	{
 		public sealed class Contacts : Java.Lang.Object
 		{
-			public static Uri ContentUri { get; } = Uri.Parse("content://com.android.contacts/contacts");
-
 			public static class InterfaceConsts
 			{
 				public const string DisplayName = "display_name";
@@ -33,12 +31,6 @@ namespace Android.Provider
 				public const string Address = "data1";
 
 				public static Uri ContentUri { get; } = Uri.Parse("content://com.android.contacts/data/emails");
-
-				public static class InterfaceConsts
-				{
-					public const string ContactId = "contact_id";
-					public const string DisplayName = "display_name";
-				}
 			}
 		}
 	}

@@ -26,18 +26,15 @@ namespace Android.Util
 	[Flags]
 	public enum Base64Flags
 	{
-		Default = 0,
-		NoWrap = 2
+		Default = 0
 	}
 
 	public class Base64 : Java.Lang.Object
 	{
-		/// <summary>Default breaks the text into lines of 76 and ends it with a line break; NoWrap gives one line.</summary>
+		/// <summary>Default breaks the text into lines of 76 and ends it with a line break.</summary>
 		public static string EncodeToString(byte[] input, Base64Flags flags)
 		{
 			string text = Convert.ToBase64String(input);
-			if ((flags & Base64Flags.NoWrap) != 0)
-				return text;
 			StringBuilder lines = new StringBuilder();
 			for (int i = 0; i < text.Length; i += 76)
 				lines.Append(text, i, Math.Min(76, text.Length - i)).Append('\n');
