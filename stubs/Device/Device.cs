@@ -29,6 +29,7 @@ namespace DeviceStandIn
 		static readonly HttpRequests Requests;
 
 		readonly Assembly App;
+		HashSet<string> OwnThreads;
 
 		static Device()
 		{
@@ -61,7 +62,9 @@ namespace DeviceStandIn
 			Xamarin.Facebook.Session.AccountFile = FacebookFile;
 			Type launcher = App.GetTypes().First(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract
 				&& t.GetCustomAttribute<ActivityAttribute>() != null && t.GetCustomAttribute<ActivityAttribute>().MainLauncher);
-			Looper.MainLooper.Send(() => {
+			Looper looper = Looper.MainLooper;
+			OwnThreads = new HashSet<string>(Threads());
+			looper.Send(() => {
 				Resources.Load(App);
 				Context.DataDir = DataDir;
 				ContentResolver.ContactsFile = ContactsFile;
@@ -135,36 +138,42 @@ namespace DeviceStandIn
 
 		/// <summary>
 		/// Waits until the app is idle. Polled every 20 ms, it is idle once for 250 ms in a row the UI thread ran nothing
-		/// and had nothing due within 300 ms, no HTTP request was in flight, and no thread of the process but the caller
-		/// was on a CPU (read from /proc where there is one; the runtime's own threads other than pool workers do not
-		/// count). Gives up after 10 s; "wait &lt;ms&gt;" covers actions delayed longer.
+		/// and had nothing due within 300 ms, no HTTP request was in flight, and (read from /proc where there is one) no
+		/// thread started since Start was alive (the app loads controllers, sends requests and runs event queues on
+		/// threads of their own; the runtime's threads do not count) and no pool worker was on a CPU. Gives up after
+		/// 30 s. Work a timer or a delayed post starts later (e.g. answers shown after a typing delay) needs "wait &lt;ms&gt;".
 		/// </summary>
 		public void WaitIdle()
 		{
 			Stopwatch clock = Stopwatch.StartNew();
 			long quietSince = 0;
-			while (clock.ElapsedMilliseconds - quietSince < 250 && clock.ElapsedMilliseconds < 10000) {
+			while (clock.ElapsedMilliseconds - quietSince < 250 && clock.ElapsedMilliseconds < 30000) {
 				Thread.Sleep(20);
-				if (Looper.MainLooper.IsBusy(300) || HttpRequests.InFlight > 0 || AppThreadRunning())
+				if (Looper.MainLooper.IsBusy(300) || HttpRequests.InFlight > 0 || AppThreadWorking())
 					quietSince = clock.ElapsedMilliseconds;
 			}
 		}
 
-		static bool AppThreadRunning()
+		static IEnumerable<string> Threads()
 		{
-			if (!Directory.Exists("/proc/self/task"))
+			return Directory.Exists("/proc/self/task") ? Directory.EnumerateDirectories("/proc/self/task").Select(Path.GetFileName) : Enumerable.Empty<string>();
+		}
+
+		bool AppThreadWorking()
+		{
+			if (OwnThreads == null || !Directory.Exists("/proc/self/task"))
 				return false;
 			string self = File.ReadAllText("/proc/thread-self/stat").Split(' ')[0];
-			foreach (string task in Directory.EnumerateDirectories("/proc/self/task")) {
+			foreach (string thread in Threads()) {
 				string stat;
 				try {
-					stat = File.ReadAllText(Path.Combine(task, "stat"));
+					stat = File.ReadAllText("/proc/self/task/" + thread + "/stat");
 				} catch (IOException) {
 					continue;
 				}
 				int open = stat.IndexOf('('), close = stat.LastIndexOf(')');
 				string name = stat.Substring(open + 1, close - open - 1);
-				if (stat[close + 2] == 'R' && Path.GetFileName(task) != self && (!name.StartsWith(".NET") || name.StartsWith(".NET TP Worker")))
+				if (name.StartsWith(".NET TP Worker") ? stat[close + 2] == 'R' : !name.StartsWith(".NET") && thread != self && !OwnThreads.Contains(thread))
 					return true;
 			}
 			return false;
