@@ -30,6 +30,7 @@ namespace DeviceStandIn
 
 		readonly Assembly App;
 		HashSet<string> OwnThreads;
+		readonly Dictionary<string, DateTime> FirstSeen = new Dictionary<string, DateTime>();
 
 		static Device()
 		{
@@ -139,9 +140,10 @@ namespace DeviceStandIn
 		/// <summary>
 		/// Waits until the app is idle. Polled every 20 ms, it is idle once for 250 ms in a row the UI thread ran nothing
 		/// and had nothing due within 300 ms, no HTTP request was in flight, and (read from /proc where there is one) no
-		/// thread started since Start was alive (the app loads controllers, sends requests and runs event queues on
-		/// threads of their own; the runtime's threads do not count) and no pool worker was on a CPU. Gives up after
-		/// 30 s. Work a timer or a delayed post starts later (e.g. answers shown after a typing delay) needs "wait &lt;ms&gt;".
+		/// thread started since Start was alive, up to 20 s from when it was first seen (the app loads controllers, sends
+		/// requests and runs event queues on threads of their own; the runtime's threads do not count), and no pool
+		/// worker was on a CPU. Gives up after 30 s. Work that a timer or a delayed post starts later (e.g. answers shown
+		/// after a typing delay) needs "wait &lt;ms&gt;".
 		/// </summary>
 		public void WaitIdle()
 		{
@@ -173,7 +175,14 @@ namespace DeviceStandIn
 				}
 				int open = stat.IndexOf('('), close = stat.LastIndexOf(')');
 				string name = stat.Substring(open + 1, close - open - 1);
-				if (name.StartsWith(".NET TP Worker") ? stat[close + 2] == 'R' : !name.StartsWith(".NET") && thread != self && !OwnThreads.Contains(thread))
+				if (name.StartsWith(".NET TP Worker") && stat[close + 2] == 'R')
+					return true;
+				if (name.StartsWith(".NET") || thread == self || OwnThreads.Contains(thread))
+					continue;
+				DateTime seen;
+				if (!FirstSeen.TryGetValue(thread, out seen))
+					FirstSeen[thread] = seen = DateTime.UtcNow;
+				if (DateTime.UtcNow - seen < TimeSpan.FromSeconds(20))
 					return true;
 			}
 			return false;
