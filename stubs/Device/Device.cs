@@ -29,6 +29,8 @@ namespace DeviceStandIn
 		static readonly HttpRequests Requests;
 
 		readonly Assembly App;
+		HashSet<string> OwnThreads;
+		readonly Dictionary<string, DateTime> FirstSeen = new Dictionary<string, DateTime>();
 
 		static Device()
 		{
@@ -42,8 +44,8 @@ namespace DeviceStandIn
 			DataDir = dataDir ?? Environment.GetEnvironmentVariable("DEVICE_DIR") ?? Path.Combine(Path.GetTempPath(), "quizzleme-device");
 			App = app ?? Assembly.Load("QuizzleMeMD");
 			string here = Path.GetDirectoryName(typeof(Device).Assembly.Location);
-			ContactsFile = Path.Combine(here, "Contacts.json");
-			FacebookFile = Path.Combine(here, "Facebook.json");
+			ContactsFile = Path.Combine(here, "contacts.json");
+			FacebookFile = Path.Combine(here, "facebook.json");
 		}
 
 		public string DataDir { get; private set; }
@@ -51,17 +53,19 @@ namespace DeviceStandIn
 		/// <summary>The phone's contacts: a JSON array of {"Name": ..., "Email": ...}.</summary>
 		public string ContactsFile { get; set; }
 
-		/// <summary>The Facebook account on the phone; handed to the Facebook stand-in as $DEVICE_FACEBOOK_FILE.</summary>
+		/// <summary>The Facebook account on the phone and its friends, as the Facebook stand-in reads them.</summary>
 		public string FacebookFile { get; set; }
 
 		/// <summary>Starts the app's launcher activity, with the link (e.g. quizzleme://...) as a view intent's data when given, and waits until idle.</summary>
 		public void Start(string link = null)
 		{
 			Directory.CreateDirectory(DataDir);
-			Environment.SetEnvironmentVariable("DEVICE_FACEBOOK_FILE", FacebookFile);
+			Xamarin.Facebook.Session.AccountFile = FacebookFile;
 			Type launcher = App.GetTypes().First(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract
 				&& t.GetCustomAttribute<ActivityAttribute>() != null && t.GetCustomAttribute<ActivityAttribute>().MainLauncher);
-			Looper.MainLooper.Send(() => {
+			Looper looper = Looper.MainLooper;
+			OwnThreads = new HashSet<string>(Threads());
+			looper.Send(() => {
 				Resources.Load(App);
 				Context.DataDir = DataDir;
 				ContentResolver.ContactsFile = ContactsFile;
@@ -135,36 +139,50 @@ namespace DeviceStandIn
 
 		/// <summary>
 		/// Waits until the app is idle. Polled every 20 ms, it is idle once for 250 ms in a row the UI thread ran nothing
-		/// and had nothing due within 300 ms, no HTTP request was in flight, and no thread of the process but the caller
-		/// was on a CPU (read from /proc where there is one; the runtime's own threads other than pool workers do not
-		/// count). Gives up after 10 s; "wait &lt;ms&gt;" covers actions delayed longer.
+		/// and had nothing due within 300 ms, no HTTP request was in flight, and (read from /proc where there is one) no
+		/// thread started since Start was alive, up to 20 s from when it was first seen (the app loads controllers, sends
+		/// requests and runs event queues on threads of their own; the runtime's threads do not count), and no pool
+		/// worker was on a CPU. Gives up after 30 s. Work that a timer or a delayed post starts later (e.g. answers shown
+		/// after a typing delay) needs "wait &lt;ms&gt;".
 		/// </summary>
 		public void WaitIdle()
 		{
 			Stopwatch clock = Stopwatch.StartNew();
 			long quietSince = 0;
-			while (clock.ElapsedMilliseconds - quietSince < 250 && clock.ElapsedMilliseconds < 10000) {
+			while (clock.ElapsedMilliseconds - quietSince < 250 && clock.ElapsedMilliseconds < 30000) {
 				Thread.Sleep(20);
-				if (Looper.MainLooper.IsBusy(300) || HttpRequests.InFlight > 0 || AppThreadRunning())
+				if (Looper.MainLooper.IsBusy(300) || HttpRequests.InFlight > 0 || AppThreadWorking())
 					quietSince = clock.ElapsedMilliseconds;
 			}
 		}
 
-		static bool AppThreadRunning()
+		static IEnumerable<string> Threads()
 		{
-			if (!Directory.Exists("/proc/self/task"))
+			return Directory.Exists("/proc/self/task") ? Directory.EnumerateDirectories("/proc/self/task").Select(Path.GetFileName) : Enumerable.Empty<string>();
+		}
+
+		bool AppThreadWorking()
+		{
+			if (OwnThreads == null || !Directory.Exists("/proc/self/task"))
 				return false;
 			string self = File.ReadAllText("/proc/thread-self/stat").Split(' ')[0];
-			foreach (string task in Directory.EnumerateDirectories("/proc/self/task")) {
+			foreach (string thread in Threads()) {
 				string stat;
 				try {
-					stat = File.ReadAllText(Path.Combine(task, "stat"));
+					stat = File.ReadAllText("/proc/self/task/" + thread + "/stat");
 				} catch (IOException) {
 					continue;
 				}
 				int open = stat.IndexOf('('), close = stat.LastIndexOf(')');
 				string name = stat.Substring(open + 1, close - open - 1);
-				if (stat[close + 2] == 'R' && Path.GetFileName(task) != self && (!name.StartsWith(".NET") || name.StartsWith(".NET TP Worker")))
+				if (name.StartsWith(".NET TP Worker") && stat[close + 2] == 'R')
+					return true;
+				if (name.StartsWith(".NET") || thread == self || OwnThreads.Contains(thread))
+					continue;
+				DateTime seen;
+				if (!FirstSeen.TryGetValue(thread, out seen))
+					FirstSeen[thread] = seen = DateTime.UtcNow;
+				if (DateTime.UtcNow - seen < TimeSpan.FromSeconds(20))
 					return true;
 			}
 			return false;
