@@ -37,11 +37,14 @@ namespace Xamarin.Facebook
 	}
 
 	/// <summary>
-	/// A login session on the device's Facebook account (the file $DEVICE_FACEBOOK_FILE). Its token is kept in the app's preferences, as the SDK keeps it, so a
+	/// A login session on the device's Facebook account. Its token is kept in the app's preferences, as the SDK keeps it, so a
 	/// login lasts until it is closed.
 	/// </summary>
 	public class Session : Java.Lang.Object
 	{
+		/// <summary>The device's Facebook account and friends.</summary>
+		public static string AccountFile = Path.Combine(AppContext.BaseDirectory, "facebook.json");
+
 		const string TokenPreferences = "com.facebook.TokenCache";
 
 		public static Session ActiveSession { get; set; }
@@ -73,7 +76,7 @@ namespace Xamarin.Facebook
 
 		internal static JObject Account()
 		{
-			return JObject.Parse(File.ReadAllText(Environment.GetEnvironmentVariable("DEVICE_FACEBOOK_FILE")));
+			return JObject.Parse(File.ReadAllText(AccountFile));
 		}
 
 		public static Session OpenActiveSession(Activity activity, bool allowLoginUI, IStatusCallback callback)
