@@ -83,13 +83,13 @@ namespace Android.Content
 			}
 		}
 
-		/// <summary>Preferences live in memory for one run of the device.</summary>
+		/// <summary>Preferences are kept in the device's data folder, so they last from one run to the next.</summary>
 		public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
 		{
 			lock (Preferences) {
 				ISharedPreferences preferences;
 				if (!Preferences.TryGetValue(name, out preferences))
-					Preferences[name] = preferences = new SharedPreferences();
+					Preferences[name] = preferences = new SharedPreferences(Path.Combine(DataDir, "shared_prefs", name + ".json"));
 				return preferences;
 			}
 		}
@@ -226,7 +226,16 @@ namespace Android.Content
 
 	sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
 	{
+		readonly string File;
 		readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+
+		public SharedPreferences(string file)
+		{
+			File = file;
+			if (System.IO.File.Exists(file))
+				foreach (KeyValuePair<string, System.Text.Json.JsonElement> value in System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, System.Text.Json.JsonElement>>(System.IO.File.ReadAllText(file)))
+					Values[value.Key] = value.Value.ValueKind == System.Text.Json.JsonValueKind.Number ? (object)value.Value.GetInt64() : value.Value.GetString();
+		}
 
 		public string GetString(string key, string defValue)
 		{
@@ -286,6 +295,8 @@ namespace Android.Content
 						Preferences.Values.Clear();
 					foreach (KeyValuePair<string, object> change in Changes)
 						Preferences.Values[change.Key] = change.Value;
+					Directory.CreateDirectory(Path.GetDirectoryName(Preferences.File));
+					System.IO.File.WriteAllText(Preferences.File, System.Text.Json.JsonSerializer.Serialize(Preferences.Values));
 				}
 				return true;
 			}

@@ -28,14 +28,14 @@ namespace WeldaVik.Util.MD.Notifications
 		{
 			Intent intent = new Intent(ActionRegistration);
 			intent.PutExtra("registration_id", string.Join("-", Build.Manufacturer, Build.Product, Build.Model, context.PackageName));
-			Broadcast(context, intent);
+			new Handler().Post(() => Broadcast(context, intent));
 		}
 
 		public static void UnRegister(Context context)
 		{
 			Intent intent = new Intent(ActionRegistration);
 			intent.PutExtra("unregistered", GetRegistrationId(context));
-			Broadcast(context, intent);
+			new Handler().Post(() => Broadcast(context, intent));
 		}
 
 		/// <summary>The push service hands a message with these extras to the app.</summary>

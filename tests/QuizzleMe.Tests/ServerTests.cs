@@ -22,13 +22,11 @@ namespace QuizzleMe.Tests
 		[Fact]
 		public void ClientApiLogsInAgainstTheServerStandIn()
 		{
-			int port = CoreTests.FreePort();
-			var server = new QuizzleMeServer.Server();
-			server.Start(port);
+			var server = new GameServer();
 			UIDispatcher.RegisterUIDispatcher(new UIDispatcherMD(new Activity()));
 			DeviceInfo.RegisterDeviceInfo(new DeviceInfoMD());
 
-			QuizzleMeBaseApi<QuizzleMeServiceApi>.RegisterApi("http://127.0.0.1:" + port + "/ServiceApi.ashx");
+			QuizzleMeBaseApi<QuizzleMeServiceApi>.RegisterApi(server.ServiceUrl);
 			var service = new TaskCompletionSource<QuizzleMeApiResponse>();
 			QuizzleMeBaseApi<QuizzleMeServiceApi>.GetInstance().GetClientApi("Android", "2.0.0", "2.0.5", r => service.SetResult(r));
 			Assert.True(service.Task.Wait(10000));
@@ -40,7 +38,7 @@ namespace QuizzleMe.Tests
 			Assert.Equal(ResponseStatusType.OK, login.Status);
 			Assert.Equal("quizfan1", login.GetResult<QuizUser>().Credentials.Username);
 			Assert.Equal(ResponseStatusType.AuthenticationError, Wait(cb => api.Login("quizfan1", "wrong", cb)).Status);
-			server.Stop();
+			server.Dispose();
 		}
 	}
 }
