@@ -24,7 +24,7 @@ namespace QuizzleMeServer
 		readonly List<(string UserId, QuizResult Result)> Plays = new List<(string, QuizResult)>();
 		readonly HashSet<string> Invites = new HashSet<string>();
 		readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
-		readonly ServerData Data = JsonConvert.DeserializeObject<ServerData>(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Server).Assembly.Location), "QuizzleMeServerData.json")));
+		public readonly ServerData Data = JsonConvert.DeserializeObject<ServerData>(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Server).Assembly.Location), "QuizzleMeServerData.json")));
 		readonly Random Random = new Random();
 		HttpListener Listener;
 		string BaseUrl;

@@ -851,6 +851,15 @@ namespace QuizzleMe.MD.Views
 				
 				NavigationContext.Navigate("Feedback");
 			};
+
+			FindViewById<RelativeLayout>(Resource.Id.butSettingsOptions).Click += delegate 
+			{
+				relSide.Visibility = ViewStates.Gone;
+				MainContent.Clickable = true;
+				MainContent.Enabled = true;
+				
+				NavigationContext.Navigate("Options Menu");
+			};
 			
 			ImageView SoundFXOn = FindViewById<ImageView>(Resource.Id.ToggleMusicON);
 			ImageView SoundFXOff = FindViewById<ImageView>(Resource.Id.ToggleMusicOFF);

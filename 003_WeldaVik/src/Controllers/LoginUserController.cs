@@ -32,12 +32,10 @@ namespace WeldaVik.Controllers
 				if(Model.Username.Length == 0 || Model.Password.Length == 0)
 				{
 					Model.ErrorText = "Please enter a username and password";
-					ChangeState (LoginUserStateType.IncorrectDetails);
 				}
 				else if(Model.Username.Length > 15)
 				{
-					Model.ErrorText = "Username can be no more than 14 characters";
-					ChangeState (LoginUserStateType.IncorrectDetails);
+					Model.ErrorText = "Username can be no more than 15 characters";
 				}
 				else 
 				{

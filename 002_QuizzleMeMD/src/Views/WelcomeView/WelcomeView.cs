@@ -53,6 +53,7 @@ namespace QuizzleMe.MD.Views.WelcomeView
             // choice on. ShowOptions or OnPostResume later undoes this.
             butCreateUser.Click += (object sender, EventArgs e) => { relMain.Clickable = false; relLoading.Visibility = ViewStates.Visible; imgLoading.Start(); SelectOption(WelcomeOptions.CreateUser); };
             butFacebook.Click += (object sender, EventArgs e) => { relMain.Clickable = false; relLoading.Visibility = ViewStates.Visible; imgLoading.Start(); SelectOption(WelcomeOptions.Facebook); };
+            FindViewById<Button>(Resource.Id.butWelcomeLogin).Click += (object sender, EventArgs e) => SelectOption(WelcomeOptions.Login);
 		}
 		
         protected override void OnPostResume()
