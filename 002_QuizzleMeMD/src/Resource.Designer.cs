@@ -2535,6 +2535,9 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f060271
 			public const int butSettingsLogOut = 2131100273;
 			
+			// aapt resource value: 0x7f060305
+			public const int butSettingsOptions = 2131100421;
+			
 			// aapt resource value: 0x7f060272
 			public const int butSettingsSwitchUser = 2131100274;
 			

@@ -843,6 +843,15 @@ namespace QuizzleMe.MD.Views
 			};
 					
 					
+			FindViewById<RelativeLayout>(Resource.Id.butSettingsOptions).Click += delegate 
+			{
+				relSide.Visibility = ViewStates.Gone;
+				MainContent.Clickable = true;
+				MainContent.Enabled = true;
+				
+				NavigationContext.Navigate("Options Menu");
+			};
+			
 			FindViewById<RelativeLayout>(Resource.Id.butSettingsFeedback).Click += delegate 
 			{
 				relSide.Visibility = ViewStates.Gone;
