@@ -1,6 +1,7 @@
 // Stand-in for Android (Mono.Android): android.app, with the activity stack the device runs.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Android.Content;
 using Android.Content.PM;
@@ -207,10 +208,19 @@ namespace Android.App
 				dialog.Show();
 		}
 
-		/// <summary>Starts the intent; no result comes back, as when the user leaves the other screen with back.</summary>
+		/// <summary>
+		/// Starts the intent; no result comes back, as when the user leaves the other screen with back. A picture pick is
+		/// answered with the first picture in the phone's Pictures folder, or cancelled when it has none.
+		/// </summary>
 		public void StartActivityForResult(Intent intent, int requestCode)
 		{
-			StartActivity(intent);
+			if (intent.Action != Intent.ActionPick) {
+				StartActivity(intent);
+				return;
+			}
+			string picture = Directory.Exists(Android.Provider.MediaStore.Images.Media.Folder) ? Directory.GetFiles(Android.Provider.MediaStore.Images.Media.Folder).OrderBy(f => f).FirstOrDefault() : null;
+			Intent data = picture == null ? null : new Intent(Intent.ActionPick, Android.Net.Uri.Parse(intent.DataString + "/" + Path.GetFileName(picture)));
+			new Handler().Post(() => OnActivityResult(requestCode, data == null ? Result.Canceled : Result.Ok, data));
 		}
 
 		public ICursor ManagedQuery(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
@@ -431,15 +441,18 @@ namespace Android.App
 		}
 	}
 
-	/// <summary>A date picker: "Set" hands back the date it was opened with.</summary>
+	/// <summary>A date picker: its field holds the date (yyyy-MM-dd) it was opened with; "Set" hands back the date in the field.</summary>
 	public class DatePickerDialog : AlertDialog
 	{
 		public DatePickerDialog(Context context, EventHandler<DateSetEventArgs> callBack, int year, int monthOfYear, int dayOfMonth) : base(context)
 		{
 			Title = string.Format("{0:0000}-{1:00}-{2:00}", year, monthOfYear + 1, dayOfMonth);
+			EditText field = new EditText(context) { Text = Title };
+			View = field;
 			SetButton(ButtonPositive, "Set", (d, w) => {
+				DateTime date = DateTime.ParseExact(field.Text, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 				if (callBack != null)
-					callBack(this, new DateSetEventArgs(year, monthOfYear, dayOfMonth));
+					callBack(this, new DateSetEventArgs(date.Year, date.Month - 1, date.Day));
 			});
 			SetButton(ButtonNegative, "Cancel", null);
 		}

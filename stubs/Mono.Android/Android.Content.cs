@@ -316,6 +316,8 @@ namespace Android.Content
 
 		public ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
 		{
+			if (uri.ToString().StartsWith(Android.Provider.MediaStore.Images.Media.InternalContentUri + "/"))
+				return new Cursor(new[] { "_data" }, new List<string[]> { new[] { Path.Combine(Android.Provider.MediaStore.Images.Media.Folder, Path.GetFileName(uri.ToString())) } });
 			if (uri.ToString() != Android.Provider.ContactsContract.CommonDataKinds.Email.ContentUri.ToString())
 				return null;
 			string[] columns = { "display_name", "data1" };

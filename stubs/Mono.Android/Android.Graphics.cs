@@ -74,9 +74,11 @@ namespace Android.Graphics
 			return new Bitmap(dstWidth, dstHeight, src.ResourceId, src.Path);
 		}
 
-		/// <summary>A blank picture has no pixels to encode: nothing is written.</summary>
+		/// <summary>A blank picture has no pixels to encode: nothing is written; one from a file is written as that file's bytes.</summary>
 		public bool Compress(CompressFormat format, int quality, Stream stream)
 		{
+			if (Path != null)
+				stream.Write(File.ReadAllBytes(Path));
 			return true;
 		}
 

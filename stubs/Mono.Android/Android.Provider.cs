@@ -10,6 +10,12 @@ namespace Android.Provider
 			public sealed class Media : Java.Lang.Object
 			{
 				public static Uri InternalContentUri { get; } = Uri.Parse("content://media/internal/images/media");
+
+				/// <summary>The phone's pictures: a picture's address is InternalContentUri/its file name.</summary>
+				internal static string Folder
+				{
+					get { return System.IO.Path.Combine(Android.Content.Context.DataDir, "Pictures"); }
+				}
 			}
 		}
 	}
