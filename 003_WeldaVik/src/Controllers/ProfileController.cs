@@ -33,12 +33,12 @@ namespace WeldaVik.Controllers
                     {
                         QuizzleMeResourceApi resourceApi = QuizzleMeResourceApi.GetInstance();
                         // The callback runs whatever the result of the upload and ignores the URL
-                        // it is given. It clears the cache for the old URL so the new photo is
-                        // fetched, then points the profile at the user's fixed image path.
+                        // it is given. It points the profile at the user's fixed image path, then
+                        // clears the cache for it so the new photo is fetched.
                         resourceApi.UploadResourceUrl("QuizUserProfileImage.jpg", Model.NewProfileImage, (string UrlWeb, string Filename, Exception Ex) =>
                         {
-                            QuizzleMeResourceApi.GetInstance().ClearCacheResourceURL(Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl);
                             Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl = string.Format("{0}/ProfileImage.jpg", Model.ApplicationContext.QuizUser.Id);
+                            QuizzleMeResourceApi.GetInstance().ClearCacheResourceURL(Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl);
                             ChangeState(ProfileStateType.View);
                         });
                     }
