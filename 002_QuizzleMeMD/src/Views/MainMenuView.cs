@@ -843,15 +843,6 @@ namespace QuizzleMe.MD.Views
 			};
 					
 					
-			FindViewById<RelativeLayout>(Resource.Id.butSettingsFeedback).Click += delegate 
-			{
-				relSide.Visibility = ViewStates.Gone;
-				MainContent.Clickable = true;
-				MainContent.Enabled = true;
-				
-				NavigationContext.Navigate("Feedback");
-			};
-
 			FindViewById<RelativeLayout>(Resource.Id.butSettingsOptions).Click += delegate 
 			{
 				relSide.Visibility = ViewStates.Gone;
@@ -859,6 +850,15 @@ namespace QuizzleMe.MD.Views
 				MainContent.Enabled = true;
 				
 				NavigationContext.Navigate("Options Menu");
+			};
+			
+			FindViewById<RelativeLayout>(Resource.Id.butSettingsFeedback).Click += delegate 
+			{
+				relSide.Visibility = ViewStates.Gone;
+				MainContent.Clickable = true;
+				MainContent.Enabled = true;
+				
+				NavigationContext.Navigate("Feedback");
 			};
 			
 			ImageView SoundFXOn = FindViewById<ImageView>(Resource.Id.ToggleMusicON);
