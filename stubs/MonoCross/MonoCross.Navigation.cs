@@ -141,7 +141,7 @@ namespace MonoCross.Navigation
 			if (navigation == null)
 				throw new ArgumentException("No controller for " + url);
 			IMXController controller = navigation.Controller;
-			controller.Parameters = parameters ?? new Dictionary<string, object>();
+			controller.Parameters = parameters;
 			if (Instance.ThreadedLoad)
 				new Thread(() => Instance.LoadController(fromView, controller)) { IsBackground = true }.Start();
 			else

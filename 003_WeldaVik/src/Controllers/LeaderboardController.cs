@@ -26,7 +26,7 @@ namespace WeldaVik.Controllers
 
 			if (Model.State == LeaderboardStateType.Create) 
 			{
-				if (parameters.ContainsKey(QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZNAME)) 
+				if (parameters != null) 
 				{
 					Model.Title = (parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZNAME] as string).ToUpper();
 					Model.CategoryID = (string)parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_CATEGORYID];
