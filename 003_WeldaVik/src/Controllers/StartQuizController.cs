@@ -31,7 +31,7 @@ namespace WeldaVik.Controllers
 				{
 					if (Model.ApplicationContext.CurrentGame == null)
 					{
-						Model.ApplicationContext.CurrentGameState = new GameState(){ GameMode = GameMode.SinglePlayer };
+						Model.ApplicationContext.CurrentGameState = GameState.SaveGameStateExists(null) ? GameState.LoadFromFile(null) : new GameState(){ GameMode = GameMode.SinglePlayer };
 						Model.GameMode = GameMode.SinglePlayer;						
 					}
 					else
@@ -193,6 +193,15 @@ namespace WeldaVik.Controllers
 				else if(Model.SelectedPowerUp == PowerUps.TakeTwo)
 				{
 					Model.ApplicationContext.RemoveCoins(Model.TakeTwoCost);
+				}
+				
+				// As the main menu does for a game, a single player quiz saved at its last question
+				// goes to its results.
+				QuizQuestionState saved = Model.ApplicationContext.CurrentGameState.QuizQuestionState;
+				if(Model.GameMode == GameMode.SinglePlayer && Model.IsContinue && saved.QuestionIndex >= saved.Quiz.Questions.Count - 1)
+				{
+					Navigate("SinglePlayerResults", new Dictionary<string, object> { { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZNAME, saved.Quiz.QuizName } });
+					return "";
 				}
 				
 				Dictionary<string, object> navParameters = new Dictionary<string, object>
