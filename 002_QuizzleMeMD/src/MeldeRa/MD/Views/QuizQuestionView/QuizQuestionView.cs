@@ -385,7 +385,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
         protected void TimedOut()
         {
             //Time out, mark as skipped
-            Model.AnswerTimes.Add(1000);
+            Model.AnswerTimes.Add(10000);
             Model.Answers.Add(-1);
             Model.FreePassUsed.Add(0);
 
