@@ -84,6 +84,8 @@ namespace QuizzleMe.Tests
 		public void Dispose()
 		{
 			Quit();
+			if (Directory.Exists(DataDir))
+				Directory.Delete(DataDir, true);
 		}
 	}
 }
