@@ -1,5 +1,4 @@
 // Stand-in for the market billing service: it answers every purchase request as cancelled by the user, so nothing is ever paid.
-using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -40,19 +39,20 @@ namespace Billing
 		public abstract void OnRestoreTransactionsResponse(BillingService.RestoreTransactions request, Consts.ResponseCode responseCode);
 	}
 
+	/// <summary>Holds the one observer the service answers; registering another replaces it.</summary>
 	public static class ResponseHandler
 	{
-		internal static readonly List<PurchaseObserver> Observers = new List<PurchaseObserver>();
+		internal static PurchaseObserver Observer;
 
 		public static void Register(PurchaseObserver observer)
 		{
-			if (!Observers.Contains(observer))
-				Observers.Add(observer);
+			Observer = observer;
 		}
 
 		public static void Unregister(PurchaseObserver observer)
 		{
-			Observers.Remove(observer);
+			if (Observer == observer)
+				Observer = null;
 		}
 	}
 
@@ -76,7 +76,8 @@ namespace Billing
 
 		public bool CheckBillingSupportedMethod(string type)
 		{
-			foreach (PurchaseObserver observer in ResponseHandler.Observers.ToArray())
+			PurchaseObserver observer = ResponseHandler.Observer;
+			if (observer != null)
 				observer.Handler.Post(() => observer.OnBillingSupported(true, type));
 			return true;
 		}
@@ -85,7 +86,8 @@ namespace Billing
 		public bool RequestPurchaseMethod(string productId, string type, string developerPayload)
 		{
 			RequestPurchase request = new RequestPurchase(productId);
-			foreach (PurchaseObserver observer in ResponseHandler.Observers.ToArray())
+			PurchaseObserver observer = ResponseHandler.Observer;
+			if (observer != null)
 				observer.Handler.Post(() => observer.OnRequestPurchaseResponse(request, Consts.ResponseCode.RESULT_USER_CANCELED));
 			return true;
 		}

@@ -28,6 +28,7 @@ namespace WeldaVik.Util.MD.Billing
         public ShopManagerMD(Android.Content.Context context, String key)
         {
             global::Billing.Security.base64EncodedPublicKey = key;
+            InitialRegisterContext(context);
            
         }
 
