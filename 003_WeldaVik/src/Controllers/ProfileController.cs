@@ -86,7 +86,7 @@ namespace WeldaVik.Controllers
                                     {
                                         if (success)
                                         {
-                                            ChangeState(ProfileStateType.View);
+                                            ChangeState(ProfileStateType.Create);
                                         }
                                         else
                                         {

@@ -150,7 +150,7 @@ namespace WeldaVik.Controllers
                                 {
                                     Dictionary<string, Object> parameters = new Dictionary<string, Object>() { 
                                         { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_CATEGORYID, Model.QuizCategoryId },
-                                        { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_SUBCATEGORYID, Model.QuizSubCategoryId },
+                                        { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_SUBCATEGORY, new QuizSubCategory() { Id = Model.QuizSubCategoryId, CategoryId = Model.QuizCategoryId, Name = Model.QuizName } },
                                         { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZNAME, Model.QuizName }
                                     };
 
