@@ -285,10 +285,10 @@ namespace Android.App
 			InBackground = true;
 		}
 
-		/// <summary>The back key: an open cancelable dialog closes, else the top activity handles it.</summary>
+		/// <summary>The back key: an open cancelable dialog over the top activity closes, else the top activity handles it.</summary>
 		internal static void Back()
 		{
-			Dialog dialog = Dialog.Shown.LastOrDefault();
+			Dialog dialog = Dialog.Shown.LastOrDefault(d => d.Owner == Top || !(d.Owner is Activity));
 			if (dialog != null) {
 				if (dialog.Cancelable)
 					dialog.Cancel();
