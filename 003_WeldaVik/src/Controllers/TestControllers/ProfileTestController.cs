@@ -21,6 +21,7 @@ namespace WeldaVik.Controllers.TestControllers
 				Model.Gender = UserGender.Male;
 				Model.DisplayName = "Sam T";
 				Model.ProfileImageUrl = "https://images.example/u/1001/SamAvatar.png";
+				Model.ApplicationContext.QuizUser = new QuizUser { Profile = new QuizUserProfile { BirthYear = Model.Year, Gender = Model.Gender, DisplayName = Model.DisplayName, ProfileImageUrl = Model.ProfileImageUrl } };
 			}
 			else
 			{

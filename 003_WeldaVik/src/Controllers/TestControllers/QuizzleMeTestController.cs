@@ -24,6 +24,12 @@ namespace WeldaVik.Controllers.TestControllers
 				{
 					Success = true, 
 					GameConfig = new QuizzleMeGameConfig()
+					{
+						GameConfig = new GameConfig()
+						{
+							GameConfigItems = new List<GameConfigItem>() { new GameConfigItem() { Key = "NoProLimit.Advert.ShowBannerAds", Value = "false", Limit = -1 } }
+						}
+					}
 				};
 			}
 			
