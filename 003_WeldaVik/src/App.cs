@@ -53,7 +53,7 @@ namespace WeldaVik
 			}
 
 			// The test menu is registered only in Test, where Navigate also sends every navigation
-			// back to it.
+			// to another screen back to it.
 			if (RunTimeEnviroment == RunTimeEnviromentType.Test)
 				NavigationMap.Add("Test Menu View Select", IOC.Container.Resolve<ITestMenuViewSelectController>());
 			NavigationMap.Add("Startup", IOC.Container.Resolve<IStartupController>());

@@ -114,7 +114,7 @@ namespace WeldaVik.Controllers
 				UIDispatcher.InvokeDelay(TimeSpan.FromMilliseconds(200), () => CleanUpController());
 
 
-			if (App.RunTimeEnviroment != RunTimeEnviromentType.Test)
+			if (App.RunTimeEnviroment != RunTimeEnviromentType.Test || Url == Uri)
 			{
 				Log.Debug(string.Format("Navigate('{0}')", Url));
 				Model.NavigationContext.Navigate(Url, parameters);
