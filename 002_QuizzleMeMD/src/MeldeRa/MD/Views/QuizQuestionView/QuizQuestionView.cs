@@ -581,6 +581,8 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
         protected void ShowAnswers()
         {
+            if (PausedMidGame)
+                return;
             QuizQuestion q = Model.Quiz.Questions[Model.QuestionIndex];
             EventQueue EQ = new EventQueue();
 
@@ -680,6 +682,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             {
                 Android.Util.Log.Debug("ONSTOP", "the game hit on stop");
                 PausedMidGame = true;
+                _t.Stop();
                 // The view is cleared and the state set to SaveGame, so OnRestart knows the quiz
                 // was left partway.
                 ResetView();                
