@@ -13,8 +13,7 @@ namespace QuizzleMe.Tests
 	sealed class Phone : IDisposable
 	{
 		public static readonly string Root = FindRoot(AppContext.BaseDirectory);
-		static readonly object BuildLock = new object();
-		static bool ReleaseBuilt;
+		static readonly System.Collections.Generic.HashSet<string> Built = new System.Collections.Generic.HashSet<string>();
 
 		public readonly string DataDir = Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid().ToString("N"));
 		readonly string Configuration;
@@ -35,15 +34,15 @@ namespace QuizzleMe.Tests
 		/// <summary>Starts the app, with the link given as the launcher's data, and gives the first screen.</summary>
 		public string Start(string Link = null)
 		{
-			if (Configuration == "Release")
-				lock (BuildLock)
-					if (!ReleaseBuilt)
-					{
-						Process build = Process.Start(new ProcessStartInfo("dotnet", "build stubs/Device -c Release -v q") { WorkingDirectory = Root, RedirectStandardOutput = true });
-						build.StandardOutput.ReadToEnd();
-						build.WaitForExit();
-						ReleaseBuilt = build.ExitCode == 0;
-					}
+			lock (Built)
+				if (!Built.Contains(Configuration))
+				{
+					Process build = Process.Start(new ProcessStartInfo("dotnet", "build stubs/Device -c " + Configuration + " -v q") { WorkingDirectory = Root, RedirectStandardOutput = true });
+					build.StandardOutput.ReadToEnd();
+					build.WaitForExit();
+					if (build.ExitCode == 0)
+						Built.Add(Configuration);
+				}
 			var info = new ProcessStartInfo("dotnet", Path.Combine(Root, "stubs", "Device", "bin", Configuration, "net10.0", "Device.dll") + (Link == null ? "" : " " + Link))
 			{
 				RedirectStandardInput = true,
