@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Net.Http;
 using QuizzleMeData;
 using Xunit;
 
@@ -76,8 +75,7 @@ namespace QuizzleMe.Tests
 			using (var server = new GameServer())
 			using (var phone = new Phone("Release", server.ServiceUrl))
 			{
-				new HttpClient().PostAsync(server.ServiceUrl.Replace("ServiceApi", "ClientApi"), new StringContent(
-					"{\"id\":1,\"method\":\"createQuizUser\",\"params\":[\"" + QuizzleMeServer.Server.SystemAuthToken + "\",\"quizfan1\",\"fan@mail.com\",\"lion123\"]}")).Wait();
+				server.Rpc("createQuizUser", QuizzleMeServer.Server.SystemAuthToken, "quizfan1", "fan@mail.com", "lion123");
 				phone.Start();
 				phone.Run("tap Log in");
 				foreach (string[] entry in new[] {

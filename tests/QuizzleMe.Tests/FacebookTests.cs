@@ -1,6 +1,4 @@
 using System.Linq;
-using System.Net.Http;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using QuizzleMeData;
 using Xunit;
@@ -9,13 +7,6 @@ namespace QuizzleMe.Tests
 {
 	public class FacebookTests
 	{
-		static JToken Rpc(GameServer Server, string Method, params object[] Params)
-		{
-			HttpResponseMessage response = new HttpClient().PostAsync(Server.ServiceUrl.Replace("ServiceApi", "ClientApi"),
-				new StringContent(JsonConvert.SerializeObject(new { id = 1, method = Method, @params = Params }))).Result;
-			return JObject.Parse(response.Content.ReadAsStringAsync().Result)["result"];
-		}
-
 		static void LogIn(Phone Phone)
 		{
 			Phone.Run("wait 1100");
@@ -79,9 +70,9 @@ namespace QuizzleMe.Tests
 			using (var server = new GameServer())
 			using (var phone = new Phone("Release", server.ServiceUrl))
 			{
-				JToken dana = Rpc(server, "createFBQuizUser", QuizzleMeServer.Server.SystemAuthToken, "100002", "dana@mail.example", "Dana F", "", "", "");
+				JToken dana = server.Rpc("createFBQuizUser", QuizzleMeServer.Server.SystemAuthToken, "100002", "dana@mail.example", "Dana F", "", "", "");
 				// Dana has played the topic's quiz: a quiz of its category alone would be the other one.
-				Rpc(server, "saveSinglePlayerResult", (string)dana["Credentials"]["AuthToken"], new { QuizId = "q2", QuizCategoryId = "2", QuizSubCategoryId = "21" });
+				server.Rpc("saveSinglePlayerResult", (string)dana["Credentials"]["AuthToken"], new { QuizId = "q2", QuizCategoryId = "2", QuizSubCategoryId = "21" });
 				server.Server.Data.GameConfig.GameConfig.GameConfigItems.First(i => i.Key == "Coins.Earn.InviteUserFacebook").Value = "7";
 				phone.Start();
 				phone.Run("tap Log in with Facebook");

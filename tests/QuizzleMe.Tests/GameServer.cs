@@ -1,4 +1,7 @@
 using System;
+using System.Net.Http;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace QuizzleMe.Tests
 {
@@ -13,6 +16,17 @@ namespace QuizzleMe.Tests
 			int port = CoreTests.FreePort();
 			Server.Start(port);
 			ServiceUrl = "http://127.0.0.1:" + port + "/ServiceApi.ashx";
+		}
+
+		/// <summary>Calls the client API directly, as another player's app would, and gives the result.</summary>
+		public JToken Rpc(string Method, params object[] Params)
+		{
+			using (var http = new HttpClient())
+			{
+				string body = JsonConvert.SerializeObject(new { id = 1, method = Method, @params = Params });
+				string reply = http.PostAsync(ServiceUrl.Replace("ServiceApi", "ClientApi"), new StringContent(body)).Result.Content.ReadAsStringAsync().Result;
+				return JObject.Parse(reply)["result"];
+			}
 		}
 
 		public void Dispose()

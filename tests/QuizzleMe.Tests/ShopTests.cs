@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Net.Http;
 using QuizzleMeData;
 using Xunit;
 
@@ -64,8 +63,7 @@ namespace QuizzleMe.Tests
 			using (var server = new GameServer())
 			using (var phone = new Phone("Release", server.ServiceUrl))
 			{
-				new HttpClient().PostAsync(server.ServiceUrl.Replace("ServiceApi", "ClientApi"), new StringContent(
-					"{\"id\":1,\"method\":\"createFBQuizUser\",\"params\":[\"" + QuizzleMeServer.Server.SystemAuthToken + "\",\"100002\",\"dana@mail.example\",\"Dana F\",null,null,null]}")).Wait();
+				server.Rpc("createFBQuizUser", QuizzleMeServer.Server.SystemAuthToken, "100002", "dana@mail.example", "Dana F", null, null, null);
 				SetConfig(server, "NoProLimit.Category.AllowCategory2", "false");
 				SetConfig(server, "NoProLimit.Main.ActiveGames", "0");
 				phone.Start();

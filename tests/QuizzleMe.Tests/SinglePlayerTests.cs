@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Text.RegularExpressions;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using QuizzleMeData;
 using Xunit;
@@ -13,20 +11,10 @@ namespace QuizzleMe.Tests
 	public class SinglePlayerTests
 	{
 		/// <summary>A client call to the server, as another phone makes it.</summary>
-		static JToken Rpc(GameServer Server, string Method, params object[] Params)
-		{
-			using (var http = new HttpClient())
-			{
-				string body = JsonConvert.SerializeObject(new { id = 1, method = Method, @params = Params });
-				string reply = http.PostAsync(Server.ServiceUrl.Replace("ServiceApi", "ClientApi"), new StringContent(body)).Result.Content.ReadAsStringAsync().Result;
-				return JObject.Parse(reply)["result"];
-			}
-		}
-
 		/// <summary>The user of that auth token has played the Capital Cities quiz for those points.</summary>
 		static void PlayedCapitalCities(GameServer Server, string AuthToken, int Points)
 		{
-			Rpc(Server, "saveSinglePlayerResult", AuthToken, new QuizResult { QuizId = "q2", QuizCategoryId = "2", QuizSubCategoryId = "21", TotalPoints = Points });
+			Server.Rpc("saveSinglePlayerResult", AuthToken, new QuizResult { QuizId = "q2", QuizCategoryId = "2", QuizSubCategoryId = "21", TotalPoints = Points });
 		}
 
 		/// <summary>Polls the screen until it holds all the texts (the app shows questions after its own timers).</summary>
@@ -171,7 +159,7 @@ namespace QuizzleMe.Tests
 				phone.Start();
 				phone.Run("tap Create User");
 				PlayedCapitalCities(server, server.Server.Users[0].Credentials.AuthToken, 300);
-				JToken other = Rpc(server, "createAnonQuizUser", QuizzleMeServer.Server.SystemAuthToken, "secret");
+				JToken other = server.Rpc("createAnonQuizUser", QuizzleMeServer.Server.SystemAuthToken, "secret");
 				PlayedCapitalCities(server, (string)other["Credentials"]["AuthToken"], 500);
 
 				string board = Topic(phone, 2, "Geography", "Capital Cities", "Leaderboard");
