@@ -255,7 +255,7 @@ namespace DeviceStandIn
 			return screen.ToString();
 		}
 
-		/// <summary>One line per visible view: indent, id name (- if none), type, then its text (a picture from a file: its file name) and state.</summary>
+		/// <summary>One line per visible view: indent, id name (- if none), type, then its text (a picture from a file: its file name; one of the app's drawables: its name) and state.</summary>
 		static void Print(StringBuilder screen, View view, int depth)
 		{
 			if (view.Visibility != ViewStates.Visible)
@@ -269,6 +269,8 @@ namespace DeviceStandIn
 				screen.Append(" url=" + ((WebView)view).Url);
 			if (view is ImageView && ((ImageView)view).Image is Android.Graphics.Drawables.BitmapDrawable picture && picture.Bitmap.Path != null)
 				screen.Append(" picture=" + Path.GetFileName(picture.Bitmap.Path));
+			else if (view is ImageView && ((ImageView)view).Image is Android.Graphics.Drawables.BitmapDrawable drawable && drawable.Bitmap.ResourceId != 0)
+				screen.Append(" drawable=" + Resources.NameOf("Drawable", drawable.Bitmap.ResourceId));
 			if (view is AdView)
 				screen.Append(((AdView)view).LoadedRequest == null ? " ad=none" : " ad=loaded");
 			if (!view.Enabled)
