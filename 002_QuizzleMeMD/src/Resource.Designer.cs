@@ -2478,6 +2478,9 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f06025e
 			public const int butContinue = 2131100254;
 			
+			// aapt resource value: 0x7f060307
+			public const int butCreateGame = 2131100423;
+			
 			// aapt resource value: 0x7f06025f
 			public const int butCreateUser = 2131100255;
 			

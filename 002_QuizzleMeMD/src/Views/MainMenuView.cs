@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 using MonoCross.Navigation;
 
 using QuizzleMe;
 using QuizzleMe.MD.Util;
+using QuizzleMeData;
+using WeldaVik;
 using WeldaVik.Model;
 using WeldaVik.Util;
 using WeldaVik.Util.MD.Notifications;
@@ -82,7 +85,7 @@ namespace QuizzleMe.MD.Views
 						
 			#region initialization
 			lblMenuHeader = FindViewById<TextView>(Resource.Id.lblMenuHeader);
-			butCreateGame = new Button(this);
+			butCreateGame = FindViewById<Button>(Resource.Id.butCreateGame);
 			linGames = FindViewById<LinearLayout>(Resource.Id.linGames);
 			linTrending = FindViewById<LinearLayout>(Resource.Id.linTrending);
 			linLastPlayed = FindViewById<LinearLayout>(Resource.Id.linLastPlayed);
@@ -221,7 +224,7 @@ namespace QuizzleMe.MD.Views
 				// allowed only while the active count is below the maximum.
 				if(Model.MaxGamesAllowed == -1 || Model.ActiveGames.Count < Model.MaxGamesAllowed)
 				{
-					Navigate("Select Opponent");
+					QuizzleMeClientWebApi.GetQuizUserGameState(r => Navigate("Select Opponent", new Dictionary<string, object> { { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_ACTIVEGAMES, r.GetResult<QuizUserGameStateResponse>().QuizUserGames } }), false);
 				}
 				else
 				{
