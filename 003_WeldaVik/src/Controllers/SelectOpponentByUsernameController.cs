@@ -51,7 +51,7 @@ namespace WeldaVik.Controllers
                             Model.Opponents = new List<QuizUserInfo>();
                             List<QuizUserInfo> foundQuizUserInfos = r.GetResult<List<QuizUserInfo>>();
                             // don't show email anymore
-                            foundQuizUserInfos.ForEach(delegate(QuizUserInfo i) { i.Email = String.Empty; });
+                            foundQuizUserInfos.ForEach(delegate(QuizUserInfo i) { if (!String.IsNullOrEmpty(i.QuizUserId)) i.Email = String.Empty; });
                             foundQuizUserInfos.ForEach(delegate(QuizUserInfo i) { Model.Opponents.Add(i); });
                         }
 
