@@ -45,6 +45,7 @@ namespace WeldaVik.Controllers
 				Model.ApplicationContext.CurrentGameState.QuizQuestionState = Model;
 
 				Model.Quiz = (Quiz)parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZ];
+				Model.ApplicationContext.CurrentGameState.QuizName = Model.Quiz.QuizName;
                 Model.QuestionIndex = 0;
 
                 Model.FreePassCost = Model.ApplicationContext.ClientApiResponse.GameConfig.GameConfig
