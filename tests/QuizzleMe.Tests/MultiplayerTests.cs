@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using System.Net.Http;
 using System.Text.RegularExpressions;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using QuizzleMeData;
 using Xunit;
@@ -12,21 +10,11 @@ namespace QuizzleMe.Tests
 	public class MultiplayerTests
 	{
 		/// <summary>A client call to the server, as another phone makes it.</summary>
-		static JToken Rpc(GameServer Server, string Method, params object[] Params)
-		{
-			using (var http = new HttpClient())
-			{
-				string body = JsonConvert.SerializeObject(new { id = 1, method = Method, @params = Params });
-				string reply = http.PostAsync(Server.ServiceUrl.Replace("ServiceApi", "ClientApi"), new StringContent(body)).Result.Content.ReadAsStringAsync().Result;
-				return JObject.Parse(reply)["result"];
-			}
-		}
-
 		/// <summary>The user plays a round of the game on another phone: every answer wrong, no points.</summary>
 		static void LostRound(GameServer Server, QuizUser User, string GameId, Quiz Quiz)
 		{
 			int[] none = new int[Quiz.Questions.Count];
-			Rpc(Server, "saveQuizUserGameResult", User.Credentials.AuthToken, GameId, new QuizResult { QuizId = Quiz.Id, QuizCategoryId = Quiz.QuizCategoryId, QuizName = Quiz.QuizName,
+			Server.Rpc("saveQuizUserGameResult", User.Credentials.AuthToken, GameId, new QuizResult { QuizId = Quiz.Id, QuizCategoryId = Quiz.QuizCategoryId, QuizName = Quiz.QuizName,
 				Answers = none.Select(a => 1).ToList(), Times = none.Select(a => 10000).ToList(), Points = none.ToList(), FreePasses = none.ToList(), PowerUpsBought = new QuizResultPowerUps() });
 		}
 
@@ -120,8 +108,8 @@ namespace QuizzleMe.Tests
 			{
 				server.Server.Data.GameScoreConfig.WinScore = 2;
 				QuizUser bob = server.Server.Users[0], me = server.Server.Users[1];
-				string gameId = (string)Rpc(server, "createQuizUserGame", me.Credentials.AuthToken, bob.Id)["Id"];
-				Rpc(server, "saveQuizUserGameResult", me.Credentials.AuthToken, gameId, new QuizResult { QuizId = "q1", QuizName = "Everyday Things", TotalPoints = 500, Answers = new[] { 0, 0, 0, 0, 0 }, Times = new[] { 2000, 2000, 2000, 2000, 2000 }, Points = new[] { 100, 100, 100, 100, 100 }, FreePasses = new int[5] });
+				string gameId = (string)server.Rpc("createQuizUserGame", me.Credentials.AuthToken, bob.Id)["Id"];
+				server.Rpc("saveQuizUserGameResult", me.Credentials.AuthToken, gameId, new QuizResult { QuizId = "q1", QuizName = "Everyday Things", TotalPoints = 500, Answers = new[] { 0, 0, 0, 0, 0 }, Times = new[] { 2000, 2000, 2000, 2000, 2000 }, Points = new[] { 100, 100, 100, 100, 100 }, FreePasses = new int[5] });
 				LostRound(server, bob, gameId, server.Server.Data.Quizzes.First(q => q.Id == "q1"));
 
 				// The round's second player picks the next category: the opponent sees round one's result, then the categories,
@@ -163,7 +151,7 @@ namespace QuizzleMe.Tests
 			using (var server = new GameServer())
 			using (var phone = new Phone("Release", server.ServiceUrl))
 			{
-				string bob = (string)Rpc(server, "createQuizUser", QuizzleMeServer.Server.SystemAuthToken, "bobjones", "bob@mail.example", "lion123")["Id"];
+				string bob = (string)server.Rpc("createQuizUser", QuizzleMeServer.Server.SystemAuthToken, "bobjones", "bob@mail.example", "lion123")["Id"];
 				phone.Start();
 				phone.Run("tap Create User");
 				QuizUser me = server.Server.Users[1];
@@ -199,7 +187,7 @@ namespace QuizzleMe.Tests
 			using (var opponent = NewPlayer(server))
 			using (var phone = NewPlayer(server))
 			{
-				Rpc(server, "createQuizUserGame", server.Server.Users[1].Credentials.AuthToken, server.Server.Users[0].Id);
+				server.Rpc("createQuizUserGame", server.Server.Users[1].Credentials.AuthToken, server.Server.Users[0].Id);
 				BackToMainMenu(phone);
 				phone.Run("tap linNewComments");
 				phone.Run("type txtComment Good luck!");
@@ -225,7 +213,7 @@ namespace QuizzleMe.Tests
 				using (var phone = NewPlayer(server))
 				{
 					QuizUser bob = server.Server.Users[0], me = server.Server.Users[1];
-					string gameId = (string)Rpc(server, "createQuizUserGame", me.Credentials.AuthToken, bob.Id)["Id"];
+					string gameId = (string)server.Rpc("createQuizUserGame", me.Credentials.AuthToken, bob.Id)["Id"];
 					LostRound(server, me, gameId, server.Server.Data.Quizzes[0]);
 					Game(server).UpdateDate = DateTime.Now.AddDays(-3);
 

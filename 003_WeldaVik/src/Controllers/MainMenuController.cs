@@ -75,7 +75,7 @@ namespace WeldaVik.Controllers
 
 				// Load only starts the fetch; the callback changes the state to View, which fills
 				// the Facebook text in a later Load.
-				RefreshQuizUserState(MainMenuStateType.View, true);
+				RefreshQuizUserState(MainMenuStateType.View, false);
 				// This checks the statistics held before the refresh returns, since the fetch is
 				// asynchronous.
 				ShowRateDialog();

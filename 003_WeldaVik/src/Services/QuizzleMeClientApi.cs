@@ -11,8 +11,6 @@ namespace WeldaVik.Services
 	/// </summary>
 	public class QuizzleMeClientApi : QuizzleMeBaseApi<QuizzleMeClientApi>
 	{
-		private QuizzleMeApiResponse GameStateResponse;
-
 		public QuizzleMeClientApi(string Url) : base (Url)
 		{
 		}
@@ -57,16 +55,11 @@ namespace WeldaVik.Services
 		}
 
 		/// <summary>
-		/// Answers from the last game state fetched unless ForceRefresh is set; a forced refresh
-		/// with no callback only renews it. Each fetch moves the last two refresh times on.
+		/// Always asks the server, so a refresh is never stale. Each answer moves the last two
+		/// refresh times on.
 		/// </summary>
 		public void GetQuizUserGameState(QuizzleMeApiResponseHandler Callback, bool ForceRefresh)
 		{
-			if (!ForceRefresh && GameStateResponse != null)
-			{
-				DispatchCallback(Callback, GameStateResponse);
-				return;
-			}
 			Call("getQuizUserGameState", new object[] { UserAuthToken }, r =>
 			{
 				if (r.Status == ResponseStatusType.OK)
@@ -74,7 +67,6 @@ namespace WeldaVik.Services
 					ApplicationContext applicationContext = ApplicationContext.GetInstance();
 					DateTime previous = applicationContext.LastTwoRefreshTimes == null ? DateTime.MinValue : applicationContext.LastTwoRefreshTimes.Item2;
 					applicationContext.LastTwoRefreshTimes = Tuple.Create(previous, DateTime.Now);
-					GameStateResponse = r;
 				}
 				if (Callback != null)
 				{
