@@ -121,6 +121,9 @@ namespace DeviceStandIn
 					Thread.Sleep(int.Parse(argument));
 					output = "";
 					break;
+				case "drag":
+					output = Act(() => Drag(argument));
+					break;
 				case "push":
 					output = Act(() => Push(argument));
 					break;
@@ -317,6 +320,19 @@ namespace DeviceStandIn
 		{
 			View[] views = Touchable().ToArray();
 			return views.FirstOrDefault(v => IdName(v) == target) ?? views.FirstOrDefault(v => v is TextView && ((TextView)v).Text == target);
+		}
+
+		/// <summary>Drags a finger down the view: a press, forty moves and a release.</summary>
+		static string Drag(string target)
+		{
+			View view = Find(target);
+			if (view == null)
+				return "error: no " + target + " on the screen\n";
+			view.PerformTouch(MotionEventActions.Down);
+			for (int i = 0; i < 40; i++)
+				view.PerformTouch(MotionEventActions.Move);
+			view.PerformTouch(MotionEventActions.Up);
+			return "";
 		}
 
 		/// <summary>Presses an open dialog's button, else clicks the view (or its nearest ancestor that takes clicks, or its list row), else opens a notification with that title.</summary>

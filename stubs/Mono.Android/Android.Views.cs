@@ -191,6 +191,13 @@ namespace Android.Views
 			ClickListener = l;
 		}
 
+		/// <summary>A finger on the view: the Touch handlers get the motion.</summary>
+		internal void PerformTouch(MotionEventActions action)
+		{
+			if (Touch != null)
+				Touch(this, new TouchEventArgs(false, new MotionEvent(action)));
+		}
+
 		internal bool HasClickHandler
 		{
 			get { return ClickListener != null || Click != null; }

@@ -196,7 +196,10 @@ namespace QuizzleMe.Tests
 				Assert.Contains("imgNewComments ImageView drawable=chatbubble", phone.Run("screen"));
 				Assert.Equal("Good luck!", Assert.Single(Game(server).QuizUserGameComments).Comment);
 
-				Assert.Contains("imgNewComments ImageView drawable=newchatbubble", BackToMainMenu(opponent));
+				// The opponent pulls the menu down to refresh it, once its 20 s since the last refresh are over.
+				opponent.Run("wait 20000");
+				opponent.Run("drag svMain");
+				Assert.Contains("imgNewComments ImageView drawable=newchatbubble", opponent.Run("screen"));
 				opponent.Run("tap linNewComments");
 				Assert.Contains("lblComment TextView \"Good luck!\"", opponent.Run("screen"));
 			}
