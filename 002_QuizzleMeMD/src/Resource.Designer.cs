@@ -2127,11 +2127,20 @@ namespace QuizzleMe.MD
 			// aapt resource value: 0x7f060235
 			public const int SettingsMenu_butUpdate = 2131100213;
 			
+			// aapt resource value: 0x7f060308
+			public const int SettingsMenu_debugOff = 2131100424;
+			
+			// aapt resource value: 0x7f060309
+			public const int SettingsMenu_debugOn = 2131100425;
+			
 			// aapt resource value: 0x7f060236
 			public const int SettingsMenu_lblMenuHeader = 2131100214;
 			
 			// aapt resource value: 0x7f060237
 			public const int SettingsMenu_lblVersion = 2131100215;
+			
+			// aapt resource value: 0x7f06030a
+			public const int SettingsMenu_relDebug = 2131100426;
 			
 			// aapt resource value: 0x7f060238
 			public const int SettingsMenu_relAnimation = 2131100216;

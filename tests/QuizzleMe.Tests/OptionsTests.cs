@@ -72,6 +72,7 @@ namespace QuizzleMe.Tests
 				phone.Run("tap Settings");
 				phone.Run("tap SettingsMenu_relAnimation");
 				phone.Run("tap SettingsMenu_relSoundFX");
+				phone.Run("tap SettingsMenu_relDebug");
 				phone.Quit();
 				phone.Start();
 				OpenOptions(phone);
@@ -81,6 +82,8 @@ namespace QuizzleMe.Tests
 				Assert.Contains("SettingsMenu_soundOff", screen);
 				Assert.DoesNotContain("SettingsMenu_animationOn", screen);
 				Assert.DoesNotContain("SettingsMenu_soundOn", screen);
+				Assert.Contains("SettingsMenu_debugOn", screen);
+				Assert.DoesNotContain("SettingsMenu_debugOff", screen);
 			}
 		}
 

@@ -32,8 +32,11 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 		protected ImageView animationsOff;
 		protected ImageView soundFXOn;
 		protected ImageView soundFXOff;
+		protected ImageView debugOn;
+		protected ImageView debugOff;
 		protected RelativeLayout relAnimations;
 		protected RelativeLayout relSoundFX;
+		protected RelativeLayout relDebug;
 		#endregion
 		
 		/// <summary>
@@ -54,10 +57,13 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 			animationsOn = FindViewById<ImageView>(Resource.Id.SettingsMenu_animationOn);
 			soundFXOff = FindViewById<ImageView>(Resource.Id.SettingsMenu_soundOff);
 			soundFXOn = FindViewById<ImageView>(Resource.Id.SettingsMenu_soundOn);
+			debugOff = FindViewById<ImageView>(Resource.Id.SettingsMenu_debugOff);
+			debugOn = FindViewById<ImageView>(Resource.Id.SettingsMenu_debugOn);
 			AdView = FindViewById<Com.Google.Ads.AdView>(Resource.Id.adSettingsMenu);
 			
 			relAnimations = FindViewById<RelativeLayout>(Resource.Id.SettingsMenu_relAnimation);
 			relSoundFX = FindViewById<RelativeLayout>(Resource.Id.SettingsMenu_relSoundFX);
+			relDebug = FindViewById<RelativeLayout>(Resource.Id.SettingsMenu_relDebug);
 			
 			header.LoadData(this, LeftButton.None, RightButton.None);
 			
@@ -68,6 +74,7 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 	        butUpdate.Click += (param0, param1) => ActivityHelper.StartBrowserActivity(this, Model.DownloadUrl);
 			relAnimations.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.Animations); };
 			relSoundFX.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.SoundEffects); };
+			relDebug.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.Debug); };
 		
 		
 	    	#endregion	
@@ -85,6 +92,8 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 				animationsOff.Visibility = Model.ApplicationContext.QuizUserOptions.HasAnimations ? ViewStates.Invisible : ViewStates.Visible;
 				soundFXOn.Visibility = Model.ApplicationContext.QuizUserOptions.HasSoundFX ? ViewStates.Visible : ViewStates.Invisible;
 				soundFXOff.Visibility = Model.ApplicationContext.QuizUserOptions.HasSoundFX ? ViewStates.Invisible : ViewStates.Visible;
+				debugOn.Visibility = Model.ApplicationContext.QuizUserOptions.HasDebugMode ? ViewStates.Visible : ViewStates.Invisible;
+				debugOff.Visibility = Model.ApplicationContext.QuizUserOptions.HasDebugMode ? ViewStates.Invisible : ViewStates.Visible;
 				
 				lblVersion.Text = Model.Version;
 				break;	
@@ -110,6 +119,10 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 			case SettingsMenuOptions.SoundEffects:
 				soundFXOn.Visibility = soundFXOn.Visibility == ViewStates.Visible ? ViewStates.Invisible : ViewStates.Visible;
 				soundFXOff.Visibility = soundFXOff.Visibility == ViewStates.Visible ? ViewStates.Invisible : ViewStates.Visible;
+				break;
+			case SettingsMenuOptions.Debug:
+				debugOn.Visibility = debugOn.Visibility == ViewStates.Visible ? ViewStates.Invisible : ViewStates.Visible;
+				debugOff.Visibility = debugOff.Visibility == ViewStates.Visible ? ViewStates.Invisible : ViewStates.Visible;
 				break;
 			}
 			
