@@ -36,19 +36,6 @@ namespace QuizzleMe.Tests
 			return Phone.Run("screen");
 		}
 
-		/// <summary>Polls the screen until it holds all the texts (the app shows things after its own timers).</summary>
-		static string Until(Phone Phone, params string[] Texts)
-		{
-			string screen = Phone.Run("screen");
-			for (int i = 0; i < 80 && !Texts.All(screen.Contains); i++)
-			{
-				Phone.Run("wait 250");
-				screen = Phone.Run("screen");
-			}
-			Assert.True(Texts.All(screen.Contains), screen);
-			return screen;
-		}
-
 		/// <summary>Answers each question of the quiz rightly as it shows.</summary>
 		static void Play(GameServer Server, Phone Phone)
 		{
@@ -56,7 +43,7 @@ namespace QuizzleMe.Tests
 			for (int i = 0; i < 5; i++)
 			{
 				string question;
-				while ((question = Regex.Match(Until(Phone, "resultButton4"), "question TextView \"(.*)\"").Groups[1].Value) == asked)
+				while ((question = Regex.Match(Phone.Until("resultButton4"), "question TextView \"(.*)\"").Groups[1].Value) == asked)
 					Phone.Run("wait 250");
 				QuizQuestion q = Server.Server.Data.Quizzes.SelectMany(z => z.Questions).First(x => x.Question == question);
 				Phone.Run("tap " + q.Answer);
@@ -86,11 +73,11 @@ namespace QuizzleMe.Tests
 					phone.Run("back");
 					string topic = Regex.Match(categories, "butSubCategory1 Button \"(.*)\"").Groups[1].Value;
 					phone.Run("tap butSubCategory1");
-					Until(phone, "lblCategoryName TextView \"" + topic + "\"", "butStartQuiz Button \"Start Quiz\"");
+					phone.Until("lblCategoryName TextView \"" + topic + "\"", "butStartQuiz Button \"Start Quiz\"");
 					phone.Run("tap Start Quiz");
 					Play(server, phone);
 
-					string results = Until(phone, "NextButton Button");
+					string results = phone.Until("NextButton Button");
 					Assert.Equal(5, Regex.Matches(results, "OpponentQuestionResultOutComeImage ImageView drawable=clock\n").Count);
 					QuizPlayer me = Game(server).Player1;
 					Assert.Equal((QuizPlayerState.Waiting, 1, 1), (me.PlayerState, me.Results.Count, me.Results[0].PowerUpsBought.SubCategory));
@@ -116,22 +103,22 @@ namespace QuizzleMe.Tests
 				// and plays round two on another phone.
 				BackToMainMenu(opponent);
 				opponent.Run("tap butAction");
-				Assert.Contains("WinLoseOrDraw TextView \"YOU LOSE\"", Until(opponent, "NextButton Button"));
+				Assert.Contains("WinLoseOrDraw TextView \"YOU LOSE\"", opponent.Until("NextButton Button"));
 				opponent.Run("tap Next");
-				string category = Regex.Match(Until(opponent, "butCategory1 Button"), "butCategory1 Button \"(.*)\"").Groups[1].Value;
+				string category = Regex.Match(opponent.Until("butCategory1 Button"), "butCategory1 Button \"(.*)\"").Groups[1].Value;
 				Quiz second = server.Server.Data.Quizzes.First(q => q.QuizCategoryId == QuizCategories.GetQuizCategories(true).First(c => c.Name == category).Id);
 				LostRound(server, bob, gameId, second);
 
 				Assert.Contains("lblActionState TextView \"Continue\"", BackToMainMenu(phone));
 				phone.Run("tap butAction");
-				Until(phone, "NextButton Button");
+				phone.Until("NextButton Button");
 				phone.Run("tap Next");
-				Until(phone, "lblCategoryName TextView \"" + second.QuizName + "\"", "butStartQuiz Button");
+				phone.Until("lblCategoryName TextView \"" + second.QuizName + "\"", "butStartQuiz Button");
 				phone.Run("tap Start Quiz");
 				Play(server, phone);
-				Assert.Contains("WinLoseOrDraw TextView \"YOU WIN\"", Until(phone, "NextButton Button"));
+				Assert.Contains("WinLoseOrDraw TextView \"YOU WIN\"", phone.Until("NextButton Button"));
 				phone.Run("tap Next");
-				string final = Until(phone, "lblYouWin TextView \"YOU WIN\"", "butContinue Button");
+				string final = phone.Until("lblYouWin TextView \"YOU WIN\"", "butContinue Button");
 				Assert.Equal(2, Regex.Matches(final, "lblQuizName TextView").Count);
 				Assert.Contains("lblMeScore TextView \"2\"", final);
 				phone.Run("tap Continue");
@@ -140,7 +127,7 @@ namespace QuizzleMe.Tests
 				opponent.Quit();
 				opponent.Start();
 				opponent.Run("tap butAction");
-				Until(opponent, "lblYouWin TextView \"YOU LOSE\"", "lblOpponentScore TextView \"2\"");
+				opponent.Until("lblYouWin TextView \"YOU LOSE\"", "lblOpponentScore TextView \"2\"");
 				Assert.Equal((QuizPlayerState.Closed, QuizPlayerState.Closed), (Game(server).Player1.PlayerState, Game(server).Player2.PlayerState));
 			}
 		}
@@ -175,7 +162,7 @@ namespace QuizzleMe.Tests
 				phone.Run("type txtSearch bobjones");
 				phone.Run("tap Search");
 				phone.Run("tap Play");
-				Assert.StartsWith("activity MultiplayerCategoryView", Until(phone, "butCategory1 Button"));
+				Assert.StartsWith("activity MultiplayerCategoryView", phone.Until("butCategory1 Button"));
 				Assert.Equal((me.Id, bob), (Game(server).Player1.QuizUserId, Game(server).Player2.QuizUserId));
 			}
 		}
@@ -192,7 +179,7 @@ namespace QuizzleMe.Tests
 				phone.Run("tap linNewComments");
 				phone.Run("type txtComment Good luck!");
 				phone.Run("tap butSubmit");
-				Until(phone, "activity MainMenuView");
+				phone.Until("activity MainMenuView");
 				Assert.Contains("imgNewComments ImageView drawable=chatbubble", phone.Run("screen"));
 				Assert.Equal("Good luck!", Assert.Single(Game(server).QuizUserGameComments).Comment);
 

@@ -69,6 +69,19 @@ namespace QuizzleMe.Tests
 			return output.ToString();
 		}
 
+		/// <summary>Polls the screen until it holds all the texts (the app shows things after its own timers).</summary>
+		public string Until(params string[] Texts)
+		{
+			string screen = Run("screen");
+			for (int i = 0; i < 80 && !System.Linq.Enumerable.All(Texts, screen.Contains); i++)
+			{
+				Run("wait 250");
+				screen = Run("screen");
+			}
+			Xunit.Assert.True(System.Linq.Enumerable.All(Texts, screen.Contains), screen);
+			return screen;
+		}
+
 		/// <summary>Quits the app, as the user closes it; the phone's storage stays for the next start.</summary>
 		public void Quit()
 		{

@@ -17,19 +17,6 @@ namespace QuizzleMe.Tests
 			Server.Rpc("saveSinglePlayerResult", AuthToken, new QuizResult { QuizId = "q2", QuizCategoryId = "2", QuizSubCategoryId = "21", TotalPoints = Points });
 		}
 
-		/// <summary>Polls the screen until it holds all the texts (the app shows questions after its own timers).</summary>
-		static string Until(Phone Phone, params string[] Texts)
-		{
-			string screen = Phone.Run("screen");
-			for (int i = 0; i < 80 && !Texts.All(screen.Contains); i++)
-			{
-				Phone.Run("wait 250");
-				screen = Phone.Run("screen");
-			}
-			Assert.True(Texts.All(screen.Contains), screen);
-			return screen;
-		}
-
 		/// <summary>Main Menu → Single Player → the category → the topic's Play, Leaderboard, ... button.</summary>
 		static string Topic(Phone Phone, int Category, string CategoryName, string TopicName, string Button)
 		{
@@ -78,7 +65,7 @@ namespace QuizzleMe.Tests
 				phone.Start();
 
 				Topic(phone, 2, "Geography", "Capital Cities", "Play");
-				Until(phone, "butStartQuiz Button \"Start Quiz\"");
+				phone.Until("butStartQuiz Button \"Start Quiz\"");
 				Assert.Single(Directory.GetFiles(Path.Combine(phone.DataDir, "app_QuizzleMe", "CacheRes"), "*quiz_q2_5_jpg"));
 				phone.Run("tap Take Two");
 				Assert.Contains("dialog \"Insuffient Coins\"", phone.Run("screen"));
@@ -94,28 +81,28 @@ namespace QuizzleMe.Tests
 				phone.Start();
 				phone.Run("tap Create User");
 				Topic(phone, 1, "General Knowledge", "Everyday Things", "Play");
-				Until(phone, "\"Start Quiz\"");
+				phone.Until("\"Start Quiz\"");
 				phone.Run("tap Take Two");
 				phone.Run("tap Start Quiz");
 
-				string first = Until(phone, "leap year", "resultButton4");
+				string first = phone.Until("leap year", "resultButton4");
 				Assert.Equal(2, Regex.Matches(first, "resultButton\\d Button \".*\" disabled").Count);
 				Assert.Contains("Button \"366\"\n", first.Replace("\r", ""));
 				phone.Run("tap 366");
-				Until(phone, "hexagon", "resultButton4");
+				phone.Until("hexagon", "resultButton4");
 				phone.Run("tap 5");
-				Until(phone, "blue and yellow", "resultButton4", "Free Pass");
+				phone.Until("blue and yellow", "resultButton4", "Free Pass");
 				phone.Run("tap Free Pass");
-				Until(phone, "two hours", "resultButton4");
+				phone.Until("two hours", "resultButton4");
 				Assert.True(File.Exists(Path.Combine(phone.DataDir, "app_QuizzleMe", "GameState", "SinglePlayer.dat")));
 				phone.Quit();
 
 				phone.Start();
 				Topic(phone, 1, "General Knowledge", "Everyday Things", "Play");
-				Until(phone, "butStartQuiz Button \"Continue Quiz\"");
+				phone.Until("butStartQuiz Button \"Continue Quiz\"");
 				phone.Run("tap Continue Quiz");
-				Until(phone, "fewest days", "resultButton4");
-				string results = Until(phone, "SinglePlayerResultsNextButton");
+				phone.Until("fewest days", "resultButton4");
+				string results = phone.Until("SinglePlayerResultsNextButton");
 				Assert.Matches("fewest days\\?\"\\s+ResultsAnswerTime TextView \"10.0s\"", results);
 				Assert.Equal(20 - 5 - 5 + 1, server.Server.Users[0].Wallet.Coins);
 			}
@@ -130,15 +117,15 @@ namespace QuizzleMe.Tests
 				phone.Start();
 				phone.Run("tap Create User");
 				Topic(phone, 2, "Geography", "Rivers & Oceans", "Play");
-				Until(phone, "\"Start Quiz\"");
+				phone.Until("\"Start Quiz\"");
 				phone.Run("tap Start Quiz");
 				foreach (string[] question in new[] { new[] { "Africa?", "Nile" }, new[] { "Australia?", "Indian" }, new[] { "largest ocean?", "Pacific" }, new[] { "London?", "Thames" }, new[] { "Europe from Africa?", "Mediterranean" } })
 				{
-					Until(phone, question[0], "resultButton4");
+					phone.Until(question[0], "resultButton4");
 					phone.Run("tap " + question[1]);
 				}
 
-				string results = Until(phone, "SinglePlayerResultsNextButton");
+				string results = phone.Until("SinglePlayerResultsNextButton");
 				QuizUser user = server.Server.Users[0];
 				Assert.Contains("lblSinglePlayerResultsPlayerPoints TextView \"" + user.Statistics.QuizPoints + "\"", results);
 				Assert.Equal(20 + 1 + 2, user.Wallet.Coins);
