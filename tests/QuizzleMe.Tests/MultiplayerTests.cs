@@ -61,7 +61,6 @@ namespace QuizzleMe.Tests
 		{
 			using (var server = new GameServer())
 			{
-				server.Server.Data.GameConfig.GameConfig.GameConfigItems.First(i => i.Key == "NoProLimit.Category.AllowCategory3").Value = "false";
 				server.Server.Data.GameConfig.GameConfig.GameConfigItems.First(i => i.Key == "Coins.Cost.SubCategories").Value = "7";
 				using (var phone = NewPlayer(server))
 				{

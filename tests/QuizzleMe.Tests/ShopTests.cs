@@ -64,7 +64,6 @@ namespace QuizzleMe.Tests
 			using (var phone = new Phone("Release", server.ServiceUrl))
 			{
 				server.Rpc("createFBQuizUser", QuizzleMeServer.Server.SystemAuthToken, "100002", "dana@mail.example", "Dana F", null, null, null);
-				SetConfig(server, "NoProLimit.Category.AllowCategory2", "false");
 				SetConfig(server, "NoProLimit.Main.ActiveGames", "0");
 				phone.Start();
 				phone.Run("tap Log in with Facebook");
@@ -93,6 +92,7 @@ namespace QuizzleMe.Tests
 			using (var server = new GameServer())
 			using (var phone = new Phone("Release", server.ServiceUrl))
 			{
+				SetConfig(server, "NoProLimit.Advert.ShowBannerAds", "false");
 				server.Server.Data.GameConfig.GameConfig.GameConfigItems.Insert(0, new GameConfigItem { Key = "NoProLimit.Advert.ShowBannerAds", Value = "true", Limit = 0 });
 				Assert.DoesNotContain("AdView", phone.Start());
 				phone.Run("tap Create User");
