@@ -82,13 +82,16 @@ namespace Billing
 			return true;
 		}
 
-		/// <summary>The request reaches the store, and the store answers it unpaid.</summary>
+		/// <summary>
+		/// The request reaches the store, and the store answers it unpaid once the app has shown the request
+		/// (the user's time in the store's purchase screen).
+		/// </summary>
 		public bool RequestPurchaseMethod(string productId, string type, string developerPayload)
 		{
 			RequestPurchase request = new RequestPurchase(productId);
 			PurchaseObserver observer = ResponseHandler.Observer;
 			if (observer != null)
-				observer.Handler.Post(() => observer.OnRequestPurchaseResponse(request, Consts.ResponseCode.RESULT_USER_CANCELED));
+				observer.Handler.PostDelayed(() => observer.OnRequestPurchaseResponse(request, Consts.ResponseCode.RESULT_USER_CANCELED), 250);
 			return true;
 		}
 

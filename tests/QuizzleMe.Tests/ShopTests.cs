@@ -49,7 +49,7 @@ namespace QuizzleMe.Tests
 					Assert.Contains("dialog \"Transaction Failed\" \"The item was not purchased. You have not been charged\"", shop);
 					Assert.Contains("lblCoins TextView \"20\"", shop);
 					phone.Run("tap Close");
-					phone.Run("tap Close");
+					Assert.DoesNotContain("dialog", phone.Run("screen"));
 				}
 				QuizUserWallet wallet = Assert.Single(server.Server.Users).Wallet;
 				Assert.Equal(20, wallet.Coins);

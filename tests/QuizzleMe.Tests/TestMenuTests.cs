@@ -56,6 +56,21 @@ namespace QuizzleMe.Tests
 						Assert.Equal("", phone.Run(command));
 					Assert.StartsWith("activity TestMenuViewSelectView\n", phone.Run("screen"));
 				}
+
+				// Select Opponent lists its sample opponents by name.
+				phone.Run("tap Select Opponent");
+				string opponents = phone.Run("screen");
+				foreach (string name in new[] { "AlphaBoy", "Brambles", "Sunny", "Oscar" })
+					Assert.Contains("txtName TextView \"" + name + "\"", opponents);
+				phone.Run("back");
+
+				// The Shop lists the sample config's coin products, and a purchase fails once.
+				phone.Run("tap Shop");
+				Assert.Contains("shop_txtItem3 TextView \"500 Coins\"", phone.Run("screen"));
+				phone.Run("tap shop_relButton1");
+				Assert.Contains("dialog \"Transaction Failed\"", phone.Run("screen"));
+				phone.Run("tap Close");
+				Assert.DoesNotContain("dialog", phone.Run("screen"));
 			}
 		}
 	}

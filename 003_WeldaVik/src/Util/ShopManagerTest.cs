@@ -28,13 +28,13 @@ namespace WeldaVik.Util
 		}
 
 		/// <summary>
-		/// Every purchase is answered later on the UI thread as cancelled, as the store answers an
-		/// unpaid request.
+		/// Every purchase is answered on the UI thread as cancelled once the request has been shown,
+		/// as the store answers an unpaid request.
 		/// </summary>
 		public override void PurchaseProduct(string ProductCode, PuchaseComplete OnPurchaseComplete)
 		{
 			base.PurchaseProduct(ProductCode, OnPurchaseComplete);
-			UIDispatcher.GetInstance().Invoke(() => OnTransactionFailed(new ShopTransaction()
+			UIDispatcher.GetInstance().InvokeDelay(TimeSpan.FromMilliseconds(250), () => OnTransactionFailed(new ShopTransaction()
 			{
 				ProductCode = ProductCode,
 				IsSuccessful = false,

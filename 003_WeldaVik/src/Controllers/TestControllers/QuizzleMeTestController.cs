@@ -28,6 +28,16 @@ namespace WeldaVik.Controllers.TestControllers
 						GameConfig = new GameConfig()
 						{
 							GameConfigItems = new List<GameConfigItem>() { new GameConfigItem() { Key = "NoProLimit.Advert.ShowBannerAds", Value = "false", Limit = -1 } }
+						},
+						// The coin products the shop lists; a durable product needs a logged-in user.
+						ProductsConfig = new QuizzleMeProductConfig()
+						{
+							QuizzleMeConsumableProducts = new List<ProductItemConfig>()
+							{
+								new ProductItemConfig() { ProductCode = "QUIZZLEME_COINS_50", ProductType = ProductItemType.Consumable, AndroidProductCode = "quizzleme_coins_50_android", Name = "50 Coins", Value = 50 },
+								new ProductItemConfig() { ProductCode = "QUIZZLEME_COINS_150", ProductType = ProductItemType.Consumable, AndroidProductCode = "quizzleme_coins_150_android", Name = "150 Coins", Value = 150 },
+								new ProductItemConfig() { ProductCode = "QUIZZLEME_COINS_500", ProductType = ProductItemType.Consumable, AndroidProductCode = "quizzleme_coins_500_android", Name = "500 Coins", Value = 500 }
+							}
 						}
 					}
 				};
