@@ -97,6 +97,11 @@ namespace QuizzleMe.Tests
 				Assert.True(File.Exists(Path.Combine(phone.DataDir, "app_QuizzleMe", "GameState", "SinglePlayer.dat")));
 				phone.Quit();
 
+				// Another topic's Play starts that topic's quiz; the saved one continues from its own topic.
+				phone.Start();
+				Topic(phone, 2, "Geography", "Capital Cities", "Play");
+				phone.Until("lblCategoryName TextView \"Capital Cities\"", "butStartQuiz Button \"Start Quiz\"");
+				phone.Quit();
 				phone.Start();
 				Topic(phone, 1, "General Knowledge", "Everyday Things", "Play");
 				phone.Until("butStartQuiz Button \"Continue Quiz\"");

@@ -31,7 +31,10 @@ namespace WeldaVik.Controllers
 				{
 					if (Model.ApplicationContext.CurrentGame == null)
 					{
-						Model.ApplicationContext.CurrentGameState = GameState.SaveGameStateExists(null) ? GameState.LoadFromFile(null) : new GameState(){ GameMode = GameMode.SinglePlayer };
+						// A saved single player quiz is continued only from its own topic.
+						GameState saved = GameState.SaveGameStateExists(null) ? GameState.LoadFromFile(null) : null;
+						QuizSubCategory topic = parameters.ContainsKey(QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_SUBCATEGORY) ? (QuizSubCategory)parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_SUBCATEGORY] : null;
+						Model.ApplicationContext.CurrentGameState = saved != null && topic != null && saved.QuizQuestionState.Quiz.QuizSubCategoryId == topic.Id ? saved : new GameState(){ GameMode = GameMode.SinglePlayer };
 						Model.GameMode = GameMode.SinglePlayer;						
 					}
 					else
@@ -95,7 +98,13 @@ namespace WeldaVik.Controllers
 				// would test against zero.
 				CheckPowerUps();
 				
-				if(parameters.ContainsKey(QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZID))
+				if(Model.GameMode == GameMode.SinglePlayer && Model.IsContinue)
+				{
+					// A continued quiz is the saved one, with its own media.
+					Model.Quiz = Model.ApplicationContext.CurrentGameState.QuizQuestionState.Quiz;
+					ChangeState(StartQuizStateType.Loading);
+				}
+				else if(parameters.ContainsKey(QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZID))
 				{
 					QuizzleMeClientWebApi.GetQuiz((string)parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_QUIZID], delegate(QuizzleMeApiResponse r)
 					{
