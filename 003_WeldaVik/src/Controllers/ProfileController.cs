@@ -91,8 +91,8 @@ namespace WeldaVik.Controllers
                                         else
                                         {
                                             // Only the error saying the account is linked to
-                                            // another user gets an alert. Other failures return to
-                                            // View without one.
+                                            // another user gets an alert. Other failures reload
+                                            // the screen without one.
                                             if (errorMessage == "FBLinkOtherUserError")
                                             {
                                                 Model.ShowOnLoadAlert = new AlertInfo()
@@ -102,7 +102,7 @@ namespace WeldaVik.Controllers
                                                     OKButtonText = "OK"
                                                 };
                                             }
-                                            ChangeState(ProfileStateType.View);
+                                            ChangeState(ProfileStateType.Create);
                                         }
                                     });
                                 }

@@ -163,9 +163,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 						
 				ShowHideLoading(false);
 				
-				lblDOB.Text = Model.ApplicationContext.QuizUser.Profile.BirthYear.ToString();
-				spGender.SetSelection((int)Model.ApplicationContext.QuizUser.Profile.Gender);
-					
+				// The year and gender fields keep what the user chose.
 				header.SetCoins (Model.ApplicationContext.QuizUser.Wallet.Coins);
 			}
 

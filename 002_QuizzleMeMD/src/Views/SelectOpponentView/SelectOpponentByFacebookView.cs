@@ -121,12 +121,12 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 };
 
                 txtSlogan.Text = string.Empty;
+                // Names longer than 18 characters are cut to 15 characters plus "...", so a
+                // 20-character name shows as 18 characters. Name wins over Username; a null
+                // Username when Name is empty throws.
+                txtName.Text = string.IsNullOrEmpty(user.Name) ? (user.Username.Length > 18) ? (user.Username.Substring(0, 15) + "...") : user.Username : (user.Name.Length > 18) ? (user.Name.Substring(0, 15) + "...") : user.Name;
                 if (user.State == QuizUserInfoState.QuizUser)
                 {
-                    // Names longer than 18 characters are cut to 15 characters plus "...", so a
-                    // 20-character name shows as 18 characters. Name wins over Username; a null
-                    // Username when Name is empty throws.
-                    txtName.Text = string.IsNullOrEmpty(user.Name) ? (user.Username.Length > 18) ? (user.Username.Substring(0, 15) + "...") : user.Username : (user.Name.Length > 18) ? (user.Name.Substring(0, 15) + "...") : user.Name;
                     txtSlogan.Text = string.Empty;
                     butAction.Text = "Play";
                     butAction.Visibility = ViewStates.Visible;
