@@ -11,7 +11,7 @@ namespace QuizzleMe.Tests
 		{
 			using (var server = new GameServer())
 			using (var phone = new Phone("Release", server.ServiceUrl))
-			using (var offline = new Phone("Release", "http://127.0.0.1:" + CoreTests.FreePort() + "/ServiceApi.ashx"))
+			using (var offline = new Phone("Release", "http://127.0.0.1:" + GameServer.FreePort() + "/ServiceApi.ashx"))
 			{
 				server.Server.Data.MinimumClientVersion = "2.1.0";
 				Assert.Contains("\"An update is required\"", phone.Start());
@@ -80,13 +80,16 @@ namespace QuizzleMe.Tests
 				phone.Run("tap Log in");
 				foreach (string[] entry in new[] {
 					new[] { "quizfan1", "tiger123", "Invalid username or password" },
+					new[] { "quizfan1", "", "Please enter a username and password" },
 					new[] { "quizfan1quizfan1", "lion123", "Username can be no more than 15 characters" } })
 				{
 					phone.Run("type LoginUserTextUser " + entry[0]);
-					phone.Run("type LoginUserTextPass " + entry[1]);
+					if (entry[1] != "")
+						phone.Run("type LoginUserTextPass " + entry[1]);
 					phone.Run("tap LoginButUser");
 					Assert.Contains("\"Could not log in\" \"" + entry[2] + "\"", phone.Run("screen"));
 					phone.Run("tap Close");
+					Assert.Contains("LoginButUser Button \"Log in\"\n", phone.Run("screen"));
 				}
 				phone.Run("type LoginUserTextUser QuizFan1");
 				phone.Run("type LoginUserTextPass lion123");
@@ -106,8 +109,7 @@ namespace QuizzleMe.Tests
 			{
 				phone.Start();
 				phone.Run("tap Create User");
-				phone.Run("tap imgBack");
-				phone.Run("tap butSettingsOptions");
+				phone.OpenOptions();
 				phone.Run("tap Profile");
 				phone.Run("tap butLogout");
 				phone.Run("tap Log out");

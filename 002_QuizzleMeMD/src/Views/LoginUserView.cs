@@ -98,16 +98,12 @@ namespace QuizzleMe.MD.Views
             this.butLogin.SetBackgroundResource(Resource.Drawable.Pixel_BlueDark);
             this.progress.Visibility = ViewStates.Visible;
 			
-			// With an empty name or password nothing is sent, yet the button stays disabled with
-			// the progress showing. Only CleanUpView or LoginFailure brings it back.
-			if  ( !string.IsNullOrEmpty( this.txtUsername.Text ) && !string.IsNullOrEmpty(this.txtPassword.Text) )
-			{
-	            // The name is lower-cased as at sign-up; the password is sent exactly as typed.
-	            this.Model.Username = this.txtUsername.Text.ToLower();
-				this.Model.Password = this.txtPassword.Text;
-				this.Model.State = LoginUserStateType.Login;
-				Navigate("Login User");
-			}
+			// The controller checks the fields: an empty one gets its message, and the button comes back.
+            // The name is lower-cased as at sign-up; the password is sent exactly as typed.
+            this.Model.Username = this.txtUsername.Text.ToLower();
+			this.Model.Password = this.txtPassword.Text;
+			this.Model.State = LoginUserStateType.Login;
+			Navigate("Login User");
 
 		}
     }
