@@ -16,6 +16,8 @@ namespace WeldaVik.Controllers
 
             if (Model.State == SettingsMenuStateType.Create)
             {
+                // The options as saved, with what the side menu switched since the start.
+                Model.ApplicationContext.QuizUserOptions = QuizUserOptions.LoadFromFile();
                 Model.DownloadUrl = Model.ApplicationContext.ClientApiResponse.ClientMobileAppDownloadUrl;
                 // The environment suffix is added only on UAT builds; other builds end with a
                 // trailing space.
