@@ -50,8 +50,7 @@ namespace QuizzleMe.Tests
 			{
 				phone.Start();
 				phone.Run("tap Create User");
-				phone.Run("tap imgBack");
-				phone.Run("tap butSettingsOptions");
+				phone.OpenOptions();
 				phone.Run("tap Profile");
 				phone.Run("tap Connect to Facebook");
 				LogIn(phone);
@@ -120,8 +119,7 @@ namespace QuizzleMe.Tests
 
 				phone.Run("tap Log in with Facebook");
 				LogIn(phone);
-				phone.Run("tap imgBack");
-				phone.Run("tap butSettingsOptions");
+				phone.OpenOptions();
 				phone.Run("tap Profile");
 				phone.Run("tap butLogout");
 				phone.Run("tap Log out");

@@ -1,5 +1,7 @@
 using System;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -13,9 +15,18 @@ namespace QuizzleMe.Tests
 
 		public GameServer()
 		{
-			int port = CoreTests.FreePort();
+			int port = FreePort();
 			Server.Start(port);
 			ServiceUrl = "http://127.0.0.1:" + port + "/ServiceApi.ashx";
+		}
+
+		internal static int FreePort()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
 		}
 
 		/// <summary>Calls the client API directly, as another player's app would, and gives the result.</summary>

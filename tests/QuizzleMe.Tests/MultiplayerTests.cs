@@ -30,8 +30,7 @@ namespace QuizzleMe.Tests
 		/// <summary>From the main menu to the options menu and back to the main menu.</summary>
 		static string BackToMainMenu(Phone Phone)
 		{
-			Phone.Run("tap imgBack");
-			Phone.Run("tap butSettingsOptions");
+			Phone.OpenOptions();
 			Phone.Run("back");
 			return Phone.Run("screen");
 		}

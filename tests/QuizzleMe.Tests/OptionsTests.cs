@@ -9,19 +9,12 @@ namespace QuizzleMe.Tests
 {
 	public class OptionsTests
 	{
-		/// <summary>Opens the options menu from the main menu's side menu.</summary>
-		static void OpenOptions(Phone Phone)
-		{
-			Phone.Run("tap imgBack");
-			Phone.Run("tap butSettingsOptions");
-		}
-
 		static Phone NewUser(GameServer Server)
 		{
 			var phone = new Phone("Release", Server.ServiceUrl);
 			phone.Start();
 			phone.Run("tap Create User");
-			OpenOptions(phone);
+			phone.OpenOptions();
 			return phone;
 		}
 
@@ -35,13 +28,14 @@ namespace QuizzleMe.Tests
 				File.WriteAllText(Path.Combine(phone.DataDir, "Pictures", "me.jpg"), "my picture");
 				phone.Start();
 				phone.Run("tap Create User");
-				OpenOptions(phone);
+				phone.OpenOptions();
 				phone.Run("tap Profile");
-				phone.Run("tap imgUserImage");
 				phone.Run("tap textYear");
 				phone.Run("type - 1990-05-17");
 				phone.Run("tap Set");
 				phone.Run("item spinnerGender 2");
+				phone.Run("tap imgUserImage");
+				Assert.Contains("textYear EditText \"1990\"", phone.Run("screen"));
 				phone.Run("back");
 				Assert.StartsWith("activity OptionsMenuView", phone.Run("screen"));
 
@@ -53,7 +47,7 @@ namespace QuizzleMe.Tests
 
 				phone.Quit();
 				phone.Start();
-				OpenOptions(phone);
+				phone.OpenOptions();
 				phone.Run("tap Profile");
 				string screen = phone.Run("screen");
 				Assert.Contains("textYear EditText \"1990\"", screen);
@@ -67,15 +61,21 @@ namespace QuizzleMe.Tests
 		public void SettingsAreReadBackOnTheNextStart()
 		{
 			using (var server = new GameServer())
-			using (var phone = NewUser(server))
+			using (var phone = new Phone("Release", server.ServiceUrl))
 			{
+				// Sound is switched off in the side menu; Settings shows it so and keeps it.
+				phone.Start();
+				phone.Run("tap Create User");
+				phone.Run("tap imgBack");
+				phone.Run("tap ToggleMusicON");
+				phone.Run("tap butSettingsOptions");
 				phone.Run("tap Settings");
+				Assert.Contains("SettingsMenu_soundOff", phone.Run("screen"));
 				phone.Run("tap SettingsMenu_relAnimation");
-				phone.Run("tap SettingsMenu_relSoundFX");
 				phone.Run("tap SettingsMenu_relDebug");
 				phone.Quit();
 				phone.Start();
-				OpenOptions(phone);
+				phone.OpenOptions();
 				phone.Run("tap Settings");
 				string screen = phone.Run("screen");
 				Assert.Contains("SettingsMenu_animationOff", screen);

@@ -82,6 +82,13 @@ namespace QuizzleMe.Tests
 			return screen;
 		}
 
+		/// <summary>Opens the options menu from the main menu's side menu.</summary>
+		public void OpenOptions()
+		{
+			Run("tap imgBack");
+			Run("tap butSettingsOptions");
+		}
+
 		/// <summary>Quits the app, as the user closes it; the phone's storage stays for the next start.</summary>
 		public void Quit()
 		{

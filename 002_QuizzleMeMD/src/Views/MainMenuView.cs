@@ -224,7 +224,7 @@ namespace QuizzleMe.MD.Views
 				// allowed only while the active count is below the maximum.
 				if(Model.MaxGamesAllowed == -1 || Model.ActiveGames.Count < Model.MaxGamesAllowed)
 				{
-					QuizzleMeClientWebApi.GetQuizUserGameState(r => Navigate("Select Opponent", new Dictionary<string, object> { { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_ACTIVEGAMES, r.GetResult<QuizUserGameStateResponse>().QuizUserGames } }), false);
+					Navigate("Select Opponent", new Dictionary<string, object> { { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_ACTIVEGAMES, Model.QuizUserGames } });
 				}
 				else
 				{

@@ -376,6 +376,7 @@ namespace WeldaVik.Controllers
 					this.HotTopics = apiResponse.HotTopics;
 					this.RecentlyPlayed = apiResponse.RecentSubCategories;
 					this.ActiveGames = apiResponse.QuizUserGames;
+					Model.QuizUserGames = apiResponse.QuizUserGames;
 
 					Model.ApplicationContext.QuizUser.Statistics = apiResponse.QuizUserStatistics;
 					Model.ApplicationContext.ActiveQuizUserGameCount = apiResponse.QuizUserGames.Count;

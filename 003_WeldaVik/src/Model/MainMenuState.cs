@@ -30,6 +30,10 @@ namespace WeldaVik.Model
         public string ShopHelpText = "How to Play";
 
         public List<Game> ActiveGames = new List<Game>();
+        /// <summary>
+        /// The games as the server sent them, which Select Opponent takes.
+        /// </summary>
+        public List<QuizUserGame> QuizUserGames = new List<QuizUserGame>();
         public List<HotTopic> HotTopics = new List<HotTopic>();
         public List<HotTopic> RecentlyPlayed = new List<HotTopic>();
         public int CurrentGamesCount;
