@@ -47,7 +47,7 @@ namespace QuizzleMe.MD
 	        
 	        #region Register Loggers...
 	        
-	        // Release gets the base Logger type and every other environment gets LoggerMD.
+	        // Live gets the base Logger type and every other environment gets LoggerMD.
 	        if(App.RunTimeEnviroment == RunTimeEnviromentType.Live)
 			{			
 				Logger.RegisterLogger(typeof(Logger));
@@ -70,7 +70,7 @@ namespace QuizzleMe.MD
 			// Register our Analytics		
 			if (App.RunTimeEnviroment == RunTimeEnviromentType.Live)
 			{				
-				// Release sends to the live analytics config and every other environment to the
+				// Live sends to the live analytics config and every other environment to the
 				// demo config, so test runs stay out of the live data.
 				WeldaVik.Analytics.RegisterInstance(
 				 	new GoogleAnalyticsMD(
@@ -88,7 +88,7 @@ namespace QuizzleMe.MD
 			
 			// Register our ShopManager
 			System.Console.WriteLine("Load ShopManager");
-			// Only Release builds a ShopManagerMD with the license key; other environments
+			// Only Live builds a ShopManagerMD with the license key; other environments
 			// register ShopManagerTest.
 			if (App.RunTimeEnviroment == RunTimeEnviromentType.Live)
 			{
@@ -115,7 +115,7 @@ namespace QuizzleMe.MD
 			// Register our Contact Manager
 			if (App.RunTimeEnviroment == RunTimeEnviromentType.Test)
 			{
-				// Only Test gets the test contact manager; Debug, Demo and Release read real
+				// Only Test gets the test contact manager; every other environment reads real
 				// contacts through the Context.
 				ContactManager.RegisterContactManager(new ContactManagerTest());
 			}
@@ -143,7 +143,7 @@ namespace QuizzleMe.MD
 			else if(App.RunTimeEnviroment == RunTimeEnviromentType.UAT)
 			{
 
-			  	// Demo gets its own app id, separate from Debug/Test and Release.
+			  	// UAT gets its own app id, separate from Dev/Test and Live.
 			  	Session.ActiveSession = new Session.Builder(Context).SetApplicationId("FACEBOOK_APP_ID_DEMO")
 							.Build();
 				
@@ -152,8 +152,8 @@ namespace QuizzleMe.MD
 			}
 			else
 			{
-				// Any environment other than Debug, Test or Demo falls through to the Release app
-				// id.
+				// Any environment other than Dev, Test or UAT falls through to
+				// FACEBOOK_APP_ID_RELEASE.
 				Session.ActiveSession = new Session.Builder(Context)
                     .SetApplicationId("FACEBOOK_APP_ID_RELEASE")
                     .Build();

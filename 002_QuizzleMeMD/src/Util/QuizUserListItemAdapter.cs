@@ -193,7 +193,7 @@ namespace QuizzleMe.MD.Util
                 button.SetBackgroundResource(Resource.Drawable.Green_Button);
                 button.Text = "Invite";
                 button.SetCompoundDrawablesWithIntrinsicBounds(null, null, Context.Resources.GetDrawable(Resource.Drawable.accept_icon), null);
-                // Changes the shared list item, so the next GetView draws it as INVITED.
+                // Changes the shared list item, so the next GetView draws it as Invited.
                 items[position].State = QuizUserInfoState.Invited;
             }
             else if (user.State == QuizUserInfoState.QuizUser)

@@ -84,7 +84,7 @@ namespace QuizzleMe.MD.Views
 
         public override void OnBackPressed()
         {
-            // Back only works when the screen opts in or the app runs single-user local, and only
+            // Back only works when the screen opts in or the app runs in Test, and only
             // once the view has rendered, so a half-loaded state cannot be navigated away from.
             if (AllowBackNavigation || App.RunTimeEnviroment == RunTimeEnviromentType.Test)
             {
@@ -257,7 +257,7 @@ namespace QuizzleMe.MD.Views
 
             if (Status == ResponseStatusType.NoInternet)
             {
-                // ServerNotFound is split into no internet versus server down by checking
+                // NoInternet is split into no internet versus server down by checking
                 // connectivity when the alert is built.
                 alert = UIQMAlertView.CreateImageAlert(this, this.DeviceInfo.HasInternetConnection() ? "Server not Available" : "No Internet Connection", Resource.Drawable.DeviceWarning, false);
             }

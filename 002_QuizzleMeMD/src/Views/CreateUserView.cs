@@ -50,7 +50,7 @@ namespace QuizzleMe.MD.Views
 			
 			this.butRegister.Click += delegate
 			{
-                // The button stays disabled until RenderView sees CreateUserSuccess, so a second
+                // The button stays disabled until RenderView sees View, so a second
                 // tap cannot start a second request while the first is pending.
                 this.butRegister.Enabled = false;
                 SoundHelper.PlaySoundFX(Sounds.ButtonClick);
@@ -74,8 +74,8 @@ namespace QuizzleMe.MD.Views
             string msg = "RenderView() Called " + this.Model.State.ToString();
             Log.Debug(msg);
 			
-			// Initial and CreateUserFailure change nothing on screen, so after a failure the
-			// button stays disabled and the progress bar stays visible.
+			// Create and Update change nothing on screen; after a failure the state goes to
+			// View, which hides the progress bar and enables the button again.
 			if (this.Model.State == CreateUserStateType.Create)
             {
 				

@@ -75,7 +75,7 @@ namespace QuizzleMe.MD.Views
 
 				UIQMAlertView.CreateTextAlert ( this, "Could not log in", this.Model.ErrorText, false ).Show();
 				// Cleared after showing so the same message does not fire again on the next
-				// LoginPost render.
+				// Login render.
 				this.Model.ErrorText = null;
             }  
 			
@@ -99,7 +99,7 @@ namespace QuizzleMe.MD.Views
             this.progress.Visibility = ViewStates.Visible;
 			
 			// With an empty name or password nothing is sent, yet the button stays disabled with
-			// the progress showing. Only CleanUpView or LoginFailure brings it back.
+			// the progress showing. Only CleanUpView or IncorrectDetails brings it back.
 			if  ( !string.IsNullOrEmpty( this.txtUsername.Text ) && !string.IsNullOrEmpty(this.txtPassword.Text) )
 			{
 	            // The name is lower-cased as at sign-up; the password is sent exactly as typed.

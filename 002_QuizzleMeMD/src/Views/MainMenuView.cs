@@ -242,7 +242,7 @@ namespace QuizzleMe.MD.Views
 					};
 					
 					// Only Cancel turns the button back on. After "Buy" it stays disabled until
-					// CreatedData renders and enables it again.
+					// View renders and enables it again.
 					alert.Cancel += delegate {
 						butCreateGame.Enabled = true;
 						butCreateGame.SetBackgroundResource(Resource.Drawable.topleft_blue_button);
@@ -339,8 +339,8 @@ namespace QuizzleMe.MD.Views
 						refreshRightImg.Visibility = ViewStates.Invisible;
 						refreshProgress.Visibility = ViewStates.Visible;
 						refreshLabel.Text = "Refreshing";
-						// refreshingStateChanged guards against entering Refresh twice when
-						// several Up events arrive before UpdateData renders. UpdateData clears it
+						// refreshingStateChanged guards against entering Update twice when several
+						// Up events arrive before UpdateComplete renders. UpdateComplete clears it
 						// again.
 						if (!refreshingStateChanged) 
 						{
@@ -482,7 +482,7 @@ namespace QuizzleMe.MD.Views
 					}
 					
 					// ScrollViewLP keeps the scroll view's own RelativeLayout params. The touch
-					// handler and UpdateData change its TopMargin and assign it back.
+					// handler and UpdateComplete change its TopMargin and assign it back.
 					ScrollViewLP = (RelativeLayout.LayoutParams)MainContent.LayoutParameters;
 					ScrollViewLP.TopMargin = 0;
 					MainContent.LayoutParameters = ScrollViewLP;
@@ -528,7 +528,7 @@ namespace QuizzleMe.MD.Views
 					
 					imgLoading.Stop();
 					relLoading.Visibility = ViewStates.Invisible;
-					// This runs the reveal steps queued in Initial, now that the data views exist.
+					// This runs the reveal steps queued in Create, now that the data views exist.
 					EventQueue.Invoke();
 					
 					header.SetCoins(Model.ApplicationContext.QuizUserCoins);
@@ -553,8 +553,8 @@ namespace QuizzleMe.MD.Views
 					}
 					break;
 				
-				// Refresh draws nothing itself. The spinner was already shown by the touch
-				// handler, and UpdateData clears it.
+				// Update draws nothing itself. The spinner was already shown by the touch
+				// handler, and UpdateComplete clears it.
 				case MainMenuStateType.Update:
 					break;
 				
@@ -749,8 +749,8 @@ namespace QuizzleMe.MD.Views
 						butAction.Enabled = false;
 						
 						// Removable games ask for confirmation first. Confirming still goes to
-						// PlayGame with this game selected, which then handles the removal. Cancel
-						// puts the button back.
+						// GameSelected with this game selected, which then handles the removal.
+						// Cancel puts the button back.
 						if(game.GameReadyType == GameReadyType.Abort)
 						{
 							alert = AlertView.UIQMAlertView.CreateTextAlert(

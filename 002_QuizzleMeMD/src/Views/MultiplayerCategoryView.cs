@@ -53,7 +53,7 @@ namespace QuizzleMe.MD.Views
 
             header = FindViewById<UIQMHeaderView>(Resource.Id.HeaderView);
             header.LoadData(this, LeftButton.None, RightButton.Coins);
-            // Coins are set at creation and updated again on every Creating or Loading render.
+            // Coins are set at creation and updated again on every Create or Resume render.
             header.SetCoins(Model.ApplicationContext.QuizUserCoins);
             // Advert            
             AdView = FindViewById<AdView>(Resource.Id.ad);
@@ -84,7 +84,7 @@ namespace QuizzleMe.MD.Views
         {
             Log.Debug(string.Format("RenderView() Called {0}", Model.State.ToString()));
 
-            // Buttons stay hidden while loading; Loading then moves straight on to Rendering,
+            // Buttons stay hidden while loading; Resume then moves straight on to View,
             // which triggers a fresh render.
             if (Model.State == MultiplayerCategoryStateType.Create || Model.State == MultiplayerCategoryStateType.Resume)
             {

@@ -47,8 +47,8 @@ namespace QuizzleMe.MD.Views
 		protected TextView QuizName;
         protected TextView lblPlayerPoints;
         /// <summary>
-        /// Holds the delayed UI steps for the results animation. It is cleared on Initial and
-        /// Replay so steps from an earlier run cannot fire against a new layout.
+        /// Holds the delayed UI steps for the results animation. It is cleared on Create and
+        /// NextButtonPressed so steps from an earlier run cannot fire against a new layout.
         /// </summary>
         protected EventQueue EventQueue = new EventQueue();
         protected RelativeLayout relCoins;
@@ -95,8 +95,8 @@ namespace QuizzleMe.MD.Views
             }
             catch (Exception)
             { }
-			// Next plays a click sound and moves to Replay, which clears the screen for another
-			// round.
+			// Next plays a click sound and moves to NextButtonPressed, which clears the screen
+			// and goes back to the main menu.
 			Action nextButtonDelegate = delegate 
 			{
 				SoundHelper.PlaySoundFX(Sounds.ButtonClick);
@@ -112,8 +112,8 @@ namespace QuizzleMe.MD.Views
 		}
 
         /// <summary>
-        /// Initial resets counters and shows the loading animation. ResultsDisplay builds the rows
-        /// and queues the reveal. Replay tears the screen down again.
+        /// Create resets counters and shows the loading animation. View builds the rows
+        /// and queues the reveal. NextButtonPressed tears the screen down again.
         /// </summary>
         public override void RenderView()
 		{

@@ -64,7 +64,7 @@ namespace QuizzleMe.MD.Views
 			}
 			else if (Model.State == StartupStateType.NoInternet) {
 				aivLoadingView.Stop();
-				// Retry goes back to Initial, which restarts the loading animation and the startup
+				// Retry goes back to Startup, which restarts the loading animation and the startup
 				// flow.
 				UIQMAlertView uiPopUp = UIQMAlertView.CreateImageAlert(this, "No Internet Connection", Resource.Drawable.NoWiFiIcon, false);
 				uiPopUp.CloseButtonText = "Retry";

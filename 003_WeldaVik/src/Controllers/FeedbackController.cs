@@ -14,7 +14,7 @@ namespace WeldaVik.Controllers
 			switch (Model.State)
 			{
 				case FeedbackStateType.Create:
-					// Init moves straight to View; ChangeState defers the change until the view
+					// Create moves straight to View; ChangeState defers the change until the view
 					// has rendered.
 					ChangeState (FeedbackStateType.View);
 					break;

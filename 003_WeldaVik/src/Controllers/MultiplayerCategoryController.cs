@@ -81,7 +81,7 @@ namespace WeldaVik.Controllers
                     }
                 });
             }
-            // View and Resume only redisplay what is already in the model. The Initial pass also
+            // View and Resume only redisplay what is already in the model. The Create pass also
             // ends here, because the server callback moves the state to View.
             if (Model.State == MultiplayerCategoryStateType.View || Model.State == MultiplayerCategoryStateType.Resume)
             {

@@ -10,7 +10,7 @@ namespace WeldaVik.Controllers
 {
     /// <summary>
     /// Builds the head-to-head result screen for a round. It either scores and saves the round just
-    /// played (Initial) or rebuilds a past round from server data (CreateView).
+    /// played (CreateSubmit) or rebuilds a past round from server data (CreateView).
     /// </summary>
     public class MultiplayerResultsController : QuizzleMeController<MultiplayerResultsState, MultiplayerResultsStateType>, IMultiplayerResultsController
     {

@@ -12,7 +12,7 @@ namespace WeldaVik.Controllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            // Initial and View only display the menu.
+            // Create and View only display the menu.
             if (Model.State != OptionsMenuStateType.Create)
             {
                 if (Model.State == OptionsMenuStateType.View)

@@ -8,7 +8,7 @@ using WeldaVik.Model;
 namespace WeldaVik.Controllers
 {
     /// <summary>
-    /// Edits the user's profile. Each state other than Initial and View carries out one action and
+    /// Edits the user's profile. Each state other than Create and View carries out one action and
     /// then returns to View or leaves the screen.
     /// </summary>
     public class ProfileController : QuizzleMeController<ProfileState, ProfileStateType>, IProfileController

@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers
 	{
 		public override string Load (Dictionary<string, object> parameters) {
 			// The base receives the Parameters property, not the argument; the argument is only
-			// read when the state is None.
+			// read when the state is Create.
 			base.Load (Parameters);
 			if (Model.State == QuizGameCommentsStateType.Create) {
 				Model.NextUrl = (string)parameters [QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_NEXTURL];

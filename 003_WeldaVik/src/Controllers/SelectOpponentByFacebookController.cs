@@ -47,7 +47,7 @@ namespace WeldaVik.Controllers
                     {
                         if (quizUserInfo.State == QuizUserInfoState.NotPlaying || quizUserInfo.State == QuizUserInfoState.Invited)
                         {
-                            // New and Invited friends are taken from the cache, not the fresh
+                            // NotPlaying and Invited friends come from the cache, not the fresh
                             // result, and are kept in a list that never reaches Model.Contacts.
                             activeQuizUserInfos.Add(cachedFriends[quizUserInfo.FacebookId]);
                         }
@@ -65,7 +65,7 @@ namespace WeldaVik.Controllers
                     // fetched.
                     FacebookManager.SaveCachedFriends();
 
-                    // Order matters for display: Ready friends come first, then Pending ones.
+                    // Order matters for display: QuizUser friends first, then QuizUserInPlay ones.
                     Model.Contacts.AddRange(quizUserInfos);
                     Model.Contacts.AddRange(invitedQuizUserInfos);
 
@@ -87,7 +87,7 @@ namespace WeldaVik.Controllers
                 Analytics.TrackEvent(TrackingCategory.FacebookFriendsDialog, TrackingEventDialogAction.Show, string.Empty);
 
                 // Contacts already listed are passed so the invite dialog knows them; Contacts is
-                // only filled once Init's callback has run.
+                // only filled once Create's callback has run.
                 FacebookManager.InviteFriends(delegate(Boolean Success, List<String> fbids)
                 {
                     if (Success)

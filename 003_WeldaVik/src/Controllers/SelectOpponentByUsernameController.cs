@@ -50,7 +50,7 @@ namespace WeldaVik.Controllers
                             // entered, so the view must cope with no results.
                             Model.Opponents = new List<QuizUserInfo>();
                             List<QuizUserInfo> foundQuizUserInfos = r.GetResult<List<QuizUserInfo>>();
-                            // don't show email anymore
+                            // hide only a found player's email, so an unknown one can be invited
                             foundQuizUserInfos.ForEach(delegate(QuizUserInfo i) { if (!String.IsNullOrEmpty(i.QuizUserId)) i.Email = String.Empty; });
                             foundQuizUserInfos.ForEach(delegate(QuizUserInfo i) { Model.Opponents.Add(i); });
                         }
@@ -67,7 +67,7 @@ namespace WeldaVik.Controllers
             }
             else if (Model.State == SelectOpponentByUsernameStateType.OpponentSelected)
             {
-                // A New user has no account yet, so they can only be invited, not played against.
+                // A NotPlaying user has no account yet; it can only be invited, not played against.
                 if (Model.SelectedQuizUserInfo.State == QuizUserInfoState.NotPlaying)
                 {
                     // don't send SelectedQuizUserInfo.Name

@@ -21,7 +21,7 @@ namespace WeldaVik.Controllers
 
             if (Model.State == SelectOpponentStateType.Create)
             {
-                // The Init parameters must carry the active games list; a missing key throws here.
+                // Create's parameters must carry the active games list; a missing key throws here.
                 ActiveGames = (List<QuizUserGame>)parameters[QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_ACTIVEGAMES];
 
                 ChangeState(SelectOpponentStateType.View);

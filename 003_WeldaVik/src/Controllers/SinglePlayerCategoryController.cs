@@ -14,8 +14,8 @@ namespace WeldaVik.Controllers
 		{
 			base.Load(parameters);
 
-			// Idle loads the category list once and moves to View, so later reloads in View do not
-			// fetch it again.
+			// Create loads the category list once and moves to View, so later reloads in View do
+			// not fetch it again.
 			if (Model.State == SinglePlayerCategoryStateType.Create)
 			{
 				Model.Categories = QuizCategories.GetQuizCategories(true);

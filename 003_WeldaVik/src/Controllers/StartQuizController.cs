@@ -10,8 +10,8 @@ using WeldaVik.Model;
 namespace WeldaVik.Controllers
 {
 	/// <summary>
-	/// Drives the pre-quiz screen through Initialize, Loading, View and StartQuiz; each state
-	/// change re-enters Load, so per-quiz counters are reset in Initialize rather than in the
+	/// Drives the pre-quiz screen through Create, Loading, View and StartQuiz; each state
+	/// change re-enters Load, so per-quiz counters are reset in Create rather than in the
 	/// constructor.
 	/// </summary>
 	public class StartQuizController : QuizzleMeController<StartQuizState, StartQuizStateType>, IStartQuizController, IMXController
@@ -184,7 +184,7 @@ namespace WeldaVik.Controllers
 					Model.ApplicationContext.CurrentGameState.ActivePowerUp = Model.SelectedPowerUp;
 				}
 				
-				// Coins are only removed here, after the player commits to starting; Initialize
+				// Coins are only removed here, after the player commits to starting; Create
 				// only checks the balance.
 				if(Model.SelectedPowerUp == PowerUps.SlowTime)
 				{

@@ -21,7 +21,7 @@ namespace WeldaVik.Controllers
         protected string WebContentUrl = string.Empty;
         public override string Load(Dictionary<string, object> parameters)
         {
-            // The url is read before base.Load so it is available for Startup. If the key is
+            // The url is read before base.Load so it is available for Create. If the key is
             // missing the indexer throws; null parameters keep the empty url.
             if (parameters != null)
             {

@@ -22,7 +22,7 @@ namespace WeldaVik.Controllers
 		{
 			base.Load (Parameters);
 
-			// Initial only moves to View. The selected option is acted on only once the state is
+			// Create only moves to View. The selected option is acted on only once the state is
 			// OptionSelected.
 			if (Model.State == WelcomeStateType.Create)
 			{
@@ -98,7 +98,7 @@ namespace WeldaVik.Controllers
 				}
 				else
 				{
-					// Statuses other than Success and Error go to the current view's server error
+					// Statuses other than OK and Error go to the current view's server error
 					// handler.
 					Model.NavigationContext.CurrentView.ServerErrorHandler(r.Status);
 				}

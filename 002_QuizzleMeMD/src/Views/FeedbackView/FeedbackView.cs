@@ -67,7 +67,7 @@ namespace QuizzleMe.MD.Views.FeedbackView
             
             if (this.Model.State == FeedbackStateType.Create) 
             {
-                // Ads are turned on only in the Initial state, meaning once when the screen first
+                // Ads are turned on only in the Create state, meaning once when the screen first
                 // renders.
                 if (Model.AdsEnabled)
                 {

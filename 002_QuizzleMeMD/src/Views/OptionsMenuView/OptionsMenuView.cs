@@ -90,7 +90,7 @@ namespace QuizzleMe.MD.Views.OptionsMenuView
 		{
 			Log.Debug(string.Format("RenderView() Called {0}", Model.State.ToString () ));
 			
-			// Init needs no building because every button already exists in the layout.
+			// Create needs no building because every button already exists in the layout.
 			if (Model.State == OptionsMenuStateType.Create) {
 				// no need to build with Android, UI is layed out in AXML
 			}

@@ -195,7 +195,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 					// Convert the image into a byte array to pass along
 					MemoryStream imageStream = new MemoryStream();
 				    // Quality 100 keeps the re-encoded JPEG at full quality; the bytes go to the
-				    // model for the SaveImage state.
+				    // model for the UploadImage state.
 				    image.Compress(Bitmap.CompressFormat.Jpeg, 100, imageStream);
 					Model.NewProfileImage = imageStream.ToArray();
 					
@@ -235,8 +235,8 @@ namespace QuizzleMe.MD.Views.ProfileView
 				Model.Year = Convert.ToInt32(lblDOB.Text);
 				Model.Gender = (UserGender)spGender.SelectedItemPosition;
 				
-				// Saving replaces normal back navigation; the screen is left only via the SaveData
-				// state.
+				// Saving replaces normal back navigation; the screen is left only via the
+				// DataChanged state.
 				ChangeState (ProfileStateType.DataChanged);
 			} else {
 				base.OnBackPressed ();

@@ -93,12 +93,12 @@ namespace QuizzleMe.MD.Views.QuizGameCommentView
 			
 			if (Model.State == QuizGameCommentsStateType.Create) {
 				
-				// Init moves straight to DataDisplay so the list is built in one place.
+				// Create moves straight to View so the list is built in one place.
 				ChangeState (QuizGameCommentsStateType.View);
 			}
 			else if (Model.State == QuizGameCommentsStateType.View) {
 				
-				// Each render in DataDisplay appends all comments again, so it must run once per
+				// Each render in View appends all comments again, so it must run once per
 				// load.
 				foreach (GameComment comment in Model.Comments)
 				{

@@ -100,11 +100,11 @@ namespace QuizzleMe.MD.Views.QuizGameResultsView
     						lblOpponentScore.Text = "0";
     					
     						// The queue is cleared before rounds are added so that re-entering
-    						// Init does not replay earlier rounds.
+    						// Create does not replay earlier rounds.
     						EventQueue.Clear();	
     						CreateRoundResults();
     					
-    						// Leaving Init keeps later RenderView calls from resetting the scores
+    						// Leaving Create keeps later RenderView calls from resetting the scores
     						// or queuing the rounds a second time.
     						ChangeState(QuizGameResultStateType.View);
     						

@@ -99,9 +99,9 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 		{
 			Log.Debug("RenderView() Called {0}", this.Model.State.ToString());
 			
-            // Start and InProgress both reset the screen and clear any queued steps so a re-render
-            // does not replay a previous reveal on top of this one; only Start shows the loading
-            // animation.
+            // CreateSubmit and CreateView both reset the screen and clear any queued steps so a
+            // re-render does not replay a previous reveal on top of this one; only CreateSubmit
+            // shows the loading animation.
             if (this.Model.State == MultiplayerResultsStateType.CreateSubmit || this.Model.State == MultiplayerResultsStateType.CreateView) {
 				QuestionResultsLayout.RemoveAllViews();
 				this.EventQueue.Clear();
@@ -323,7 +323,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 		}
 		
 		/// <summary>
-		/// Any value other than None, FreePass or TimeBonus leaves the icon as it already was.
+		/// Any value other than None, FreePass or SlowTime leaves the icon as it already was.
 		/// </summary>
 		protected void ShowPowerUps()
 		{

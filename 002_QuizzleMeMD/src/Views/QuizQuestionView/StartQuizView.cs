@@ -131,7 +131,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                         imgOppFlag.Visibility = ViewStates.Invisible;
                     }
                 }
-                // The counters are reset on every Start_Normal render so that a reused view does
+                // The counters are reset on every Create render so that a reused view does
                 // not carry counts over from an earlier round.
                 DownloadedResourceCounter = 0;
                 RequiredAudioResourceCount = 0;
@@ -162,8 +162,8 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 else
                 {
                     butStartQuiz.Text= "Start Quiz";
-                    // Shop counts as enabled so the player can tap the button to open the shop
-                    // dialog and buy the power-up.
+                    // InsufficentCoins counts as enabled so the player can tap the button to open
+                    // the shop dialog and buy the power-up.
                     butSlowTime.Enabled = (Model.SlowTimeState == PowerUpState.Available || Model.SlowTimeState == PowerUpState.InsufficentCoins);
                     if (!butSlowTime.Enabled)
                     {
@@ -192,7 +192,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     {
                         if (Model.Quiz.Questions[i].ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
                         {
-                            // The media key is Sounds.Question offset by the question index, so
+                            // The media key is Sounds.QuestionResource1 plus the question index, so
                             // question i's audio is stored under its own key. ResourceUrls must
                             // have an entry for every index that has an audio MIME type.
                             SoundHelper.LoadMedia(this,  Sounds.QuestionResource1 + i, Model.ResourceUrls[i]);
@@ -272,8 +272,8 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
         }
         /// <summary>
         /// Handles a tap on a power-up button. At most one power-up is selected at a time; tapping
-        /// the selected one again clears the selection. A power-up in the Shop state opens the shop
-        /// and leaves the selection unchanged.
+        /// the selected one again clears the selection. A power-up in the InsufficentCoins state
+        /// opens the shop and leaves the selection unchanged.
         /// </summary>
         protected void PowerUpSelected(Button button, PowerUps PowerUp, PowerUpState PowerUpState)
         {

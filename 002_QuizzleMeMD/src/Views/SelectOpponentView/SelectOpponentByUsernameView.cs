@@ -222,7 +222,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 butAction.Click += (object param0, EventArgs param1) =>
                 {
                     Model.SelectedQuizUserInfo = Opponent;
-                    // For an Empty user with an e-mail the button turns into an invite; the orange
+                    // For a NotPlaying user with e-mail the button turns into an invite; the orange
                     // background is set and then replaced by gray a few lines below, so only gray
                     // is shown.
                     if (Opponent.State == QuizUserInfoState.NotPlaying)

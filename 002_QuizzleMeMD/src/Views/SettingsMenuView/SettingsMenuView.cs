@@ -85,7 +85,7 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 			switch(Model.State)
 			{
 			case SettingsMenuStateType.Create:
-			    // Only the Init state paints the toggles from QuizUserOptions; later states leave
+			    // Only the Create state paints the toggles from QuizUserOptions; later states leave
 			    // them as the user last flipped them, so the images stay the source of what was
 			    // chosen.
 			    animationsOn.Visibility = Model.ApplicationContext.QuizUserOptions.HasAnimations ? ViewStates.Visible : ViewStates.Invisible;
@@ -104,7 +104,7 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 		
 		/// <summary>
 		/// Flips the visible image of the chosen pair, records the option on the model and moves to
-		/// DataSave. The option, not the new value, is recorded.
+		/// OptionSelected. The option, not the new value, is recorded.
 		/// </summary>
 		protected void SelectOption(SettingsMenuOptions Option)
 		{

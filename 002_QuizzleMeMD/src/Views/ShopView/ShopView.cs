@@ -19,8 +19,8 @@ namespace QuizzleMe.MD.Views.ShopView
     class ShopView : BaseView<ShopState, ShopStateType>
     {
         /// <summary>
-        /// Guards against attaching click handlers twice if SetupButtons renders again; reset in
-        /// CleanUpView.
+        /// Guards against attaching click handlers twice if RecievedProducts renders again; reset
+        /// in CleanUpView.
         /// </summary>
         private bool setUpButtons = false;
         #region Fields
@@ -117,7 +117,7 @@ namespace QuizzleMe.MD.Views.ShopView
 
                     DisableNotInuseButtons();
 					
-                    // Queued so the header is re-enabled and the Idle switch happens after the
+                    // Queued so the header is re-enabled and the View switch happens after the
                     // buttons are wired.
                     renderEvents.Add(0, () => this.Header.Clickable = true);
                     renderEvents.Add(0, () => ChangeState(ShopStateType.View));

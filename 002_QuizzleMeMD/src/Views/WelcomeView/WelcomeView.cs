@@ -50,7 +50,7 @@ namespace QuizzleMe.MD.Views.WelcomeView
             imgLoading = FindViewById<AnimationImageView>(Resource.Id.WelcomeRelImageLoading);
 			imgLoading.LoadAnimationConfig(Resource.Raw.LoadingAnimationConfig);
             // Both buttons block the main layout and show the loading overlay before passing the
-            // choice on. ShowOptions or OnPostResume later undoes this.
+            // choice on. View or OnPostResume later undoes this.
             butCreateUser.Click += (object sender, EventArgs e) => { relMain.Clickable = false; relLoading.Visibility = ViewStates.Visible; imgLoading.Start(); SelectOption(WelcomeOptions.CreateUser); };
             butFacebook.Click += (object sender, EventArgs e) => { relMain.Clickable = false; relLoading.Visibility = ViewStates.Visible; imgLoading.Start(); SelectOption(WelcomeOptions.Facebook); };
             FindViewById<Button>(Resource.Id.butWelcomeLogin).Click += (object sender, EventArgs e) => SelectOption(WelcomeOptions.Login);

@@ -18,7 +18,7 @@ namespace WeldaVik.Controllers.TestControllers
 		{
             base.Load((Dictionary<string, object>)Parameters);
 
-			// Fills results for either CreateView or Start, then always moves to View.
+			// Fills results for either CreateView or CreateSubmit, then always moves to View.
 			if (Model.State == MultiplayerResultsStateType.CreateView || Model.State == MultiplayerResultsStateType.CreateSubmit)
 			{
 				var quiz = new Quiz

@@ -14,7 +14,7 @@ namespace WeldaVik.Controllers.TestControllers
 		{
 			base.Load(parameters);
 
-			// Only Create sets values; View and Update leave the model unchanged.
+			// Only Create sets values; View and DataChanged leave the model unchanged.
 			if (Model.State == ProfileStateType.Create)
 			{
 				Model.Year = 1987;

@@ -15,7 +15,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            // Seeding happens only in Startup and is followed by a move to View, so the list is
+            // Seeding happens only in Create and is followed by a move to View, so the list is
             // filled once per controller model.
             if (Model.State == SelectOpponentStateType.Create)
             {

@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             base.Load(parameters);
-            // Startup forces animations and sound on and debug off, overwriting whatever the
+            // Create forces animations and sound on and debug off, overwriting whatever the
             // context held before.
             if (Model.State == SettingsMenuStateType.Create)
             {

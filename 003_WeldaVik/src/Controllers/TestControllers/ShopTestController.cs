@@ -33,7 +33,7 @@ namespace WeldaVik.Controllers.TestControllers
             if (Model.State == ShopStateType.Create)
             {
             }
-            // Starts a plain if, not else-if, but Startup and GetProducts are exclusive so only
+            // Starts a plain if, not else-if, but Create and GetProducts are exclusive so only
             // one branch runs.
             if (Model.State == ShopStateType.GetProducts)
             {

@@ -227,8 +227,8 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 imgCategoryIcon.SetImageBitmap(BitmapFactory.DecodeResource(
                     Resources, ResourceHelper.GetCategoryIcon(Model.Quiz.QuizCategoryId, true)));
               
-                // The header is filled once, then the state moves to Ready, and that renders the
-                // first question.
+                // The header is filled once, then the state moves to QuestionStarted, and that
+                // renders the first question.
                 this.ChangeState(QuizQuestionStateType.QuestionStarted);
             }
             else if (Model.State == QuizQuestionStateType.QuestionStarted)
@@ -260,13 +260,13 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             }
             else if (Model.State == QuizQuestionStateType.QuestionAnswered)
             {
-                // QuestionIndex has already been moved forward when MoveNext renders, so the
-                // question that just ended is at QuestionIndex - 1.
+                // QuestionIndex has already been moved forward when QuestionAnswered renders, so
+                // the question that just ended is at QuestionIndex - 1.
                 int currentIndex = Model.QuestionIndex - 1;
                 if (Model.Quiz.Questions[currentIndex].ResourceMimeType == WeldaVik.QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
                 {
                     imgEqualizer.Stop();
-                    // Each question has its own audio entry, counted from Question1Audio by
+                    // Each question has its own audio entry, counted from QuestionResource1 by
                     // question index.
                     SoundHelper.StopQuestionMusic((Sounds)(Sounds.QuestionResource1 + currentIndex));
                 }
@@ -376,8 +376,8 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
                 //Now, either add another answer or move to the next state
                 eq.Add(MoveToNextQuestionDelay, () => { ChangeState(QuizQuestionStateType.QuestionAnswered); });
-                // The steps run one after another, and MoveNext comes last, so the result stays on
-                // screen for MoveToNextQuestionDelay before the next question.
+                // The steps run one after another, and QuestionAnswered comes last, so the result
+                // stays on screen for MoveToNextQuestionDelay before the next question.
                 eq.Invoke();
             }
         }
@@ -675,7 +675,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
         protected override void OnStop()
         {
-            //only save state if the state is within question and havent saved game yet
+            //only save state if the state is within question and isn't Stop yet
             if (!PausedMidGame &&
                 Model.State != QuizQuestionStateType.Stop
                 && Model.QuestionIndex < 5 )
@@ -683,7 +683,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 Android.Util.Log.Debug("ONSTOP", "the game hit on stop");
                 PausedMidGame = true;
                 _t.Stop();
-                // The view is cleared and the state set to SaveGame, so OnRestart knows the quiz
+                // The view is cleared and the state set to Stop, so OnRestart knows the quiz
                 // was left partway.
                 ResetView();                
                 Model.State = QuizQuestionStateType.Stop;
