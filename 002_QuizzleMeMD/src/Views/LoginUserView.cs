@@ -75,7 +75,7 @@ namespace QuizzleMe.MD.Views
 
 				UIQMAlertView.CreateTextAlert ( this, "Could not log in", this.Model.ErrorText, false ).Show();
 				// Cleared after showing so the same message does not fire again on the next
-				// LoginPost render.
+				// Login render.
 				this.Model.ErrorText = null;
             }  
 			
