@@ -1,5 +1,6 @@
 using System.IO;
 using WeldaVik.Services;
+using WeldaVik.Util;
 using Xunit;
 
 namespace QuizzleMe.Tests
