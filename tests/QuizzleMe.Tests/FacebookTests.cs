@@ -48,16 +48,25 @@ namespace QuizzleMe.Tests
 			using (var server = new GameServer())
 			using (var phone = new Phone("Release", server.ServiceUrl))
 			{
+				// The device's Facebook account is first linked to another player: the link is refused.
+				server.Rpc("createFBQuizUser", QuizzleMeServer.Server.SystemAuthToken, "100001", "chris@mail.example", "Chris Other", null, null, null);
 				phone.Start();
 				phone.Run("tap Create User");
 				phone.OpenOptions();
 				phone.Run("tap Profile");
 				phone.Run("tap Connect to Facebook");
 				LogIn(phone);
+				Assert.Contains("dialog \"Facebook\" \"This account has already been linked to another Quizzle Me user\"", phone.Run("screen"));
+				phone.Run("tap OK");
+				QuizUser user = server.Server.Users[1];
+				Assert.Contains("textUsername TextView \"" + user.Profile.DisplayName + "\"", phone.Run("screen"));
+
+				server.Server.Users[0].Credentials.FacebookId = "100009";
+				phone.Run("tap Connect to Facebook");
+				LogIn(phone);
 				string profile = phone.Run("screen");
 				Assert.Contains("textUsername TextView \"Chris P\"", profile);
 				Assert.DoesNotContain("butToggleFacebook", profile);
-				QuizUser user = Assert.Single(server.Server.Users);
 				Assert.Equal(("100001", 30L), (user.Credentials.FacebookId, user.Wallet.Coins));
 				Assert.StartsWith("player", user.Credentials.Username);
 			}
@@ -97,6 +106,12 @@ namespace QuizzleMe.Tests
 				Assert.Equal((chris.Id, (string)dana["Id"]), (game.Player1.QuizUserId, game.Player2.QuizUserId));
 				phone.Run("tap Start Quiz");
 				Assert.Contains("capital", phone.Run("screen"));
+
+				// A friend already in a game is listed by name as in play.
+				phone.Quit();
+				phone.Start();
+				phone.Run("tap butPlayFriend");
+				Assert.Matches("txtName TextView \"Dana Friend\"\s+txtSlogan TextView \"Already playing this opponent!\"", phone.Run("screen"));
 			}
 		}
 
