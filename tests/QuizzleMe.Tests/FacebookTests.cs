@@ -111,7 +111,7 @@ namespace QuizzleMe.Tests
 				phone.Quit();
 				phone.Start();
 				phone.Run("tap butPlayFriend");
-				Assert.Matches("txtName TextView \"Dana Friend\"\s+txtSlogan TextView \"Already playing this opponent!\"", phone.Run("screen"));
+				Assert.Matches("txtName TextView \"Dana Friend\"\\s+txtSlogan TextView \"Already playing this opponent!\"", phone.Run("screen"));
 			}
 		}
 
