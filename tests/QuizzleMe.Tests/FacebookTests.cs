@@ -110,6 +110,7 @@ namespace QuizzleMe.Tests
 				// A friend already in a game is listed by name as in play.
 				phone.Quit();
 				phone.Start();
+				phone.Run("wait 1100");
 				phone.Run("tap butPlayFriend");
 				Assert.Matches("txtName TextView \"Dana Friend\"\\s+txtSlogan TextView \"Already playing this opponent!\"", phone.Run("screen"));
 			}
