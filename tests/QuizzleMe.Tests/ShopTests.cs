@@ -12,6 +12,20 @@ namespace QuizzleMe.Tests
 				item.Value = Value;
 		}
 
+		/// <summary>
+		/// Taps a product's Buy: the store answers unpaid with one alert, which one Close closes. Gives the screen
+		/// with the alert.
+		/// </summary>
+		internal static string BuyUnpaid(Phone Phone, string Button)
+		{
+			Phone.Run("tap " + Button);
+			string shop = Phone.Run("screen");
+			Assert.Contains("dialog \"Transaction Failed\" \"The item was not purchased. You have not been charged\"", shop);
+			Phone.Run("tap Close");
+			Assert.DoesNotContain("dialog", Phone.Run("screen"));
+			return shop;
+		}
+
 		[Fact]
 		public void ShopListsTheConfigProductsAtTheStorePrices()
 		{
@@ -43,13 +57,9 @@ namespace QuizzleMe.Tests
 				phone.Run("tap lblCoins");
 				foreach (string button in new[] { "shop_relButton4", "shop_relButton1" })
 				{
-					phone.Run("tap " + button);
-					string shop = phone.Run("screen");
+					string shop = BuyUnpaid(phone, button);
 					Assert.Contains(button + " RelativeLayout disabled", shop);
-					Assert.Contains("dialog \"Transaction Failed\" \"The item was not purchased. You have not been charged\"", shop);
 					Assert.Contains("lblCoins TextView \"20\"", shop);
-					phone.Run("tap Close");
-					Assert.DoesNotContain("dialog", phone.Run("screen"));
 				}
 				QuizUserWallet wallet = Assert.Single(server.Server.Users).Wallet;
 				Assert.Equal(20, wallet.Coins);

@@ -67,10 +67,7 @@ namespace QuizzleMe.Tests
 				// The Shop lists the sample config's coin products, and a purchase fails once.
 				phone.Run("tap Shop");
 				Assert.Contains("shop_txtItem3 TextView \"500 Coins\"", phone.Run("screen"));
-				phone.Run("tap shop_relButton1");
-				Assert.Contains("dialog \"Transaction Failed\"", phone.Run("screen"));
-				phone.Run("tap Close");
-				Assert.DoesNotContain("dialog", phone.Run("screen"));
+				ShopTests.BuyUnpaid(phone, "shop_relButton1");
 			}
 		}
 	}

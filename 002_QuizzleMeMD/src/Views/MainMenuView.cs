@@ -6,7 +6,6 @@ using MonoCross.Navigation;
 
 using QuizzleMe;
 using QuizzleMe.MD.Util;
-using QuizzleMeData;
 using WeldaVik;
 using WeldaVik.Model;
 using WeldaVik.Util;
