@@ -1206,10 +1206,12 @@ namespace Com.Google.Ads
 				// Java's valueOf throws for a name that matches no constant. That exception comes
 				// back through JNI as a Java exception.
 				IntPtr native_p0 = JNIEnv.NewString (p0);
-				global::Com.Google.Ads.AdRequest.ErrorCode __ret = global::Java.Lang.Object.GetObject<global::Com.Google.Ads.AdRequest.ErrorCode> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				// The name string is released after valueOf has returned.
-				JNIEnv.DeleteLocalRef (native_p0);
-				return __ret;
+				try {
+					return global::Java.Lang.Object.GetObject<global::Com.Google.Ads.AdRequest.ErrorCode> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					// The name string is released even when valueOf throws.
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
 			}
 
 			static IntPtr id_values;
@@ -1341,11 +1343,13 @@ namespace Com.Google.Ads
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
 					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/google/ads/AdRequest$Gender;");
 				// An unknown name makes Java's valueOf throw. The temporary string is released
-				// after the call returns.
+				// either way.
 				IntPtr native_p0 = JNIEnv.NewString (p0);
-				global::Com.Google.Ads.AdRequest.Gender __ret = global::Java.Lang.Object.GetObject<global::Com.Google.Ads.AdRequest.Gender> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.DeleteLocalRef (native_p0);
-				return __ret;
+				try {
+					return global::Java.Lang.Object.GetObject<global::Com.Google.Ads.AdRequest.Gender> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
 			}
 
 			static IntPtr id_values;

@@ -624,11 +624,13 @@ namespace Com.Google.Ads.Searchads
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
 					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/google/ads/searchads/SearchAdRequest$BorderType;");
 				IntPtr native_p0 = JNIEnv.NewString (p0);
-				// The string reference is deleted only after the call returns. If valueOf throws,
-				// for example on a name with no matching constant, this deletion is skipped.
-				global::Com.Google.Ads.Searchads.SearchAdRequest.BorderType __ret = global::Java.Lang.Object.GetObject<global::Com.Google.Ads.Searchads.SearchAdRequest.BorderType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.DeleteLocalRef (native_p0);
-				return __ret;
+				// The string reference is deleted in the finally block, even when valueOf throws on a
+				// name with no matching constant.
+				try {
+					return global::Java.Lang.Object.GetObject<global::Com.Google.Ads.Searchads.SearchAdRequest.BorderType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
 			}
 
 			static IntPtr id_values;
