@@ -66,7 +66,8 @@ namespace QuizzleMe.MD
             WeldaVik.App.RunTimeEnviroment = RunTimeEnviromentType.Live;
             #endif
 
-            Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += (sender, args) =>
+            Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= UnhandledExceptionRaiserHandler;
+            Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += UnhandledExceptionRaiserHandler = (sender, args) =>
             {
                 System.Console.Error.WriteLine(String.Format("QuizzleMe.UnHandledException() Exception: {0} ", args.Exception.Message));
             };
@@ -120,10 +121,7 @@ namespace QuizzleMe.MD
 
         public override void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
         {
-            if (newConfig.Orientation != Android.Content.Res.Orientation.Portrait)
-            {
-                base.OnConfigurationChanged(newConfig);
-            }
+            base.OnConfigurationChanged(newConfig);
         }
 	}
 }
