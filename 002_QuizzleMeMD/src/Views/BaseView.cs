@@ -46,6 +46,7 @@ namespace QuizzleMe.MD.Views
         protected DeviceInfo DeviceInfo;
 
         protected Action FacebookCallback;
+        protected UnhandledExceptionEventHandler UnhandledExceptionHandler;
         protected AdView AdView;
         protected bool IsAdvertLoaded;
 
@@ -63,10 +64,9 @@ namespace QuizzleMe.MD.Views
             NavigationContext = NavigationContext.GetInstance();
             Log = Logger.GetLogger(this.GetType().Name);
 
-            // Each OnCreate adds a new handler to the app domain and none is ever removed, so
-            // every created screen leaves one more handler that runs on the next unhandled
-            // exception.
-            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(
+            // Each screen adds its handler to the app domain and removes it in OnDestroy, so only
+            // the live screens' handlers run on an unhandled exception.
+            AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionHandler = new UnhandledExceptionEventHandler(
 (s, a) =>
 {
     Log.Debug(a.ExceptionObject.ToString());
@@ -106,6 +106,12 @@ namespace QuizzleMe.MD.Views
         protected override void OnRestart()
         {
             base.OnRestart();
+        }
+
+        protected override void OnDestroy()
+        {
+            AppDomain.CurrentDomain.UnhandledException -= UnhandledExceptionHandler;
+            base.OnDestroy();
         }
 
         #endregion
@@ -211,8 +217,8 @@ namespace QuizzleMe.MD.Views
             }
 
             /// <summary>
-            /// Errors and states other than Opened are only logged or ignored, so the pending
-            /// callback is neither called nor cleared in those cases.
+            /// An error is logged and clears the pending callback; states other than Opened are
+            /// ignored.
             /// </summary>
             public void Call(Session session, SessionState sessionState, Java.Lang.Exception e)
             {
@@ -221,6 +227,7 @@ namespace QuizzleMe.MD.Views
                     if (e != null)
                     {
                         global::Android.Util.Log.Debug("Facebook Error", e.Message);
+                        ((IBaseView)Parent).FBResponseInvoker(false);
                     }
                     else
                     {
