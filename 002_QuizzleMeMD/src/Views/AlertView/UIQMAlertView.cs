@@ -6,6 +6,7 @@ using Android.Views;
 using Android.Widget;
 using WeldaVik.Util;
 using QuizzleMe.MD.Views.AlertView;
+using QuizzleMe.MD.Util;
 
 namespace QuizzleMe.MD.Views.AlertView
 {
@@ -55,8 +56,8 @@ namespace QuizzleMe.MD.Views.AlertView
 			var alert = new AlertDialog.Builder(Parent);
 			alert.SetTitle(Header);
 
-			// A null Message selects the image layout. Only ImageId is rendered there; ImageUrl is
-			// not read, so the url image alert shows resource id 0.
+			// A null Message selects the image layout, which shows the picture at ImageUrl when
+			// one is set and the ImageId resource otherwise.
 			if (Message != null)
 			{
 				alert.SetMessage(Message);
@@ -65,7 +66,10 @@ namespace QuizzleMe.MD.Views.AlertView
 			{
 				LayoutInflater inflater = LayoutInflater.From(Parent);
 				RelativeLayout layout = inflater.Inflate(Resource.Layout.QMAlertLayout, null) as RelativeLayout;
-				layout.FindViewById<ImageView>(Resource.Id.UIQMAlertViewImageView).SetImageBitmap(BitmapFactory.DecodeResource(Parent.Resources,ImageId));
+				if (ImageUrl != null)
+					UIHelper.LoadImage(Parent, layout.FindViewById<ImageView>(Resource.Id.UIQMAlertViewImageView), ImageUrl);
+				else
+					layout.FindViewById<ImageView>(Resource.Id.UIQMAlertViewImageView).SetImageBitmap(BitmapFactory.DecodeResource(Parent.Resources,ImageId));
 				alert.SetView(layout);
 			}
 
