@@ -168,6 +168,7 @@ namespace QuizzleMe.MD.Util
                 // Set after the check starts, so the accept icon is present whatever the callback
                 // decides.
                 butAction.SetCompoundDrawablesWithIntrinsicBounds(null, null, Context.Resources.GetDrawable(Resource.Drawable.accept_icon), null);
+                butAction.Visibility = ViewStates.Visible;
             }
             return view;
         }
