@@ -74,9 +74,8 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     Header.SetCoins(Model.ApplicationContext.QuizUserCoins);
                     CreateQuizUserInfoListItems();
                     btnInvite.Enabled = true;
-                    // The queue is only filled here; this class never calls Invoke, so the fade-in
-                    // depends on the base view or the queue helper running it.
                     this.EventQueue.Add(40, () => { UIHelper.WaxOn(listContacts); });
+                    this.EventQueue.Invoke();
                 }
                 else if (Model.State == SelectOpponentByFacebookStateType.Invite)
                 {
