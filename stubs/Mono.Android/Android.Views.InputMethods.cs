@@ -21,5 +21,10 @@ namespace Android.Views.InputMethods
 		public void ToggleSoftInputFromWindow(IBinder windowToken, ShowFlags showFlags, HideSoftInputFlags hideFlags)
 		{
 		}
+
+		public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags)
+		{
+			return false;
+		}
 	}
 }

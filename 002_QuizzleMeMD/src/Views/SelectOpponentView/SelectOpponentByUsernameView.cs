@@ -59,13 +59,14 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 
                 // Hide Soft Keyboard
                 InputMethodManager imm = this.GetSystemService(Context.InputMethodService) as InputMethodManager;
-                imm.ToggleSoftInputFromWindow(btnSearch.WindowToken, 0, HideSoftInputFlags.None);
+                imm.HideSoftInputFromWindow(btnSearch.WindowToken, HideSoftInputFlags.None);
 
                 // Remove all previous search results
                 for (int i = linSearchResults.ChildCount - 1; i >= 1; i--)
                 {
                     linSearchResults.RemoveViewAt(i);
                 }
+                searchResults.Clear();
 
                 Model.SearchTerm = txtSearch.Text;
                 ChangeState(SelectOpponentByUsernameStateType.Search);
@@ -138,10 +139,9 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 });
                 tempFinishEventQueue.Add(200, () =>
                 {
-                    // Only the first row in searchResults fades out; the list is never cleared
-                    // here, so this is the first row ever added on this screen, not necessarily
-                    // the one that was invited.
-                    UIHelper.WaxOff(searchResults[0]);
+                    // searchResults holds the rows of the last search in the order of Opponents,
+                    // so the invited opponent's row fades out.
+                    UIHelper.WaxOff(searchResults[Model.Opponents.IndexOf(Model.SelectedQuizUserInfo)]);
                 });
 
                 // Two children means the kept first child plus a single result row, so once that
@@ -222,13 +222,14 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 butAction.Click += (object param0, EventArgs param1) =>
                 {
                     Model.SelectedQuizUserInfo = Opponent;
-                    // For a NotPlaying user with e-mail the button turns into an invite; the orange
-                    // background is set and then replaced by gray a few lines below, so only gray
-                    // is shown.
+                    // For a NotPlaying user with e-mail the button turns into an invite and is
+                    // disabled, so the invite is sent once; the orange background is set and then
+                    // replaced by gray a few lines below, so only gray is shown.
                     if (Opponent.State == QuizUserInfoState.NotPlaying)
                     {
                         butAction.SetBackgroundResource(Resource.Drawable.orange_button);
                         butAction.Text = "Invited";
+                        butAction.Enabled = false;
                     }
                     else
                     {
