@@ -31,10 +31,9 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
         protected RelativeLayout relFriendsHeader;
 
         /// <summary>
-        /// Builds a new list on every read and leaves out butFacebook, so the Facebook button is
-        /// never disabled by DiableButtons.
+        /// Builds a new list of the option buttons on every read.
         /// </summary>
-        protected List<Button> buttons { get { List<Button> b = new List<Button>(); b.Add(butContacts); b.Add(butRandom); b.Add(butUserEmail); return b; } }
+        protected List<Button> buttons { get { List<Button> b = new List<Button>(); b.Add(butContacts); b.Add(butRandom); b.Add(butUserEmail); b.Add(butFacebook); return b; } }
 
         protected EventQueue EventQueue = new EventQueue();
 
