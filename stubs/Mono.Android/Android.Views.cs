@@ -335,6 +335,12 @@ namespace Android.Views
 			Children.Add(child);
 		}
 
+		public void AddView(View child, LayoutParams @params)
+		{
+			child.LayoutParameters = @params;
+			AddView(child);
+		}
+
 		public void RemoveViewAt(int index)
 		{
 			Children[index].ParentView = null;

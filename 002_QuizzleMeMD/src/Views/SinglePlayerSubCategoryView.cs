@@ -72,12 +72,10 @@ namespace QuizzleMe.MD.Views
                         UIQMSubCategoryView subCatView = new UIQMSubCategoryView(this);
                         subCatView.ActionButtonClicked += SubCatView_ActionButtonClicked;
                         subCatView.LoadData(this, hottopic, subCatView, first );
-                        // These layout params are built but never passed to AddView, so the cards
-                        // use the default params.
-                        RelativeLayout.LayoutParams layoutParam = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.MatchParent, RelativeLayout.LayoutParams.WrapContent);
+                        LinearLayout.LayoutParams layoutParam = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent);
                         layoutParam.SetMargins(0, 50, 0, 50);
 
-                        this.linSubCats.AddView(subCatView);
+                        this.linSubCats.AddView(subCatView, layoutParam);
 
                         first = false;
                     }
@@ -87,10 +85,10 @@ namespace QuizzleMe.MD.Views
                     // up space at the end. It needs at least one category, or indexing [0] throws.
                     UIQMSubCategoryView subCatX = new UIQMSubCategoryView(this);
                     subCatX.LoadData(this, Model.Categories[0], subCatX, false);
-                    RelativeLayout.LayoutParams layoutParamX = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.MatchParent, RelativeLayout.LayoutParams.WrapContent);
+                    LinearLayout.LayoutParams layoutParamX = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent);
                     layoutParamX.SetMargins(0, 50, 0, 50);
                     subCatX.Visibility = ViewStates.Invisible;
-                    this.linSubCats.AddView(subCatX);
+                    this.linSubCats.AddView(subCatX, layoutParamX);
                 }
             }
 
