@@ -76,12 +76,12 @@ namespace QuizzleMe.MD.Views.FacebookAuthorizeView
             }
 
             /// <summary>
-            /// Java Date.Time counts milliseconds since 1970-01-01. Adding them to a Local-kind
-            /// epoch does not convert from UTC, so 3600000 gives 01:00 on that day as local time.
+            /// Java Date.Time counts milliseconds since 1970-01-01 UTC, so 3600000 gives 01:00 UTC
+            /// on that day.
             /// </summary>
             private DateTime ConvertJavaDate ( Java.Util.Date date )
             {
-                DateTime dt = (new DateTime ( 1970, 1, 1, 0, 0, 0, DateTimeKind.Local ) ).AddMilliseconds ( date.Time );
+                DateTime dt = (new DateTime ( 1970, 1, 1, 0, 0, 0, DateTimeKind.Utc ) ).AddMilliseconds ( date.Time );
 
                 return dt;
             }
