@@ -135,6 +135,18 @@ namespace QuizzleMe.Tests
 				Assert.DoesNotContain("notification", phone.Run("screen"));
 				phone.Run("push title=YourTurn message=PlayNow type=1 id=" + user.Id);
 				Assert.Contains("notification 1 \"YourTurn\" \"PlayNow\"", phone.Run("screen"));
+
+				// After a log out, the next user's pushes reach the device.
+				phone.OpenOptions();
+				phone.Run("tap Profile");
+				phone.Run("tap butLogout");
+				phone.Run("tap Log out");
+				phone.Until("activity WelcomeView");
+				phone.Run("tap Create User");
+				QuizUser next = server.Server.Users[1];
+				Assert.NotEmpty(next.PushNotificationSettings.AndroidPushNotificationIds);
+				phone.Run("push title=NextTurn message=PlayNow type=1 id=" + next.Id);
+				Assert.Contains("\"NextTurn\" \"PlayNow\"", phone.Run("screen"));
 			}
 		}
 	}

@@ -37,7 +37,7 @@ namespace QuizzleMe.MD.Views
 		bool refreshingStateChanged = false;
 		private DateTime LastUpdateTime;
 		private TimeSpan MinimumRefreshInterval = TimeSpan.FromSeconds(20);
-		protected static bool IsInit;
+		protected internal static bool IsInit;
 		private EventQueue EventQueue = new EventQueue();
 		
 		#region view variables
@@ -384,7 +384,7 @@ namespace QuizzleMe.MD.Views
 			};
 			 
 			// IsInit is static, so push registration runs once per process, not on every
-			// recreation of this activity.
+			// recreation of this activity; a logout clears it for the next user.
 			if (!IsInit) 
 			{
 				SetupPushNotifications();
@@ -954,6 +954,7 @@ namespace QuizzleMe.MD.Views
 							
 							FileStore.GetInstance().Delete("NotificationId");
 							PushClient.UnRegister(this);
+							IsInit = false;
 							// Log out user from Facebook, so the next person won't have this user session
 							FacebookManager.GetInstance ().Logout (() => 
 							{

@@ -118,6 +118,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 						// The saved notification id is deleted before unregistering, so the next
 						// launch treats push registration as new.
 						PushClient.UnRegister(this);
+						MainMenuView.IsInit = false;
 							
 						//Logout
 						this.ChangeState (ProfileStateType.LogOut);
