@@ -285,9 +285,9 @@ namespace QuizzleMe.MD.Views
 						// threshold.
 						if(((header.MeasuredHeight) - ScrollViewLP.TopMargin) <= 5)
 						{		
-							if (Model.ApplicationContext.QuizUserOptions.HasAnimations) 
+							if (Model.ApplicationContext.QuizUserOptions.HasAnimations && !RefreshArrowIsFlipped) 
 							{
-								RefreshArrowIsFlipped = false;
+								RefreshArrowIsFlipped = true;
 								UIHelper.RotateView(refreshLeftImg, 180, 0, 500);
 								UIHelper.RotateView(refreshRightImg, 180, 0, 500);
 							}
@@ -333,6 +333,7 @@ namespace QuizzleMe.MD.Views
 						
 						refreshLeftImg.ClearAnimation();
 						refreshRightImg.ClearAnimation();
+						RefreshArrowIsFlipped = false;
 						
 						refreshLeftImg.Visibility = ViewStates.Invisible;
 						refreshRightImg.Visibility = ViewStates.Invisible;
