@@ -209,8 +209,9 @@ namespace Android.App
 		}
 
 		/// <summary>
-		/// Starts the intent; no result comes back, as when the user leaves the other screen with back. A picture pick is
-		/// answered with the first picture in the phone's Pictures folder, or cancelled when it has none.
+		/// Starts the intent; no result comes back, as when the user leaves the other screen with back. A picture pick from
+		/// the external collection is answered with the first picture in the phone's Pictures folder; a pick from the
+		/// internal collection, or with no picture, is cancelled.
 		/// </summary>
 		public void StartActivityForResult(Intent intent, int requestCode)
 		{
@@ -218,7 +219,7 @@ namespace Android.App
 				StartActivity(intent);
 				return;
 			}
-			string picture = Directory.Exists(Android.Provider.MediaStore.Images.Media.Folder) ? Directory.GetFiles(Android.Provider.MediaStore.Images.Media.Folder).OrderBy(f => f).FirstOrDefault() : null;
+			string picture = intent.DataString == Android.Provider.MediaStore.Images.Media.ExternalContentUri.ToString() && Directory.Exists(Android.Provider.MediaStore.Images.Media.Folder) ? Directory.GetFiles(Android.Provider.MediaStore.Images.Media.Folder).OrderBy(f => f).FirstOrDefault() : null;
 			Intent data = picture == null ? null : new Intent(Intent.ActionPick, Android.Net.Uri.Parse(intent.DataString + "/" + Path.GetFileName(picture)));
 			new Handler().Post(() => OnActivityResult(requestCode, data == null ? Result.Canceled : Result.Ok, data));
 		}

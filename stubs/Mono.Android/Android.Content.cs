@@ -316,7 +316,7 @@ namespace Android.Content
 
 		public ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
 		{
-			if (uri.ToString().StartsWith(Android.Provider.MediaStore.Images.Media.InternalContentUri + "/"))
+			if (uri.ToString().StartsWith(Android.Provider.MediaStore.Images.Media.ExternalContentUri + "/"))
 				return new Cursor(new[] { "_data" }, new List<string[]> { new[] { Path.Combine(Android.Provider.MediaStore.Images.Media.Folder, Path.GetFileName(uri.ToString())) } });
 			if (uri.ToString() != Android.Provider.ContactsContract.CommonDataKinds.Email.ContentUri.ToString())
 				return null;

@@ -11,7 +11,12 @@ namespace Android.Provider
 			{
 				public static Uri InternalContentUri { get; } = Uri.Parse("content://media/internal/images/media");
 
-				/// <summary>The phone's pictures: a picture's address is InternalContentUri/its file name.</summary>
+				public static Uri ExternalContentUri { get; } = Uri.Parse("content://media/external/images/media");
+
+				/// <summary>
+				/// The user's pictures, on the phone's external storage: a picture's address is ExternalContentUri/its file
+				/// name. The internal collection holds no picture of the user.
+				/// </summary>
 				internal static string Folder
 				{
 					get { return System.IO.Path.Combine(Android.Content.Context.DataDir, "Pictures"); }

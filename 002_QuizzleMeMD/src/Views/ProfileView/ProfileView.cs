@@ -133,7 +133,7 @@ namespace QuizzleMe.MD.Views.ProfileView
 			};
 			
 			imgUserImage.Click += delegate {
-				Intent intent = new Intent(Intent.ActionPick, MediaStore.Images.Media.InternalContentUri);
+				Intent intent = new Intent(Intent.ActionPick, MediaStore.Images.Media.ExternalContentUri);
 				// Request code 0 marks the image picker; OnActivityResult checks for the same
 				// value.
 				StartActivityForResult(intent, 0);
