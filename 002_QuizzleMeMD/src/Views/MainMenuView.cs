@@ -37,7 +37,7 @@ namespace QuizzleMe.MD.Views
 		bool refreshingStateChanged = false;
 		private DateTime LastUpdateTime;
 		private TimeSpan MinimumRefreshInterval = TimeSpan.FromSeconds(20);
-		protected static bool IsInit;
+		protected internal static bool IsInit;
 		private EventQueue EventQueue = new EventQueue();
 		
 		#region view variables
@@ -285,9 +285,9 @@ namespace QuizzleMe.MD.Views
 						// threshold.
 						if(((header.MeasuredHeight) - ScrollViewLP.TopMargin) <= 5)
 						{		
-							if (Model.ApplicationContext.QuizUserOptions.HasAnimations) 
+							if (Model.ApplicationContext.QuizUserOptions.HasAnimations && !RefreshArrowIsFlipped) 
 							{
-								RefreshArrowIsFlipped = false;
+								RefreshArrowIsFlipped = true;
 								UIHelper.RotateView(refreshLeftImg, 180, 0, 500);
 								UIHelper.RotateView(refreshRightImg, 180, 0, 500);
 							}
@@ -333,6 +333,7 @@ namespace QuizzleMe.MD.Views
 						
 						refreshLeftImg.ClearAnimation();
 						refreshRightImg.ClearAnimation();
+						RefreshArrowIsFlipped = false;
 						
 						refreshLeftImg.Visibility = ViewStates.Invisible;
 						refreshRightImg.Visibility = ViewStates.Invisible;
@@ -384,7 +385,7 @@ namespace QuizzleMe.MD.Views
 			};
 			 
 			// IsInit is static, so push registration runs once per process, not on every
-			// recreation of this activity.
+			// recreation of this activity; a logout clears it for the next user.
 			if (!IsInit) 
 			{
 				SetupPushNotifications();
@@ -954,6 +955,7 @@ namespace QuizzleMe.MD.Views
 							
 							FileStore.GetInstance().Delete("NotificationId");
 							PushClient.UnRegister(this);
+							IsInit = false;
 							// Log out user from Facebook, so the next person won't have this user session
 							FacebookManager.GetInstance ().Logout (() => 
 							{
