@@ -194,14 +194,14 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 LinearLayout.LayoutParams lp2 = new LinearLayout.LayoutParams(0, 25, (float)(100 - p));
 
                 // The limit is checked after the layout params are built, so the final tick still
-                // pushes a full bar to the screen after TimedOut has run.
+                // pushes a full bar to the screen after TimedOut has been posted.
                 if (TotalTime > (Model.TimeMultiplier * 10000))
                 {
-                    // TimedOut records the skipped answer before the timer is stopped, and nothing
-                    // here checks IsAnswerSelected, so the order of these two calls is what keeps
-                    // a second tick from recording twice.
-                    TimedOut();
+                    // The timer is stopped first and TimedOut runs on the UI thread, where it
+                    // checks IsAnswerSelected, so an overlapping tick or an answer tapped at the
+                    // same moment cannot record the question twice.
                     _t.Stop();
+                    UIDispatcherBase.Invoke(TimedOut);
                 }
 
                 UIDispatcherBase.Invoke(() =>
@@ -384,18 +384,23 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
         protected void TimedOut()
         {
+            // A question already answered, or timed out by an earlier tick, is not recorded again.
+            if (IsAnswerSelected)
+                return;
+            IsAnswerSelected = true;
+
             //Time out, mark as skipped
             Model.AnswerTimes.Add(10000);
             Model.Answers.Add(-1);
             Model.FreePassUsed.Add(0);
 
 
-            // TimedOut is called from the timer thread, so the button changes are moved onto the
-            // UI thread.
+            // TimedOut is posted to the UI thread by the timer, so the button changes run there.
             UIDispatcherBase.Invoke(() =>
             {
 
-            //Disable all the buttons
+            //Disable all the buttons, the free pass too, so it cannot answer the timed-out question
+                this.butFreePass.Enabled = false;
                 foreach (Button b in this.butAnswers)
                     b.Enabled = false;
 
