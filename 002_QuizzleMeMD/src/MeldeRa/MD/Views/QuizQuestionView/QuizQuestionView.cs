@@ -374,8 +374,8 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     });
                 }
 
-                //Now, either add another answer or move to the next state
-                eq.Add(MoveToNextQuestionDelay, () => { ChangeState(QuizQuestionStateType.QuestionAnswered); });
+                //Now, either add another answer or move to the next state, unless the quiz was left meanwhile
+                eq.Add(MoveToNextQuestionDelay, () => { if (!PausedMidGame) ChangeState(QuizQuestionStateType.QuestionAnswered); });
                 // The steps run one after another, and QuestionAnswered comes last, so the result
                 // stays on screen for MoveToNextQuestionDelay before the next question.
                 eq.Invoke();
@@ -419,8 +419,8 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                         null);
                 });
 
-                //Now, either add another answer or move to the next state
-                EQ1.Add(this.MoveToNextQuestionDelay, () => { ChangeState(QuizQuestionStateType.QuestionAnswered); });
+                //Now, either add another answer or move to the next state, unless the quiz was left meanwhile
+                EQ1.Add(this.MoveToNextQuestionDelay, () => { if (!PausedMidGame) ChangeState(QuizQuestionStateType.QuestionAnswered); });
 
                 //Go
                 EQ1.Invoke();
