@@ -90,7 +90,7 @@ namespace QuizzleMe.MD.Views.QuizGameResultsView
                 	
                 		lblOpponent.Text = Model.OpponentName;
                 		
-                		relYouWin.Visibility = ViewStates.Visible;
+                		relYouWin.Visibility = ViewStates.Invisible;
     						UIHelper.LoadImageWithCircleBorder(this, imgMe, Model.PlayerImageUrl, 15, "#ffffff");
     						UIHelper.LoadImageWithCircleBorder(this, imgOpponent, Model.OpponentImageUrl, 15, "#ffffff");
     					
