@@ -280,12 +280,13 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             #region Power Up Pressed
             //Set the coresponding button to the pressed state
             Button[] PowerUpButtons = { butSlowTime, butTakeTwo };
-            // All enabled buttons are reset to the off look first, so only the newly selected
-            // button ends up drawn as on. Disabled buttons keep their off background.
+            // When the selection changes, all enabled buttons are reset to the off look first, so
+            // only the newly selected button ends up drawn as on. Disabled buttons keep their off
+            // background, and a tap that opens the shop leaves the selected one drawn as on.
             foreach (Button iButton in PowerUpButtons)
             {
-                //Only Update the state of the button if the button is enabled.
-                if (iButton.Enabled)
+                //Only Update the state of the button if the button is enabled and the selection changes.
+                if (iButton.Enabled && (PowerUp == Model.SelectedPowerUp || PowerUpState == PowerUpState.Available))
                 {
                     iButton.SetBackgroundResource(Resource.Drawable.slowtime);
                 }
