@@ -127,8 +127,12 @@ namespace QuizzleMe.MD.Controls
                     AlreadyStarted = false;
                     Timer.Dispose();
 
-                    if (AnimationEnded != null)
-                        AnimationEnded(this, new EventArgs());
+                    // Raised on the UI thread, like the frames, so a handler can change views.
+                    WeldaVik.Util.UIDispatcher.GetInstance().Invoke(() =>
+                    {
+                        if (AnimationEnded != null)
+                            AnimationEnded(this, new EventArgs());
+                    });
                 }
                 else
                 {
