@@ -33,8 +33,8 @@ namespace QuizzleMe.MD.Util
 		{
 			RotateAnimation rotate = new
 			RotateAnimation(StartDegrees, EndDegrees, View.Width/2, View.Height/2);
-			// Duration is fixed at 10 ms, and FillAfter keeps the end angle once it finishes.
-			rotate.Duration = 10;
+			// Speed is the duration in ms, and FillAfter keeps the end angle once it finishes.
+			rotate.Duration = (long)Speed;
 			rotate.FillAfter = true;
 			View.StartAnimation(rotate);
 		}
