@@ -51,9 +51,10 @@ namespace QuizzleMe.MD.Util
 		{
 			MediaPlayer mediaPlayer = MediaPlayer.Create(Context, Android.Net.Uri.Parse(SoundPath));
 			mediaPlayer.SetVolume(1.0f, 1.0f);
-			// Replacing an entry drops the previous player without stopping or releasing it.
+			// Replacing an entry releases the previous player, which stops it.
 			if (resourceStreamMediaPlayer.ContainsKey((int)Sound))
 			{
+				resourceStreamMediaPlayer[(int)Sound].Release();
 				resourceStreamMediaPlayer[(int)Sound] = mediaPlayer;
 			}
 			else
@@ -67,7 +68,7 @@ namespace QuizzleMe.MD.Util
 		{
 			if (resourceStreamID.ContainsKey(Sound))
 			{
-				// Stops only the stream id recorded the first time the sound played.
+				// Stops the stream id recorded by the latest play of the sound.
 				SoundPool.Stop(resourceStreamID[Sound]);
 				resourceStreamID.Remove(Sound);
 			}
@@ -108,11 +109,10 @@ namespace QuizzleMe.MD.Util
 				return false;
 			}
 
-			// Once a stream id is recorded, later plays still start, but their ids are not kept,
-			// so Stop cannot reach them.
+			// Each play records its stream id over the one before, so Stop reaches the latest play.
 			if (resourceStreamID.ContainsKey(Sound))
 			{
-				SoundPool.Play(SoundsByResourceId[Sound], 1.0f, 1.0f, 0, NumberOfLoops, Rate);
+				resourceStreamID[Sound] = SoundPool.Play(SoundsByResourceId[Sound], 1.0f, 1.0f, 0, NumberOfLoops, Rate);
 			}
 			else
 			{
@@ -160,8 +160,7 @@ namespace QuizzleMe.MD.Util
 				Volume = 0;
 			}
 
-			// Throwaway instance that is replaced on both branches.
-			MediaPlayer mediaPlayer = new MediaPlayer();
+			MediaPlayer mediaPlayer;
 			if (!resourceStreamMediaPlayer.ContainsKey(MusicResID))
 			{
 				mediaPlayer = MediaPlayer.Create(Context, MusicResID);
