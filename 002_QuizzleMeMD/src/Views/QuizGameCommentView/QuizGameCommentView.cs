@@ -56,7 +56,7 @@ namespace QuizzleMe.MD.Views.QuizGameCommentView
 				UIDispatcherBase.InvokeDelay(
 					TimeSpan.FromMilliseconds(500),
 					() => {
-							scrollView.SmoothScrollTo(0, scrollView.Bottom);
+							scrollView.SmoothScrollTo(0, linComments.Bottom);
 					});
 			};
 			
@@ -108,7 +108,7 @@ namespace QuizzleMe.MD.Views.QuizGameCommentView
 				UIDispatcherBase.InvokeDelay(
 					TimeSpan.FromMilliseconds(500),
 					() => {
-							scrollView.SmoothScrollTo(0, scrollView.Bottom);
+							scrollView.SmoothScrollTo(0, linComments.Bottom);
 					});
 				
 			}
