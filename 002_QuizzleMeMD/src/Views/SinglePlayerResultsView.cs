@@ -225,11 +225,12 @@ namespace QuizzleMe.MD.Views
 		}
 
         /// <summary>
-        /// Hides the summary panels and rows. Resetting PreviousOrientation lets the orientation be
-        /// chosen afresh next time.
+        /// Stops the results animation and hides the summary panels and rows. Resetting
+        /// PreviousOrientation lets the orientation be chosen afresh next time.
         /// </summary>
         public override void CleanUpView()
         {
+            EventQueue.StopInvoke();
             PlayerPowerUp.Visibility = ViewStates.Invisible;
             FindViewById<RelativeLayout>(Resource.Id.relSinglePlayerResultsCoinsBg).Visibility = ViewStates.Invisible;
             FindViewById<RelativeLayout>(Resource.Id.relSinglePlayerResultsPoints).Visibility = ViewStates.Invisible;
