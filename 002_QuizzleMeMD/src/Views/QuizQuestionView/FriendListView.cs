@@ -27,7 +27,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
         
         /// <summary>
         /// Queued animation steps, each added with 40 as its argument, run together when Invoke is
-        /// called after a successful load.
+        /// called after a successful load or a failed new game.
         /// </summary>
         private EventQueue EventQueue = new EventQueue ();
         
@@ -75,6 +75,10 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 this.Navigate("Quiz Question");
             } else if (this.Model.State == FriendListStateType.NewGameFailed)
             {
+                // The rows are built again, so the tapped Play button is back and can be tried again.
+                EventQueue.Clear ();
+                this.CreateFriendListItems ();
+                EventQueue.Invoke ();
             }
             
             base.RenderView ();
@@ -116,8 +120,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 play.Click += delegate {
                     Model.SelectedFriendUserId = friend.UserId;
                     // The tapped button is emptied, disabled and darkened while its spinner shows.
-                    // Other rows stay active, and nothing here restores this one after
-                    // NewGameFailed.
+                    // Other rows stay active; NewGameFailed builds the rows again.
                     play.Text = "";
                     play.Enabled = false;
                     pb.Visibility = ViewStates.Visible;
