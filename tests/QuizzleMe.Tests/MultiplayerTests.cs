@@ -156,6 +156,7 @@ namespace QuizzleMe.Tests
 				phone.Run("tap Search");
 				Assert.Contains("txtName TextView \"carl@mail.example\"", phone.Run("screen"));
 				phone.Run("tap Invite");
+				Assert.DoesNotContain("carl@mail.example", phone.Run("screen"));
 				Assert.Equal(2, me.Statistics.InvitedQuizUsers);
 				phone.Run("type txtSearch bobjones");
 				phone.Run("tap Search");

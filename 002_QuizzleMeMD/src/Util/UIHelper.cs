@@ -83,6 +83,8 @@ namespace QuizzleMe.MD.Util
 				animation.Duration = 500;
 				animation.FillAfter = true;
 				View.StartAnimation(animation);
+				// Invisible too, so the view takes no touches once slid away; the animation still plays.
+				View.Visibility = ViewStates.Invisible;
 			}
 			else
 				View.Visibility = ViewStates.Invisible;
