@@ -33,8 +33,8 @@ namespace QuizzleMe.MD.Util
 		{
 			RotateAnimation rotate = new
 			RotateAnimation(StartDegrees, EndDegrees, View.Width/2, View.Height/2);
-			// Duration is fixed at 10 ms, and FillAfter keeps the end angle once it finishes.
-			rotate.Duration = 10;
+			// Speed is the duration in ms, and FillAfter keeps the end angle once it finishes.
+			rotate.Duration = (long)Speed;
 			rotate.FillAfter = true;
 			View.StartAnimation(rotate);
 		}
@@ -83,6 +83,8 @@ namespace QuizzleMe.MD.Util
 				animation.Duration = 500;
 				animation.FillAfter = true;
 				View.StartAnimation(animation);
+				// Invisible too, so the view takes no touches once slid away; the animation still plays.
+				View.Visibility = ViewStates.Invisible;
 			}
 			else
 				View.Visibility = ViewStates.Invisible;
