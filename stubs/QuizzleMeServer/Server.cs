@@ -80,7 +80,7 @@ namespace QuizzleMeServer
 			{
 				QuizUser user = Users.First(u => u.Credentials.AuthToken == parts[3]);
 				user.Profile.ProfileImageUrl = user.Id + "/ProfileImage.jpg";
-				Files[user.Profile.ProfileImageUrl] = UploadedFile(input.ToArray());
+				Files[user.Profile.ProfileImageUrl] = UploadedFile(Context.Request.ContentType, input.ToArray());
 			}
 			else if (parts.Length == 3 && parts[1] == "App" && Data.Pages.TryGetValue(parts[2], out page))
 			{
@@ -96,15 +96,18 @@ namespace QuizzleMeServer
 		}
 
 		/// <summary>
-		/// The client's multipart body has no boundary header: its first line is the delimiter, the file follows the
-		/// blank line after filename="..." and ends at the CRLF before the last delimiter.
+		/// The file of a multipart/form-data body (RFC 2046): the parts lie between the delimiters "--" + the boundary
+		/// of the Content-Type, the last one followed by "--"; the file is the part with filename="...", after its
+		/// headers' blank line.
 		/// </summary>
-		static byte[] UploadedFile(byte[] Body)
+		static byte[] UploadedFile(string ContentType, byte[] Body)
 		{
-			string text = Encoding.Latin1.GetString(Body);
-			string delimiter = text.Substring(0, text.IndexOf("\r\n"));
-			int start = text.IndexOf("\r\n\r\n", text.IndexOf("filename=\"")) + 4;
-			return Body[start..text.LastIndexOf("\r\n" + delimiter)];
+			string delimiter = "\r\n--" + ContentType.Split("boundary=")[1];
+			string[] parts = ("\r\n" + Encoding.Latin1.GetString(Body)).Split(delimiter);
+			if (parts.Length < 3 || !parts[^1].StartsWith("--"))
+				throw new Exception("Not a multipart/form-data body");
+			string file = parts.First(p => p.Contains("filename=\""));
+			return Encoding.Latin1.GetBytes(file.Substring(file.IndexOf("\r\n\r\n") + 4));
 		}
 
 		string Rpc(string Body, bool ServiceApi)

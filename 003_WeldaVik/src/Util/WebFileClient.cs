@@ -74,7 +74,7 @@ namespace WeldaVik.Util {
             // The boundary carries the current tick count so it is unlikely to appear inside the
             // file bytes.
             string boundary = "-------------------------" + DateTime.Now.Ticks.ToString();
-            byte[] boundarybytes = Encoding.UTF8.GetBytes(string.Format("{0}\r\n", boundary));
+            byte[] boundarybytes = Encoding.UTF8.GetBytes(string.Format("--{0}\r\n", boundary));
 
             Dictionary<string, string> httpParam = new Dictionary<string, string>() { 
                 {"id", "TTR"},
@@ -85,41 +85,45 @@ namespace WeldaVik.Util {
             // straight to the caller with no callback.
             HttpWebRequest wr = (HttpWebRequest)WebRequest.Create(Url);            
             wr.Method = "POST";
+            wr.ContentType = "multipart/form-data; boundary=" + boundary;
 
             // The whole body is written synchronously before the response is requested, so the
             // caller blocks until the upload is sent.
             Stream rs = wr.GetRequestStream();
 
-            string headerTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}";
-            // Each text field goes out as a boundary line, then a Content-Disposition header, a
-            // blank line and its value.
-            foreach (string key in httpParam.Keys) {
+            try {
+                string headerTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
+                // Each text field goes out as a boundary line, then a Content-Disposition header, a
+                // blank line and its value ended by a CRLF.
+                foreach (string key in httpParam.Keys) {
+                    rs.Write(boundarybytes, 0, boundarybytes.Length);
+                    byte[] formitembytes = Encoding.UTF8.GetBytes(string.Format(headerTemplate, key, httpParam[key]));
+                    rs.Write(formitembytes, 0, formitembytes.Length);
+                }
+
+                // the boundary before the file
                 rs.Write(boundarybytes, 0, boundarybytes.Length);
-                byte[] formitembytes = Encoding.UTF8.GetBytes(string.Format(headerTemplate, key, httpParam[key]));
-                rs.Write(formitembytes, 0, formitembytes.Length);
+
+                // Second the file headers, file stream (filename, Mime type)...
+                string fileHeaderTemplate = "Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\nContent-Type: {2}\r\n\r\n";
+
+                string fileHeader = string.Format(fileHeaderTemplate, "file", Filename, MimeType);
+
+                byte[] fileHeaderBytes = Encoding.UTF8.GetBytes(fileHeader);
+                rs.Write(fileHeaderBytes, 0, fileHeaderBytes.Length);
+
+                byte[] newlineBytes = Encoding.UTF8.GetBytes("\r\n");
+                // The raw file bytes follow the file header directly, and a CRLF ends the part before
+                // the closing boundary.
+                rs.Write(File, 0, File.Length);
+                rs.Write(newlineBytes, 0, newlineBytes.Length);
+
+                byte[] closingBoundaryBytes = Encoding.UTF8.GetBytes(string.Format("--{0}--\r\n", boundary));
+                rs.Write(closingBoundaryBytes, 0, closingBoundaryBytes.Length);
+            } finally {
+                // The request stream has to be closed before the response can be read.
+                rs.Close();
             }
-
-            // new line then the boundary
-            rs.Write(boundarybytes, 0, boundarybytes.Length);
-
-            // Second the file headers, file stream (filename, Mime type)...
-            string fileHeaderTemplate = "Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\nContent-Type: {2}\r\n\r\n";
-
-            string fileHeader = string.Format(fileHeaderTemplate, "file", Filename, MimeType);
-
-            byte[] fileHeaderBytes = Encoding.UTF8.GetBytes(fileHeader);
-            rs.Write(fileHeaderBytes, 0, fileHeaderBytes.Length);
-
-            byte[] newlineBytes = Encoding.UTF8.GetBytes("\r\n");
-            // The raw file bytes follow the file header directly, and a CRLF ends the part before
-            // the closing boundary.
-            rs.Write(File, 0, File.Length);
-            rs.Write(newlineBytes, 0, newlineBytes.Length);
-
-            rs.Write(boundarybytes, 0, boundarybytes.Length);
-
-            // The request stream has to be closed before the response can be read.
-            rs.Close();
 
 
             wr.BeginGetResponse(wrGetStreamResponseResult => {
