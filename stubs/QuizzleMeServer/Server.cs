@@ -29,6 +29,8 @@ namespace QuizzleMeServer
 		HttpListener Listener;
 		string BaseUrl;
 		string CountryCode = "US";
+		/// <summary>Set, the service answers the client API call that it is unavailable.</summary>
+		public bool ServiceUnavailable;
 
 		public void Start(int Port)
 		{
@@ -281,6 +283,7 @@ namespace QuizzleMeServer
 			return new ClientApiResponse
 			{
 				Success = true,
+				ServiceUnavailble = ServiceUnavailable,
 				ServiceApiVersion = "1.0",
 				ClientApiVersion = "1.0",
 				ClientApiUrl = BaseUrl + "ClientApi.ashx",

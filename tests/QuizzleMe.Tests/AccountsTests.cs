@@ -20,6 +20,20 @@ namespace QuizzleMe.Tests
 		}
 
 		[Fact]
+		public void StartRetriesWhileTheServiceIsUnavailable()
+		{
+			using (var server = new GameServer())
+			using (var phone = new Phone("Release", server.ServiceUrl))
+			{
+				server.Server.ServiceUnavailable = true;
+				Assert.Contains("\"No Internet Connection\"", phone.Start());
+				server.Server.ServiceUnavailable = false;
+				phone.Run("tap Retry");
+				phone.Until("activity WelcomeView");
+			}
+		}
+
+		[Fact]
 		public void WelcomePlaysAtOnceAndTheNextStartLogsIn()
 		{
 			using (var server = new GameServer())

@@ -112,7 +112,7 @@ namespace WeldaVik.Controllers
 											if(success)
 											{
 												// we have now automatically logged in, go to main menu
-												Navigate("Main Menu");
+												Navigate("Main Menu", new Dictionary<string, object> { { QuizzleMeMobileConstants.VIEWCONTROLLER_PARAMETER_UPDATEAVAILABLE, Model.UpdateAvailable } });
 											}
 											else
 											{
@@ -161,11 +161,19 @@ namespace WeldaVik.Controllers
             					 		{
 											Navigate("Welcome");
 		            			 		}
+	         				 			else
+            					 		{
+											ChangeState(StartupStateType.NoInternet);
+		            			 		}
 									});
 								}
 		         			}
+		         			else
+		         			{
+								ChangeState(StartupStateType.NoInternet);
+		         			}
 		         		}
-						else if (r.Status == ResponseStatusType.NoInternet)
+						else
             			{
 							ChangeState(StartupStateType.NoInternet);
 						}
