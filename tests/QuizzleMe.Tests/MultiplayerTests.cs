@@ -50,6 +50,17 @@ namespace QuizzleMe.Tests
 			}
 		}
 
+		/// <summary>A game of the phone's user against Bob, a user of another phone; its opener has lost round one.</summary>
+		static string GameAgainstBob(GameServer Server, bool BobOpens)
+		{
+			Server.Rpc("createQuizUser", QuizzleMeServer.Server.SystemAuthToken, "bobjones", "bob@mail.example", "lion123");
+			QuizUser me = Server.Server.Users[0], bob = Server.Server.Users[1];
+			QuizUser opener = BobOpens ? bob : me;
+			string gameId = (string)Server.Rpc("createQuizUserGame", opener.Credentials.AuthToken, (BobOpens ? me : bob).Id)["Id"];
+			LostRound(Server, opener, gameId, Server.Server.Data.Quizzes[0]);
+			return gameId;
+		}
+
 		static QuizUserGame Game(GameServer Server)
 		{
 			return Assert.Single(Server.Server.Games);
@@ -127,6 +138,36 @@ namespace QuizzleMe.Tests
 				opponent.Run("tap butAction");
 				opponent.Until("lblYouWin TextView \"YOU LOSE\"", "lblOpponentScore TextView \"2\"");
 				Assert.Equal((QuizPlayerState.Closed, QuizPlayerState.Closed), (Game(server).Player1.PlayerState, Game(server).Player2.PlayerState));
+			}
+		}
+
+		[Fact]
+		public void AGameTheOpponentResignedBeforePlayingEndsWithItsResults()
+		{
+			using (var server = new GameServer())
+			using (var phone = NewPlayer(server))
+			{
+				string gameId = GameAgainstBob(server, false);
+				server.Rpc("abortQuizUserGame", server.Server.Users[1].Credentials.AuthToken, gameId);
+
+				BackToMainMenu(phone);
+				phone.Run("tap butAction");
+				Assert.Single(Regex.Matches(phone.Until("activity QuizGameResultsView", "butContinue Button"), "lblQuizName TextView"));
+			}
+		}
+
+		[Fact]
+		public void APastRoundShowsTheServerErrorWhenItsQuizCannotBeFetched()
+		{
+			using (var server = new GameServer())
+			using (var phone = NewPlayer(server))
+			{
+				LostRound(server, server.Server.Users[0], GameAgainstBob(server, true), server.Server.Data.Quizzes[0]);
+
+				BackToMainMenu(phone);
+				server.Server.Stop();
+				phone.Run("tap butAction");
+				Assert.Matches("dialog \"(Server not Available|No Internet Connection)\"", phone.Until("dialog"));
 			}
 		}
 

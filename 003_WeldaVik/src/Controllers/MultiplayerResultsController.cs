@@ -178,6 +178,10 @@ namespace WeldaVik.Controllers
                         Model.CoinsEarned = PlayerResult.CoinsEarned;
                         ChangeState(MultiplayerResultsStateType.View);
                     }
+                    else
+                    {
+                        Model.NavigationContext.CurrentView.ServerErrorHandler(r.Status);
+                    }
                 });
                 Model.OpponentName = opponentResults.DisplayName;
                 Model.OpponentImageUrl = opponentResults.ProfileImageUrl;

@@ -48,22 +48,23 @@ namespace WeldaVik.Controllers
 
 				// Get the round results
 				Model.RoundResults = new List<RoundResultDetails> ();
-				// The opponent must have at least as many round results as me, or indexing the
-				// opponent's results fails.
+				// A round the opponent never played (e.g. after resigning early) counts as an empty
+				// result for them.
 				for (int i = 0; i < me.Results.Count; i++) {
+					QuizResult theirs = i < opponent.Results.Count ? opponent.Results[i] : new QuizResult { PowerUpsBought = new QuizResultPowerUps () };
 					RoundResultDetails rrd = new RoundResultDetails ();
 					rrd.QuizName = me.Results[i].QuizName;
 					rrd.PlayerScore = me.Results[i].TotalPoints;
 					// A power-up counts as used when at least one was bought that round.
 					rrd.PlayerSlowTime = me.Results[i].PowerUpsBought.SlowTime > 0;
 					rrd.PlayerTakeTwo = me.Results[i].PowerUpsBought.TakeTwo > 0;
-					rrd.OpponentScore = opponent.Results[i].TotalPoints;
-					rrd.OpponentSlowTime = opponent.Results[i].PowerUpsBought.SlowTime > 0;
-					rrd.OpponentTakeTwo = opponent.Results[i].PowerUpsBought.TakeTwo > 0;
+					rrd.OpponentScore = theirs.TotalPoints;
+					rrd.OpponentSlowTime = theirs.PowerUpsBought.SlowTime > 0;
+					rrd.OpponentTakeTwo = theirs.PowerUpsBought.TakeTwo > 0;
 					
-					if (me.Results[i].TotalPoints > opponent.Results[i].TotalPoints) {
+					if (me.Results[i].TotalPoints > theirs.TotalPoints) {
 						rrd.PlayerWon = WinLoseDraw.Win;	
-					} else if (me.Results[i].TotalPoints < opponent.Results[i].TotalPoints) {
+					} else if (me.Results[i].TotalPoints < theirs.TotalPoints) {
 						rrd.PlayerWon = WinLoseDraw.Lose;
 					} else {
 						rrd.PlayerWon = WinLoseDraw.Draw;
