@@ -43,6 +43,22 @@ namespace QuizzleMe.Tests
 		}
 
 		[Fact]
+		public void TheFriendsLeaderboardShowsTheServerErrorWhenTheServerIsGone()
+		{
+			using (var server = new GameServer())
+			using (var phone = new Phone("Release", server.ServiceUrl))
+			{
+				phone.Start();
+				phone.Run("tap Log in with Facebook");
+				LogIn(phone);
+				SinglePlayerTests.Topic(phone, 2, "Geography", "Capital Cities", "Leaderboard");
+				server.Server.Stop();
+				phone.Run("tap Friends");
+				Assert.Matches("dialog \"(Server not Available|No Internet Connection)\"", phone.Until("dialog"));
+			}
+		}
+
+		[Fact]
 		public void ProfileLinksFacebookToTheAccount()
 		{
 			using (var server = new GameServer())

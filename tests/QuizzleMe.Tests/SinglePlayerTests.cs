@@ -18,7 +18,7 @@ namespace QuizzleMe.Tests
 		}
 
 		/// <summary>Main Menu → Single Player → the category → the topic's Play, Leaderboard, ... button.</summary>
-		static string Topic(Phone Phone, int Category, string CategoryName, string TopicName, string Button)
+		internal static string Topic(Phone Phone, int Category, string CategoryName, string TopicName, string Button)
 		{
 			Phone.Run("tap Single Player");
 			Phone.Run("tap SingleCat_relCat" + Category);
@@ -158,6 +158,12 @@ namespace QuizzleMe.Tests
 				string rows = String.Join(", ", Regex.Matches(board, "lblPosition TextView \"(.*)\"[\\s\\S]*?lblPlayerName TextView \"(.*)\"[\\s\\S]*?lblPlayerPoints TextView \"(.*)\"")
 					.Select(m => m.Groups[1].Value + " " + m.Groups[2].Value + " " + m.Groups[3].Value));
 				Assert.Equal("1 " + other["Profile"]["DisplayName"] + " 500, 2 Me 300", rows);
+
+				// With the server gone, the board shows the server error instead of loading for ever.
+				phone.Run("back");
+				server.Server.Stop();
+				phone.Run("tap Leaderboard");
+				Assert.Matches("dialog \"(Server not Available|No Internet Connection)\"", phone.Until("dialog"));
 			}
 		}
 	}

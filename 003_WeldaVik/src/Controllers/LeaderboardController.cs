@@ -49,6 +49,10 @@ namespace WeldaVik.Controllers
 							}
 							ChangeState (LeaderboardStateType.View);
 						}
+						else
+						{
+							Model.NavigationContext.CurrentView.ServerErrorHandler(response.Status);
+						}
 					});
 				}	
 				else
@@ -117,6 +121,10 @@ namespace WeldaVik.Controllers
 																																	Position = l.Position,
 																																	Name = users.SingleOrDefault(f => f.QuizUserId == l.QuizUserId).DisplayName, ImageUrl= users.SingleOrDefault(f => f.QuizUserId == l.QuizUserId).ProfileImageUrl }).ToList ();
 					ChangeState (LeaderboardStateType.View);
+				}
+				else
+				{
+					Model.NavigationContext.CurrentView.ServerErrorHandler(response.Status);
 				}
 			});
 		}
