@@ -205,7 +205,7 @@ namespace WeldaVik.Services
 
 		public void DeleteCacheFiles(int DaysOld)
 		{
-			FileStore.DeleteFiles(QuizzleMeResourceApi.CACHE_DIR, 14);
+			FileStore.DeleteFiles(QuizzleMeResourceApi.CACHE_DIR, DaysOld);
 		}
 
 		protected string UrlToFilename(string Url, QuizzleMeResourceApiCacheType CacheType)
@@ -215,7 +215,7 @@ namespace WeldaVik.Services
 			// The auth token segment is removed so the same file fetched with different tokens
 			// maps to one cache entry, e.g. "CDN/auth/abc/img.png" becomes "img.png". The 9 skips
 			// the length of "CDN/auth/".
-			if (Url.Contains("CDN/"))
+			if (Url.Contains("CDN/auth/"))
 			{
 				//strip out the token....
 				int authStart = Url.IndexOf("CDN/auth/");
