@@ -57,7 +57,7 @@ namespace WeldaVik.Controllers
 					else
 					{
 						// The Length argument is not used; the password is always an animal name
-						// plus three digits.
+						// plus nine digits.
 						var password = GeneratePassword(6);
 						QuizzleMeClientWebApi.CreateQuizUser( Model.Username, Model.Email, password, r => {
 							if(r.Status == ResponseStatusType.OK)
@@ -101,17 +101,16 @@ namespace WeldaVik.Controllers
 		{
 			var animals = new List<string> { "dog", "ape", "badger", "bat", "bunny", "bear", "camel", "cat", "cow", "fox", "frog", "hamster", "horse", "kangaroo", "lemur", "mouse", "monkey", "otter", "lizard", "jaguar", "mole", "lynx", "lion", "giraffe", "hedgehog", "squirrel", "snake", "parrot", "oxen", "panda", "horse", "tiger", "sheep", "walrus", "whale", "zebra", "wolf", "yak", "leopard", "goat", "bear", "elephant", "beaver" };
 
-			var bytes = new byte[8];
+			var bytes = new byte[4];
 			using (var rng = RandomNumberGenerator.Create ())
 			{
 				rng.GetBytes (bytes);
 			}
-			// Count - 1 leaves the last animal out of the pick. Because the list contains "horse"
-			// and "bear" twice, those two are more likely.
-			var animal = animals[(int)(BitConverter.ToUInt32 (bytes, 0) % (uint)(animals.Count - 1))];
-			// % 999 gives 0–998 and the format pads to 3 digits, e.g. 7 becomes "007".
-			var number = (int)(BitConverter.ToUInt32 (bytes, 4) % 999);
-			var password = string.Format ("{0}{1:000}", animal, number);
+			// Because the list contains "horse" and "bear" twice, those two are more likely.
+			var animal = animals[(int)(BitConverter.ToUInt32 (bytes, 0) % (uint)animals.Count)];
+			// GetInt32 gives 0–999999999 and the format pads to 9 digits, e.g. 7 becomes "000000007".
+			var number = RandomNumberGenerator.GetInt32 (1000000000);
+			var password = string.Format ("{0}{1:000000000}", animal, number);
 			return password;
 		}
 

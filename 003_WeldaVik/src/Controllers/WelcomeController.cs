@@ -106,8 +106,8 @@ namespace WeldaVik.Controllers
 		}
 
 		/// <summary>
-		/// Builds a password from an animal word and a random number padded to three digits, e.g.
-		/// "otter" and 7 give "otter007".
+		/// Builds a password from an animal word and a random number padded to nine digits, e.g.
+		/// "otter" and 7 give "otter000000007".
 		/// </summary>
 		protected string GeneratePassword(int Length)
 		{
@@ -158,9 +158,9 @@ namespace WeldaVik.Controllers
 			
 			using (RandomNumberGenerator randomizer = new RNGCryptoServiceProvider())
 			{
-				string word = Words[NextRandom(randomizer, Words.Count - 1)];
-				int randomInt = NextRandom(randomizer, 999);
-				string randomIntStr = String.Format ("{0}{1:000}", word, randomInt);
+				string word = Words[NextRandom(randomizer, Words.Count)];
+				int randomInt = RandomNumberGenerator.GetInt32(1000000000);
+				string randomIntStr = String.Format ("{0}{1:000000000}", word, randomInt);
 
 				return randomIntStr;
 			}
