@@ -27,13 +27,15 @@ namespace WeldaVik
 		public AnimationSequence[] AnimationSequence;
 
 		/// <summary>
-		/// The stream opened here is passed on and never disposed, so the file handle stays open
-		/// until it is finalized.
+		/// The file opened here is closed once the config is read from it.
 		/// </summary>
 		public static AnimationConfig ReadConfig(String FilePath)
 		{
 			var fileInfo = new FileInfo (FilePath);
-			return	ReadConfig(fileInfo.OpenRead ());
+			using (var configStream = fileInfo.OpenRead ())
+			{
+				return	ReadConfig(configStream);
+			}
 		}
 
 		public static AnimationConfig ReadConfig(Stream ConfigStream)

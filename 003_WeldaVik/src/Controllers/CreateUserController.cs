@@ -127,9 +127,8 @@ namespace WeldaVik.Controllers
 
 		protected bool IsEmailValid (string Email)
 		{
-			// The top-level domain must be 2–4 letters, so longer ones such as ".museum" are
-			// rejected.
-			var regex = new Regex(@"^[A-Z0-9._%+-]+@[A-Z0-9.-]+\.[A-Z]{2,4}$", RegexOptions.IgnoreCase);
+			// The top-level domain must be at least 2 letters, e.g. ".museum" is taken.
+			var regex = new Regex(@"^[A-Z0-9._%+-]+@[A-Z0-9.-]+\.[A-Z]{2,}$", RegexOptions.IgnoreCase);
 			var match = regex.Match(Email);
 			return match.Success;
 		}

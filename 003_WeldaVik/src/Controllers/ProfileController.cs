@@ -32,11 +32,16 @@ namespace WeldaVik.Controllers
                     if (Model.State == ProfileStateType.UploadImage)
                     {
                         QuizzleMeResourceApi resourceApi = QuizzleMeResourceApi.GetInstance();
-                        // The callback runs whatever the result of the upload and ignores the URL
-                        // it is given. It points the profile at the user's fixed image path, then
-                        // clears the cache for it so the new photo is fetched.
+                        // The callback ignores the URL it is given. After an upload it points the
+                        // profile at the user's fixed image path, then clears the cache for it so
+                        // the new photo is fetched; a failed upload shows the server error.
                         resourceApi.UploadResourceUrl("QuizUserProfileImage.jpg", Model.NewProfileImage, (string UrlWeb, string Filename, Exception Ex) =>
                         {
+                            if (Ex != null)
+                            {
+                                Model.NavigationContext.CurrentView.ServerErrorHandler(ResponseStatusType.NoInternet);
+                                return;
+                            }
                             Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl = string.Format("{0}/ProfileImage.jpg", Model.ApplicationContext.QuizUser.Id);
                             QuizzleMeResourceApi.GetInstance().ClearCacheResourceURL(Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl);
                             ChangeState(ProfileStateType.View);
@@ -52,14 +57,14 @@ namespace WeldaVik.Controllers
                             profile.Gender = Model.Gender;
                             QuizzleMeClientWebApi.SaveQuizUserData(profile, null, delegate (QuizzleMeApiResponse r)
                             {
-                                // The screen goes back whether the save succeeds or fails.
+                                // A saved profile goes back; a failed save shows the server error.
                                 if (r.Status == ResponseStatusType.OK)
                                 {
                                     Model.NavigationContext.NavigateBack();
                                 }
                                 else
                                 {
-                                    Model.NavigationContext.NavigateBack();
+                                    Model.NavigationContext.CurrentView.ServerErrorHandler(r.Status);
                                 }
                             });
                         }

@@ -45,7 +45,7 @@ namespace WeldaVik.Controllers
 				}
                 else
                 {
-                    Model.GameMode = GameMode.Multiplayer;
+                    Model.GameMode = Model.ApplicationContext.CurrentGameState.GameMode;
                 }
 
 				// Counters must start at zero for every new quiz, because download callbacks

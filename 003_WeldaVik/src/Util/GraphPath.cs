@@ -22,7 +22,7 @@ namespace WeldaVik.Util
         /// <summary>
         /// Yields "path?fields=list", e.g. "me?fields=name,id".
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("{0}?fields={1}", Path, Fields);
         }
