@@ -159,7 +159,7 @@ namespace WeldaVik.Controllers
 			using (RandomNumberGenerator randomizer = new RNGCryptoServiceProvider())
 			{
 				string word = Words[NextRandom(randomizer, Words.Count)];
-				int randomInt = RandomNumberGenerator.GetInt32(1000000000);
+				int randomInt = NextRandom(randomizer, 1000000000);
 				string randomIntStr = String.Format ("{0}{1:000000000}", word, randomInt);
 
 				return randomIntStr;
