@@ -1,4 +1,4 @@
-// Stand-in for the ad SDK (com.google.ads): classes the 001 binding names but does not bind.
+// Stand-in for the ad SDK (com.google.ads): classes the ComGoogleAds binding names but does not bind.
 using System;
 using Android.Runtime;
 

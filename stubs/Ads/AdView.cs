@@ -1,4 +1,4 @@
-// Stand-in for the ad service (com.google.ads.AdView, which the 001 binding lacks): a view that records the request it is asked to load.
+// Stand-in for the ad service (com.google.ads.AdView, which the ComGoogleAds binding lacks): a view that records the request it is asked to load.
 using Android.Content;
 using Android.Util;
 
