@@ -138,7 +138,7 @@ namespace QuizzleMeServer
 		}
 
 		/// <summary>
-		/// The client's ResultState names are not 004's, so the server drops it and sets its own.
+		/// The client's ResultState names are not QuizzleMeData's, so the server drops it and sets its own.
 		/// </summary>
 		static QuizResult Result(JArray P, int I)
 		{
