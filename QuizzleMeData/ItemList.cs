@@ -33,15 +33,15 @@ namespace QuizzleMeData
         /// </summary>
         public T ItemById(string Id, bool IgnoreCase)
         {
-            foreach (Item item in this)
+            foreach (T item in this)
             {
                 // The case-insensitive test is tried first, and the exact test after it still
                 // matches when IgnoreCase is false.
                 if (IgnoreCase && item.Id.ToLower().CompareTo(Id.ToLower()) == 0)
-                    return (T)item;
+                    return item;
 
                 if (item.Id.CompareTo(Id) == 0)
-                    return (T)item;
+                    return item;
             }
 
             return null;

@@ -30,7 +30,7 @@ namespace QuizzleMeData
                 }
                 else
                 {
-                    return ((double)QuizzesPlayed / (double)QuizCount) * 100.0;
+                    return (QuizzesPlayed / QuizCount) * 100.0;
                 }
             }
         }
