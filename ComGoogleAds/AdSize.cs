@@ -27,7 +27,7 @@ namespace Com.Google.Ads
 		/// into callers, so a change on the Java side is not picked up without rebuilding.
 		/// </summary>
 		[global::Android.Runtime.Register ("AUTO_HEIGHT")]
-		public const int AutoHeight = (int)-2;
+		public const int AutoHeight = -2;
 		
 		[global::Android.Runtime.Register ("BANNER")]
 		public static global::Com.Google.Ads.AdSize Banner {
@@ -56,7 +56,7 @@ namespace Com.Google.Ads
 		/// Mirrors the Java constant FULL_WIDTH, with the same compile-time copying as AutoHeight.
 		/// </summary>
 		[global::Android.Runtime.Register ("FULL_WIDTH")]
-		public const int FullWidth = (int)-1;
+		public const int FullWidth = -1;
 		
 		static IntPtr IAB_BANNER_jfieldId;
 		
@@ -143,13 +143,13 @@ namespace Com.Google.Ads
 		/// Java constants with the same names.
 		/// </summary>
 		[global::Android.Runtime.Register ("LANDSCAPE_AD_HEIGHT")]
-		public const int LandscapeAdHeight = (int)32;
+		public const int LandscapeAdHeight = 32;
 		
 		[global::Android.Runtime.Register ("LARGE_AD_HEIGHT")]
-		public const int LargeAdHeight = (int)90;
+		public const int LargeAdHeight = 90;
 		
 		[global::Android.Runtime.Register ("PORTRAIT_AD_HEIGHT")]
-		public const int PortraitAdHeight = (int)50;
+		public const int PortraitAdHeight = 50;
 		
 		static IntPtr SMART_BANNER_jfieldId;
 		
