@@ -64,8 +64,8 @@ namespace WeldaVik
         /// <summary>
         /// MIME types that mark whether a quiz resource is an image or audio.
         /// </summary>
-        public static string RESOURCEMEME_IMAGE = @"image/jpeg";
-        public static string RESOURCEMEME_AUDIO = @"audio/mpeg";
+        public static string RESOURCEMIME_IMAGE = @"image/jpeg";
+        public static string RESOURCEMIME_AUDIO = @"audio/mpeg";
 
         /// <summary>
         /// The demo config dispatches every 5 seconds and the live config every 20.

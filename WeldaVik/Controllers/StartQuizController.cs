@@ -141,11 +141,11 @@ namespace WeldaVik.Controllers
 			{
 				for(int i = 0; i < Model.Quiz.Questions.Count; i++)
 				{
-					if(Model.Quiz.Questions[i].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
+					if(Model.Quiz.Questions[i].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMIME_AUDIO)
 					{
 						RequiredAudioResourceCount++;
 					}
-					else if(Model.Quiz.Questions[i].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_IMAGE)
+					else if(Model.Quiz.Questions[i].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMIME_IMAGE)
 					{
 						RequiredImageResourceCount++;
 					}

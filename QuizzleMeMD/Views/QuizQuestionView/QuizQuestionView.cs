@@ -263,7 +263,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 // QuestionIndex has already been moved forward when QuestionAnswered renders, so
                 // the question that just ended is at QuestionIndex - 1.
                 int currentIndex = Model.QuestionIndex - 1;
-                if (Model.Quiz.Questions[currentIndex].ResourceMimeType == WeldaVik.QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
+                if (Model.Quiz.Questions[currentIndex].ResourceMimeType == WeldaVik.QuizzleMeMobileConstants.RESOURCEMIME_AUDIO)
                 {
                     imgEqualizer.Stop();
                     // Each question has its own audio entry, counted from QuestionResource1 by
@@ -433,7 +433,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             if (!String.IsNullOrEmpty(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType))
             {
                 //if it is image, just show the image view.  Hide the animated imageview
-                if(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_IMAGE)
+                if(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMIME_IMAGE)
                 {
                     QuizzleMeResourceApi.GetResourceURL(Model.Quiz.Questions[Model.QuestionIndex].ResourceUrl,
                         QuizzleMeResourceApiCacheType.Cache,
@@ -491,7 +491,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     );
                 }
 
-                if(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
+                if(Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMIME_AUDIO)
                 {
                     imgEqualizer.Visibility = ViewStates.Visible;
                 }
@@ -542,7 +542,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
             //show image img not thumbnail
             if (!String.IsNullOrEmpty(q.ResourceMimeType)
-                && q.ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMEME_IMAGE)
+                && q.ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMIME_IMAGE)
             {
                 UIDispatcherBase.InvokeDelay(TimeSpan.FromMilliseconds(AnswerDisplayDelay), () =>
                 {
@@ -591,7 +591,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             QuizQuestion q = Model.Quiz.Questions[Model.QuestionIndex];
             EventQueue EQ = new EventQueue();
 
-            if (q.ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
+            if (q.ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMIME_AUDIO)
             {
                 this.imgEqualizer.Visibility = ViewStates.Visible;
                 this.imgEqualizer.Start();
@@ -607,7 +607,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             }
 
             if (!String.IsNullOrEmpty(q.ResourceMimeType)
-                && q.ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMEME_IMAGE)
+                && q.ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMIME_IMAGE)
             {
                 EQ.Add(this.AnswerDisplayInterval, () =>
                 {
@@ -695,7 +695,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
                 //remove audio question if exist
                 if (Model.QuestionIndex != -1 &&
-                    Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
+                    Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMIME_AUDIO)
                 {
                     imgEqualizer.Stop();
                     SoundHelper.StopQuestionMusic((Sounds)(Sounds.QuestionResource1 + Model.QuestionIndex));

@@ -190,7 +190,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 {
                     if (!String.IsNullOrEmpty(Model.Quiz.Questions[i].ResourceMimeType))
                     {
-                        if (Model.Quiz.Questions[i].ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
+                        if (Model.Quiz.Questions[i].ResourceMimeType.ToLower() == QuizzleMeMobileConstants.RESOURCEMIME_AUDIO)
                         {
                             // The media key is Sounds.QuestionResource1 plus the question index, so
                             // question i's audio is stored under its own key. ResourceUrls must

@@ -36,7 +36,7 @@ namespace WeldaVik.Controllers.TestControllers
                                                       "Revolver",
                                                   },
                                     ResourceUrl = "https://media.example/u/1002/darkside.png",
-                                    ResourceMimeType = QuizzleMeMobileConstants.RESOURCEMEME_IMAGE
+                                    ResourceMimeType = QuizzleMeMobileConstants.RESOURCEMIME_IMAGE
                                 },
 							new QuizQuestion 
 								{ 
@@ -49,7 +49,7 @@ namespace WeldaVik.Controllers.TestControllers
                                     Question = "Which famous TV Theme Tune is this?", 
                                     Answer = "Cheers",
                                     Choices = new List<string> { "The Waltons", "Dallas", "The A Team", "Pink Panther" },
-                                    ResourceMimeType = QuizzleMeMobileConstants.RESOURCEMEME_AUDIO
+                                    ResourceMimeType = QuizzleMeMobileConstants.RESOURCEMIME_AUDIO
                                 },
 							new QuizQuestion 
 								{ 
