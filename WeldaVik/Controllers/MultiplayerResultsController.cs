@@ -18,7 +18,7 @@ namespace WeldaVik.Controllers
         {
             // This passes the Parameters property, not the parameters argument. The quiz name is
             // still read from the argument further down.
-            base.Load((Dictionary<string, object>)Parameters);
+            base.Load(Parameters);
             // With no in-progress game state there is nothing local to score. The screen is then
             // rebuilt from the previous round's stored results instead.
             if (Model.State == MultiplayerResultsStateType.CreateSubmit && Model.ApplicationContext.CurrentGameState == null)

@@ -22,7 +22,7 @@ namespace WeldaVik.Controllers
 		{
 			// Loads from the controller's stored Parameters rather than the argument, while the
 			// quiz name below is read from the argument.
-			base.Load((Dictionary<string, object>)Parameters);
+			base.Load(Parameters);
 
 			if (Model.State == SinglePlayerResultsStateType.Create)
 			{

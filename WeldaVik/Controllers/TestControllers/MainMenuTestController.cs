@@ -31,12 +31,12 @@ namespace WeldaVik.Controllers.TestControllers
 
 
         /// <summary>
-        /// The parameters argument is ignored, and base.Load receives the Parameters property cast
-        /// to a dictionary instead.
+        /// The parameters argument is ignored, and base.Load receives the Parameters property
+        /// instead.
         /// </summary>
         public override string Load(Dictionary<string, object> parameters)
 		{
-            base.Load((Dictionary<string, object>)Parameters);
+            base.Load(Parameters);
 
             // Sample data is built only on the Create state; later loads either do nothing (View)
             // or rerun the coin refresh (Update).

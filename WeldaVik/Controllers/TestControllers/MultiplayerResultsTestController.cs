@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers.TestControllers
 	{
 		public override string Load(Dictionary<string, object> parameters)
 		{
-            base.Load((Dictionary<string, object>)Parameters);
+            base.Load(Parameters);
 
 			// Fills results for either CreateView or CreateSubmit, then always moves to View.
 			if (Model.State == MultiplayerResultsStateType.CreateView || Model.State == MultiplayerResultsStateType.CreateSubmit)

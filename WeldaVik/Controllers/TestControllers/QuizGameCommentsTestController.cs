@@ -12,7 +12,7 @@ namespace WeldaVik.Controllers.TestControllers
 	{
 		public override string Load(Dictionary<string, object> parameters)
 		{
-			base.Load((Dictionary<string, object>)Parameters);
+			base.Load(Parameters);
 
 			if (Model.State == QuizGameCommentsStateType.Create)
 			{

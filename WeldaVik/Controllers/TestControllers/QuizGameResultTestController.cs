@@ -12,9 +12,8 @@ namespace WeldaVik.Controllers.TestControllers
 	{
 		public override string Load(Dictionary<string, object> parameters)
 		{
-			// Uses the Parameters property, not the argument, like the other cast-based test
-			// controllers.
-			base.Load((Dictionary<string, object>)Parameters);
+			// Uses the Parameters property, not the argument, like several other test controllers.
+			base.Load(Parameters);
 
 			if (Model.State == QuizGameResultStateType.Create)
 			{

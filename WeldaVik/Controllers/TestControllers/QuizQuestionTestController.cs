@@ -14,7 +14,7 @@ namespace WeldaVik.Controllers.TestControllers
 	{
 		public override string Load(Dictionary<string, object> parameters)
 		{
-			base.Load((Dictionary<string, object>)Parameters);
+			base.Load(Parameters);
 
 			if (Model.State == QuizQuestionStateType.Create)
 			{

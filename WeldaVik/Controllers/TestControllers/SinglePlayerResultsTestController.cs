@@ -17,7 +17,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             // Passes the Parameters property, not the parameters argument, to the base Load.
-            base.Load((Dictionary<string, object>)Parameters);
+            base.Load(Parameters);
             if (Model.State == SinglePlayerResultsStateType.Create)
             {
 

@@ -16,7 +16,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             // Uses the Parameters property rather than the parameters argument.
-            base.Load((Dictionary<string, object>)Parameters);
+            base.Load(Parameters);
             if (Model.State == StartQuizStateType.Create)
             {
                 // A fresh game state replaces any current one on the shared context, so other

@@ -19,7 +19,7 @@ namespace WeldaVik.Controllers.TestControllers
         public override string Load(Dictionary<string, object> parameters)
         {
             // Forwards the Parameters property to the base, not the parameters argument.
-            base.Load((Dictionary<string, object>)Parameters);
+            base.Load(Parameters);
 
             if (Model.State == WelcomeStateType.Create)
             {
