@@ -59,8 +59,8 @@ namespace WeldaVik.Controllers
                     {
                         Model.Contacts = new List<QuizUserInfo>();
 
-                        var notInvited = new List<QuizUserInfo>();
-                        var notPlaying = new List<QuizUserInfo>();
+                        var invited = new List<QuizUserInfo>();
+                        var playing = new List<QuizUserInfo>();
                         var active = new List<QuizUserInfo>();
 
                         foreach (QuizUserInfo user in r.GetResult<List<QuizUserInfo>>())
@@ -69,11 +69,11 @@ namespace WeldaVik.Controllers
                             // the lookup throws.
                             if (user.State == QuizUserInfoState.NotPlaying && ContactManager.Contacts[user.Email].State == QuizUserInfoState.Invited)
                             {
-                                notInvited.Add(user);
+                                invited.Add(user);
                             }
                             else if (user.State == QuizUserInfoState.QuizUser)
                             {
-                                notPlaying.Add(user);
+                                playing.Add(user);
                             }
                             else
                             {
@@ -86,8 +86,8 @@ namespace WeldaVik.Controllers
 
                         // This order sets how the list is shown: joined users first, active users
                         // last.
-                        Model.Contacts.AddRange(notPlaying);
-                        Model.Contacts.AddRange(notInvited);
+                        Model.Contacts.AddRange(playing);
+                        Model.Contacts.AddRange(invited);
                         Model.Contacts.AddRange(NotPlayingContacts);
                         Model.Contacts.AddRange(active);
 

@@ -39,8 +39,8 @@ namespace WeldaVik.Controllers
 
                     Model.Contacts = new List<QuizUserInfo>();
 
-                    List<QuizUserInfo> activeQuizUserInfos = new List<QuizUserInfo>();
-                    List<QuizUserInfo> invitedQuizUserInfos = new List<QuizUserInfo>();
+                    List<QuizUserInfo> notPlayingQuizUserInfos = new List<QuizUserInfo>();
+                    List<QuizUserInfo> inPlayQuizUserInfos = new List<QuizUserInfo>();
                     List<QuizUserInfo> quizUserInfos = new List<QuizUserInfo>();
 
                     foreach (QuizUserInfo quizUserInfo in Friends.Values)
@@ -49,7 +49,7 @@ namespace WeldaVik.Controllers
                         {
                             // NotPlaying and Invited friends come from the cache, not the fresh
                             // result, and are kept in a list that never reaches Model.Contacts.
-                            activeQuizUserInfos.Add(cachedFriends[quizUserInfo.FacebookId]);
+                            notPlayingQuizUserInfos.Add(cachedFriends[quizUserInfo.FacebookId]);
                         }
                         else if (quizUserInfo.State == QuizUserInfoState.QuizUser)
                         {
@@ -57,7 +57,7 @@ namespace WeldaVik.Controllers
                         }
                         else if (quizUserInfo.State == QuizUserInfoState.QuizUserInPlay)
                         {
-                            invitedQuizUserInfos.Add(quizUserInfo);
+                            inPlayQuizUserInfos.Add(quizUserInfo);
                         }
                     }
 
@@ -67,7 +67,7 @@ namespace WeldaVik.Controllers
 
                     // Order matters for display: QuizUser friends first, then QuizUserInPlay ones.
                     Model.Contacts.AddRange(quizUserInfos);
-                    Model.Contacts.AddRange(invitedQuizUserInfos);
+                    Model.Contacts.AddRange(inPlayQuizUserInfos);
 
                     // The callback can fire after the user has left this screen; switching state
                     // then would drive a view that is no longer shown.
