@@ -87,13 +87,13 @@ namespace WeldaVik.Controllers
 					Random random = new Random();
 					// Next(1, 4) returns 1, 2 or 3, so TakeTwo disables two different wrong
 					// answers and never the correct one; this assumes exactly three choices.
-					int zero = random.Next(1, 4);
-					int one = random.Next(1, 4);
-					while(zero == one)
+					int firstDisabled = random.Next(1, 4);
+					int secondDisabled = random.Next(1, 4);
+					while(firstDisabled == secondDisabled)
 					{
-						one = random.Next(1, 4);
+						secondDisabled = random.Next(1, 4);
 					}
-					Model.DisabledAnswerIndexes = new List <int> () { zero, one };
+					Model.DisabledAnswerIndexes = new List <int> () { firstDisabled, secondDisabled };
 				}
 
 				List<string> shuffled = ShuffleList<string>(unshuffled);
