@@ -34,8 +34,7 @@ namespace WeldaVik
 			{
 				if (fileStore.FileExists(Filename))
                 {
-                    var rateItConfig = fileStore.LoadObject<RateItConfig>(Filename);
-                    return rateItConfig;
+                    return fileStore.LoadObject<RateItConfig>(Filename);
                 }
 				return new RateItConfig();
 			}

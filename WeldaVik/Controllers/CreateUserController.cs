@@ -110,8 +110,7 @@ namespace WeldaVik.Controllers
 			var animal = animals[(int)(BitConverter.ToUInt32 (bytes, 0) % (uint)animals.Count)];
 			// GetInt32 gives 0–999999999 and the format pads to 9 digits, e.g. 7 becomes "000000007".
 			var number = RandomNumberGenerator.GetInt32 (1000000000);
-			var password = string.Format ("{0}{1:000000000}", animal, number);
-			return password;
+			return string.Format ("{0}{1:000000000}", animal, number);
 		}
 
 		protected bool IsUsernameValid (string Username)

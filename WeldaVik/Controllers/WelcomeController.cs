@@ -160,9 +160,7 @@ namespace WeldaVik.Controllers
 			{
 				string word = Words[NextRandom(randomizer, Words.Count)];
 				int randomInt = NextRandom(randomizer, 1000000000);
-				string randomIntStr = String.Format ("{0}{1:000000000}", word, randomInt);
-
-				return randomIntStr;
+				return String.Format ("{0}{1:000000000}", word, randomInt);
 			}
 		}
 
