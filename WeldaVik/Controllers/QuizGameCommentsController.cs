@@ -51,14 +51,14 @@ namespace WeldaVik.Controllers
 			// Any commenter who is not Player1 is treated as Player2 when picking an opponent
 			// image.
 			bool player1 = QuizUserComment.QuizUserId == game.Player1.QuizUserId;
-            var pot = (Model.ApplicationContext.QuizUser.Id == QuizUserComment.QuizUserId ?
+            var playerOpponent = (Model.ApplicationContext.QuizUser.Id == QuizUserComment.QuizUserId ?
                                 PlayerOpponent.Player : PlayerOpponent.Opponent);
-            var profileUrl = pot == PlayerOpponent.Player ? Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl :
+            var profileUrl = playerOpponent == PlayerOpponent.Player ? Model.ApplicationContext.QuizUser.Profile.ProfileImageUrl :
                             (player1 ? game.Player1.ProfileImageUrl : game.Player2.ProfileImageUrl);
 			return new GameComment() 
             {
 				Comment = QuizUserComment.Comment,
-                IsPlayerOpponent = pot,
+                IsPlayerOpponent = playerOpponent,
                 ProfileUrl = profileUrl
 			};
         }
