@@ -1,5 +1,5 @@
 // ----------------------
-// SinglePlayerSubCategoryContoller.cs
+// SinglePlayerSubCategoryTestController.cs
 // ----------------------
 
 using System;
