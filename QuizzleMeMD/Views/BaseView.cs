@@ -444,7 +444,7 @@ namespace QuizzleMe.MD.Views
         {
             // Facebook login returns its result through this activity, so it must be passed to the
             // active session to finish opening it.
-            Session.ActiveSession.OnActivityResult(this, (int)requestCode, (int)resultCode, data);
+            Session.ActiveSession.OnActivityResult(this, requestCode, (int)resultCode, data);
         }
     }
 }

@@ -74,7 +74,7 @@ namespace QuizzleMe.MD.Views
 
                     // Each category's image is found by its Id as the drawable
                     // categoryselect_<Id>.
-                    int imgResourceID = Resources.GetIdentifier(string.Format("categoryselect_{0}", ((Item)this.Model.Categories[index - 1]).Id), "drawable", PackageName);
+                    int imgResourceID = Resources.GetIdentifier(string.Format("categoryselect_{0}", this.Model.Categories[index - 1].Id), "drawable", PackageName);
 
                     relButton.FindViewById<ImageView>(Resources.GetIdentifier(string.Format("SingleCatSquare_imgCat{0}", index), "id", PackageName)).SetImageBitmap(BitmapFactory.DecodeResource(Resources, imgResourceID));
 

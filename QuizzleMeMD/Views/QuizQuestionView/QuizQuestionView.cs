@@ -268,7 +268,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     imgEqualizer.Stop();
                     // Each question has its own audio entry, counted from QuestionResource1 by
                     // question index.
-                    SoundHelper.StopQuestionMusic((Sounds)(Sounds.QuestionResource1 + currentIndex));
+                    SoundHelper.StopQuestionMusic(Sounds.QuestionResource1 + currentIndex);
                 }
 
                 // Past the last question the state is left as is, so no further question is shown
@@ -595,7 +595,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             {
                 this.imgEqualizer.Visibility = ViewStates.Visible;
                 this.imgEqualizer.Start();
-                SoundHelper.PlayQuestionMusic((Sounds)(Sounds.QuestionResource1 + Model.QuestionIndex));
+                SoundHelper.PlayQuestionMusic(Sounds.QuestionResource1 + Model.QuestionIndex);
             }
             else if (Model.TimeMultiplier == 1)
             {
@@ -698,7 +698,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     Model.Quiz.Questions[Model.QuestionIndex].ResourceMimeType == QuizzleMeMobileConstants.RESOURCEMEME_AUDIO)
                 {
                     imgEqualizer.Stop();
-                    SoundHelper.StopQuestionMusic((Sounds)(Sounds.QuestionResource1 + Model.QuestionIndex));
+                    SoundHelper.StopQuestionMusic(Sounds.QuestionResource1 + Model.QuestionIndex);
                 }
                 SoundHelper.Stop(Sounds.QuestionTyping);
             } 
