@@ -68,8 +68,7 @@ namespace QuizzleMe.MD.Controls
             if (_Header)
             {
                      
-                RelativeLayout row = SubCat.FindViewById<RelativeLayout>(Resource.Id.rowSection); 
-                row.SetBackgroundColor(Color.ParseColor("#164586"));
+                rowSection.SetBackgroundColor(Color.ParseColor("#164586"));
                 txtCatName.SetTextColor(Color.White);
                 txtCatDesc.SetTextColor(Color.White);
 
@@ -203,9 +202,7 @@ namespace QuizzleMe.MD.Controls
 			// the arc and the gray oval.
 			Drawable[] layers = { circleForeground, Percentage, circleBackground };
 
-			LayerDrawable layerList = new LayerDrawable(layers);
-			
-			return layerList;
+			return new LayerDrawable(layers);
 		}
         
         /// <summary>

@@ -100,9 +100,6 @@ namespace QuizzleMe.MD.Util
 		/// </summary>
 		public static void LoadImageWithCircleBorder(Context context, ImageView view, string Url, int Width, string HexColor="#ffffff")
 		{
-			// The handler is cached in a local so the lambda is built once per call.
-			WeldaVik.Services.QuizzleMeResourceApi.QuizzleMeResourceApiResponseHandler Block = null;
-
 			view.SetImageBitmap(null);
 			try
 			{
@@ -111,7 +108,7 @@ namespace QuizzleMe.MD.Util
 					view.SetImageBitmap(getCircularBitmapWithBorder(BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.avatar_blank_large), Width, HexColor));
 				}
 				else
-					QuizzleMeResourceApi.GetResourceURL(Url, QuizzleMeResourceApiCacheType.Cache, Block ?? (Block = (string url, string file, Exception ex) =>
+					QuizzleMeResourceApi.GetResourceURL(Url, QuizzleMeResourceApiCacheType.Cache, (string url, string file, Exception ex) =>
 						{
 							if (file != null)
 							{
@@ -121,7 +118,7 @@ namespace QuizzleMe.MD.Util
 							{
 								view.SetImageBitmap(getCircularBitmapWithBorder(BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.avatar_blank_large), Width, HexColor));
 							}
-						}));
+						});
 			}
 			catch
 			{
@@ -131,8 +128,6 @@ namespace QuizzleMe.MD.Util
 
 		public static void LoadImage(Context context, ImageView view, string Url)
 		{
-			WeldaVik.Services.QuizzleMeResourceApi.QuizzleMeResourceApiResponseHandler Block = null;
-
 			view.SetImageBitmap(null);
 			try
 			{
@@ -141,7 +136,7 @@ namespace QuizzleMe.MD.Util
 					view.SetImageBitmap(BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.avatar_blank_large));
 				}
 				else
-					QuizzleMeResourceApi.GetResourceURL(Url, QuizzleMeResourceApiCacheType.Cache, Block ?? (Block = (string url, string file, Exception ex) =>
+					QuizzleMeResourceApi.GetResourceURL(Url, QuizzleMeResourceApiCacheType.Cache, (string url, string file, Exception ex) =>
 						{
 							if (file != null)
 							{
@@ -151,7 +146,7 @@ namespace QuizzleMe.MD.Util
 							{
 								view.SetImageBitmap(BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.avatar_blank_large));
 							}
-						}));
+						});
 			}
 			catch
 			{

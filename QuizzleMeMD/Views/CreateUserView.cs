@@ -71,8 +71,7 @@ namespace QuizzleMe.MD.Views
       
         public override void RenderView () 
         {
-            string msg = "RenderView() Called " + this.Model.State.ToString();
-            Log.Debug(msg);
+            Log.Debug("RenderView() Called " + this.Model.State.ToString());
 			
 			// Create and Update change nothing on screen; after a failure the state goes to
 			// View, which hides the progress bar and enables the button again.

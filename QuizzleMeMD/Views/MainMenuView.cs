@@ -672,8 +672,6 @@ namespace QuizzleMe.MD.Views
 			
             foreach (HotTopic ht in Model.HotTopics)
             {
-                LayoutInflater inflater = LayoutInflater.From(this);
-							
 				Controls.UIQMSubCategoryView subCatView = new Controls.UIQMSubCategoryView(this);
 				linTrending.AddView(subCatView);
                 subCatView.LoadData(this, ht, subCatView, false);
@@ -688,8 +686,6 @@ namespace QuizzleMe.MD.Views
 			
             foreach (HotTopic ht in Model.RecentlyPlayed)
             {
-                LayoutInflater inflater = LayoutInflater.From(this);
-							
 				Controls.UIQMSubCategoryView subCatView = new Controls.UIQMSubCategoryView(this);
 				linLastPlayed.AddView(subCatView);
                 subCatView.LoadData(this, ht, subCatView, false);

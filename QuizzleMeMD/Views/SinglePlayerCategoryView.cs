@@ -52,8 +52,7 @@ namespace QuizzleMe.MD.Views
         private int GetPadding(int paddingPixel)
         {
             float scale = this.Resources.DisplayMetrics.Density;
-            int density = Convert.ToInt32((paddingPixel) * scale);
-            return density;
+            return Convert.ToInt32((paddingPixel) * scale);
         }
        
         #region RenderView

@@ -97,12 +97,11 @@ namespace QuizzleMe.MD.Views
             { }
 			// Next plays a click sound and moves to NextButtonPressed, which clears the screen
 			// and goes back to the main menu.
-			Action nextButtonDelegate = delegate 
+			butNext.Click += delegate 
 			{
 				SoundHelper.PlaySoundFX(Sounds.ButtonClick);
                 ChangeState(SinglePlayerResultsStateType.NextButtonPressed);
 			};
-			butNext.Click += (sender, e) => {nextButtonDelegate();};
 
             imgLoading.LoadAnimationConfig(Resource.Raw.LoadingAnimationConfig);
 

@@ -51,8 +51,7 @@ namespace QuizzleMe.MD.Views
         private int GetPadding(int paddingPixel)
         {
             float scale = this.Resources.DisplayMetrics.Density;
-            int density = Convert.ToInt32((paddingPixel) * scale);
-            return density;
+            return Convert.ToInt32((paddingPixel) * scale);
         }
        
         #region RenderView
@@ -67,8 +66,6 @@ namespace QuizzleMe.MD.Views
                     // One card per hot topic; only the first gets first = true.
                     foreach(var hottopic in Model.Categories)
                     {
-                        LayoutInflater layoutInflater = LayoutInflater.From(this);
-                        
                         UIQMSubCategoryView subCatView = new UIQMSubCategoryView(this);
                         subCatView.ActionButtonClicked += SubCatView_ActionButtonClicked;
                         subCatView.LoadData(this, hottopic, subCatView, first );
@@ -79,8 +76,6 @@ namespace QuizzleMe.MD.Views
 
                         first = false;
                     }
-                    LayoutInflater layoutInflater2 = LayoutInflater.From(this);
-
                     // An invisible copy of the first topic is added after the list and still takes
                     // up space at the end. It needs at least one category, or indexing [0] throws.
                     UIQMSubCategoryView subCatX = new UIQMSubCategoryView(this);

@@ -81,9 +81,7 @@ namespace QuizzleMe.MD.Views.FacebookAuthorizeView
             /// </summary>
             private DateTime ConvertJavaDate ( Java.Util.Date date )
             {
-                DateTime dt = (new DateTime ( 1970, 1, 1, 0, 0, 0, DateTimeKind.Utc ) ).AddMilliseconds ( date.Time );
-
-                return dt;
+                return (new DateTime ( 1970, 1, 1, 0, 0, 0, DateTimeKind.Utc ) ).AddMilliseconds ( date.Time );
             }
         }
         
@@ -109,8 +107,7 @@ namespace QuizzleMe.MD.Views.FacebookAuthorizeView
         
         public override void RenderView () 
         {
-            string msg = "RenderView() Called " + this.Model.State.ToString();
-            Log.Debug(msg);
+            Log.Debug("RenderView() Called " + this.Model.State.ToString());
         }
         
         /// <summary>

@@ -62,8 +62,7 @@ namespace QuizzleMe.MD.Views.FeedbackView
         
         public override void RenderView () 
         {
-            string msg = "RenderView() Called " + this.Model.State.ToString();
-            Log.Debug(msg);
+            Log.Debug("RenderView() Called " + this.Model.State.ToString());
             
             if (this.Model.State == FeedbackStateType.Create) 
             {

@@ -107,8 +107,6 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 Friend friend = Model.Friends[ i ];
                 RelativeLayout RL = inflater.Inflate ( Resource.Layout.Item_Friend, null ) as RelativeLayout;
     
-                int j = i;
-                
                 RL.Visibility = ViewStates.Visible;
                 
                 UIHelper.LoadImage(this, RL.FindViewById<ImageView>(Resource.Id.imgFriends),  Model.Friends[i].ImageUrl);
