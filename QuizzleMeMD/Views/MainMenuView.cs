@@ -119,14 +119,14 @@ namespace QuizzleMe.MD.Views
 			
 			relInPlayHeader.Click += (param0, param1) =>
 			{
-				// -2 is WRAP_CONTENT and -1 is MATCH_PARENT. A section is open when its height
+				// A section is open when its height
 				// wraps its content and collapsed when its height is 0. Each click swaps between
 				// the two states and the matching arrow image.
-				if(linGames.LayoutParameters.Height == -2)
+				if(linGames.LayoutParameters.Height == ViewGroup.LayoutParams.WrapContent)
 				{
 					// The 20 dp side margins are set again here because new LayoutParams replace
 					// the old ones along with their margins.
-					linGames.LayoutParameters = new LinearLayout.LayoutParams(-1, 0)
+					linGames.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 0)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -136,7 +136,7 @@ namespace QuizzleMe.MD.Views
 				}
 				else
 				{
-					linGames.LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+					linGames.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -149,9 +149,9 @@ namespace QuizzleMe.MD.Views
 			
 			relTrendingHeader.Click += (param0, param1) =>
 			{
-				if(linTrending.LayoutParameters.Height == -2)
+				if(linTrending.LayoutParameters.Height == ViewGroup.LayoutParams.WrapContent)
 				{
-					linTrending.LayoutParameters = new LinearLayout.LayoutParams(-1, 0)
+					linTrending.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 0)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -161,7 +161,7 @@ namespace QuizzleMe.MD.Views
 				}
 				else
 				{
-					linTrending.LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+					linTrending.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -173,9 +173,9 @@ namespace QuizzleMe.MD.Views
 			
 			relLastPlayedHeader.Click += (param0, param1) =>
 			{
-				if(linLastPlayed.LayoutParameters.Height == -2)
+				if(linLastPlayed.LayoutParameters.Height == ViewGroup.LayoutParams.WrapContent)
 				{
-					linLastPlayed.LayoutParameters = new LinearLayout.LayoutParams(-1, 0)
+					linLastPlayed.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 0)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -185,7 +185,7 @@ namespace QuizzleMe.MD.Views
 				}
 				else
 				{
-					linLastPlayed.LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+					linLastPlayed.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
