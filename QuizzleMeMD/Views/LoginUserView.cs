@@ -90,7 +90,7 @@ namespace QuizzleMe.MD.Views
             this.progress.Visibility = ViewStates.Invisible;
         }
 
-		private void LogIn (object param0, EventArgs param1)
+		private void LogIn (object sender, EventArgs e)
 		{
             SoundHelper.PlaySoundFX(Sounds.ButtonClick);
 			this.butLogin.Enabled = false;

@@ -117,7 +117,7 @@ namespace QuizzleMe.MD.Views
 			relLoading.Visibility = ViewStates.Visible;
 			imgLoading.Start ();			
 			
-			relInPlayHeader.Click += (param0, param1) =>
+			relInPlayHeader.Click += (sender, e) =>
 			{
 				// A section is open when its height
 				// wraps its content and collapsed when its height is 0. Each click swaps between
@@ -147,7 +147,7 @@ namespace QuizzleMe.MD.Views
 
 			};
 			
-			relTrendingHeader.Click += (param0, param1) =>
+			relTrendingHeader.Click += (sender, e) =>
 			{
 				if(linTrending.LayoutParameters.Height == ViewGroup.LayoutParams.WrapContent)
 				{
@@ -171,7 +171,7 @@ namespace QuizzleMe.MD.Views
 				}
 			};
 			
-			relLastPlayedHeader.Click += (param0, param1) =>
+			relLastPlayedHeader.Click += (sender, e) =>
 			{
 				if(linLastPlayed.LayoutParameters.Height == ViewGroup.LayoutParams.WrapContent)
 				{
@@ -195,25 +195,25 @@ namespace QuizzleMe.MD.Views
 				}
 			};
 
-			butSingleQuiz.Click += (param0, param1) =>
+			butSingleQuiz.Click += (sender, e) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
 				ChangeState(MainMenuStateType.SinglePlayerSelected);
 			};
 			
-			butPlayFriend.Click += (param0, param1) =>
+			butPlayFriend.Click += (sender, e) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
 				ChangeState(MainMenuStateType.PlayFriendSelected);
 			};
 
-			butMultiQuiz.Click += (param0, param1) =>
+			butMultiQuiz.Click += (sender, e) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
 				ChangeState(MainMenuStateType.PlayRandomSelected);
 			};
 			
-			butCreateGame.Click += (param0, param1) =>
+			butCreateGame.Click += (sender, e) =>
 			{
 				butCreateGame.Enabled = false;
 				butCreateGame.SetBackgroundResource(Resource.Drawable.left_white_button_pressed);
@@ -372,13 +372,13 @@ namespace QuizzleMe.MD.Views
 				motionEvent.Handled = false;
 			};
 
-			butSecondAction.Click += delegate(object param0, EventArgs param1) {
+			butSecondAction.Click += delegate(object sender, EventArgs e) {
 				butSecondAction.Enabled = false;
 				butSecondAction.SetBackgroundResource(Resource.Drawable.left_white_button_pressed);
 				ChangeState(MainMenuStateType.PlayRandomSelected);
 			};
 			
-			butFacebook.Click += delegate(object param0, EventArgs param1) {
+			butFacebook.Click += delegate(object sender, EventArgs e) {
 				butFacebook.Enabled = false;
 				butFacebook.SetBackgroundResource(Resource.Drawable.left_white_button_pressed);
 				ChangeState(MainMenuStateType.PlayFriendSelected);
@@ -445,7 +445,7 @@ namespace QuizzleMe.MD.Views
 						AlertDialog.Builder rateIt = new AlertDialog.Builder (this);
 						Model.ApplicationContext.RateItConfig.SetLastShown(Model.ApplicationContext.QuizUser.Statistics.QuizzesPlayed);
 						
-						rateIt.SetPositiveButton ("OK", delegate(object param0, DialogClickEventArgs param1) 
+						rateIt.SetPositiveButton ("OK", delegate(object sender, DialogClickEventArgs e) 
 	                    {	
 							StartActivity(new Intent(Intent.ActionView, Android.Net.
 					                Uri.Parse ("market://details?id=com.norralix.quizzleme")));
@@ -453,7 +453,7 @@ namespace QuizzleMe.MD.Views
 							Model.ApplicationContext.RateItConfig.SetHasRated();
 	                    });
 	
-	                    rateIt.SetNegativeButton ("Maybe Later", delegate(object param0, DialogClickEventArgs param1) 
+	                    rateIt.SetNegativeButton ("Maybe Later", delegate(object sender, DialogClickEventArgs e) 
 	                    {
 	                    });				
 						
@@ -565,7 +565,7 @@ namespace QuizzleMe.MD.Views
 						AlertDialog.Builder rateIt = new AlertDialog.Builder (this);
 						Model.ApplicationContext.RateItConfig.SetLastShown(Model.ApplicationContext.QuizUser.Statistics.QuizzesPlayed);
 						
-						rateIt.SetPositiveButton ("OK", delegate(object param0, DialogClickEventArgs param1) 
+						rateIt.SetPositiveButton ("OK", delegate(object sender, DialogClickEventArgs e) 
 						{	
 							StartActivity(new Intent(Intent.ActionView, Android.Net.
 					                Uri.Parse ("market://details?id=com.norralix.quizzleme")));
@@ -573,7 +573,7 @@ namespace QuizzleMe.MD.Views
 							Model.ApplicationContext.RateItConfig.SetHasRated();
 						});
 						
-						rateIt.SetNegativeButton ("Maybe Later", delegate(object param0, DialogClickEventArgs param1) 
+						rateIt.SetNegativeButton ("Maybe Later", delegate(object sender, DialogClickEventArgs e) 
 						{
 						});				
 						
@@ -928,7 +928,7 @@ namespace QuizzleMe.MD.Views
 			// The logout handler is attached only when a Facebook session exists. Otherwise logout
 			// and switch user are hidden.
 			if (FacebookManager.GetInstance().IsLoggedIn()) {
-				FindViewById<RelativeLayout>(Resource.Id.butSettingsLogOut).Click += delegate(object param0, EventArgs param1) {
+				FindViewById<RelativeLayout>(Resource.Id.butSettingsLogOut).Click += delegate(object sender, EventArgs e) {
 			
 					AlertView.UIQMAlertView alert = AlertView.UIQMAlertView.CreateTextAlert (
 					this, 

@@ -83,7 +83,7 @@ namespace QuizzleMe.MD.Views
                     // throws.
                     relButton.SetBackgroundColor(Color.ParseColor((this.Model.Categories[index - 1].Color)));
 
-                    relButton.Click += (param0, param1) =>
+                    relButton.Click += (sender, e) =>
                     {
                         // Looks up the index at click time instead of reusing the loop counter,
                         // which has already advanced.

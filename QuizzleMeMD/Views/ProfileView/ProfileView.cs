@@ -101,9 +101,9 @@ namespace QuizzleMe.MD.Views.ProfileView
 			btnLogout.Click += delegate {
 				UIQMAlertView alert = UIQMAlertView.CreateTextAlert(this, "Log Out", "Are you sure you wish to log out?", true);
 				alert.CloseButtonText = "Log out";
-				alert.Cancel += delegate(object i, EventArgs s) {
+				alert.Cancel += delegate(object sender, EventArgs e) {
 				};
-				alert.Close += delegate (object a, System.EventArgs b) {
+				alert.Close += delegate (object sender, System.EventArgs e) {
 
 					// Show busy indicator
 					pbLogout.Visibility = ViewStates.Visible;

@@ -55,7 +55,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
             // per referral.
             txtInviteText.Text = string.Format(txtInviteText.Text, Model.CoinsPerReferral);
 
-            btnInvite.Click += ((object param0, EventArgs param1) =>
+            btnInvite.Click += ((object sender, EventArgs e) =>
             {
                 ChangeState(SelectOpponentByFacebookStateType.Invite);
             });
@@ -113,7 +113,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 Button butAction = RL.FindViewById<Button>(Resource.Id.butAction);
                 // Each handler captures its own user because foreach creates a new loop variable
                 // on every pass.
-                butAction.Click += (object param0, EventArgs param1) =>
+                butAction.Click += (object sender, EventArgs e) =>
                 {
                     Model.SelectedQuizUserInfoToPlay = user;
                     ChangeState(SelectOpponentByFacebookStateType.CreateGame);

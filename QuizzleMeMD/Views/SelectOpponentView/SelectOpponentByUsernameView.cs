@@ -53,7 +53,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
 
             // Search clears old rows and hides the keyboard before changing state, so the results
             // of the new term are the only ones shown.
-            btnSearch.Click += ((object param0, EventArgs param1) =>
+            btnSearch.Click += ((object sender, EventArgs e) =>
             {
                 proSearch.Visibility = ViewStates.Visible;
 
@@ -219,7 +219,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                     butAction.SetBackgroundResource(Resource.Drawable.gray_button);
                 }
 
-                butAction.Click += (object param0, EventArgs param1) =>
+                butAction.Click += (object sender, EventArgs e) =>
                 {
                     Model.SelectedQuizUserInfo = Opponent;
                     // For a NotPlaying user with e-mail the button turns into an invite and is

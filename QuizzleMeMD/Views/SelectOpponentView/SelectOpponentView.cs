@@ -55,7 +55,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
             butFacebook = FindViewById<Button>(Resource.Id.butFacebook);
             relFriendsHeader = FindViewById<RelativeLayout>(Resource.Id.rvFriends);
 
-            butRandom.Click += ((object param0, EventArgs param1) =>
+            butRandom.Click += ((object sender, EventArgs e) =>
             {
                 // Other option buttons are disabled before the state change so a second option
                 // cannot be chosen while the first is being handled.
@@ -64,21 +64,21 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 SelectOption(SelectOpponentOption.Random);
             });
 
-            butContacts.Click += ((object param0, EventArgs param1) =>
+            butContacts.Click += ((object sender, EventArgs e) =>
             {
                 DiableButtons();
                 butContacts.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.Contacts);
             });
 
-            butUserEmail.Click += ((object param0, EventArgs param1) =>
+            butUserEmail.Click += ((object sender, EventArgs e) =>
             {
                 DiableButtons();
                 butUserEmail.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.UsernameEmail);
             });
 
-            butFacebook.Click += ((object param0, EventArgs param1) =>
+            butFacebook.Click += ((object sender, EventArgs e) =>
             {
                 DiableButtons();
                 butFacebook.SetBackgroundResource(Resource.Drawable.gray_button);
@@ -168,7 +168,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 ProgressBar pb = RL.FindViewById<ProgressBar>(Resource.Id.proAmount);
                 Button play = RL.FindViewById<Button>(Resource.Id.butAction);
                 play.SetBackgroundResource(Resource.Drawable.green_button);
-                play.Click += (object param0, EventArgs param1) =>
+                play.Click += (object sender, EventArgs e) =>
                 {
                     Model.SelectedQuizUserId = opp.QuizUserId;
                     // The button is cleared and disabled and the row's progress bar shown, so a

@@ -71,10 +71,10 @@ namespace QuizzleMe.MD.Views.SettingsMenuView
 	
 			#region Event Handlers
 	        // Opens the model's download URL in the browser instead of updating in-app.
-	        butUpdate.Click += (param0, param1) => ActivityHelper.StartBrowserActivity(this, Model.DownloadUrl);
-			relAnimations.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.Animations); };
-			relSoundFX.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.SoundEffects); };
-			relDebug.Click += (param0, param1) => { SelectOption(SettingsMenuOptions.Debug); };
+	        butUpdate.Click += (sender, e) => ActivityHelper.StartBrowserActivity(this, Model.DownloadUrl);
+			relAnimations.Click += (sender, e) => { SelectOption(SettingsMenuOptions.Animations); };
+			relSoundFX.Click += (sender, e) => { SelectOption(SettingsMenuOptions.SoundEffects); };
+			relDebug.Click += (sender, e) => { SelectOption(SettingsMenuOptions.Debug); };
 		
 		
 	    	#endregion	
