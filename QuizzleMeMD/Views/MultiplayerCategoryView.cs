@@ -190,15 +190,15 @@ namespace QuizzleMe.MD.Views
             // ones also get a chevron on the right.
             if (!Model.Category2Available && CatNumber == 1)
             {
-                butCategories[1].SetCompoundDrawablesWithIntrinsicBounds(GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(Category.Id, false), hANDw, hANDw), null, null, null);
+                butCategories[1].SetCompoundDrawablesWithIntrinsicBounds(GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(Category.Id, false), iconSize, iconSize), null, null, null);
             }
             else if (!Model.Category3Available && CatNumber == 2)
             {
-                butCategories[2].SetCompoundDrawablesWithIntrinsicBounds(GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(Category.Id, false), hANDw, hANDw), null, null, null);
+                butCategories[2].SetCompoundDrawablesWithIntrinsicBounds(GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(Category.Id, false), iconSize, iconSize), null, null, null);
             }
             else // this is for when you have unlocked the categories
             {
-                Button.SetCompoundDrawablesWithIntrinsicBounds(GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(Category.Id, false), hANDw, hANDw), null, Resources.GetDrawable(Resource.Drawable.chevron), null);
+                Button.SetCompoundDrawablesWithIntrinsicBounds(GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(Category.Id, false), iconSize, iconSize), null, Resources.GetDrawable(Resource.Drawable.chevron), null);
             }
 
             // The button becomes visible only when the queue runs this action, not when it is
@@ -209,7 +209,7 @@ namespace QuizzleMe.MD.Views
         protected void LoadButton(Button Button, QuizSubCategory SubCategory, EventQueue EQ)
         {
             Button.Text = SubCategory.Name;
-            Button.SetCompoundDrawablesWithIntrinsicBounds(GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(SubCategory.CategoryId, false), hANDw, hANDw), null, null, null);
+            Button.SetCompoundDrawablesWithIntrinsicBounds(GetDrawableWithHeightAndWidth(ResourceHelper.GetCategoryIcon(SubCategory.CategoryId, false), iconSize, iconSize), null, null, null);
             
             EQ.Add(showButtonInterval, new Action(() => { Button.Visibility = ViewStates.Visible; }));
         }
@@ -217,7 +217,7 @@ namespace QuizzleMe.MD.Views
         /// Icon size in density-independent units; GetPadding scales it, so on a density 2.0 screen
         /// 30 becomes 60 pixels.
         /// </summary>
-        private int hANDw = 30;
+        private int iconSize = 30;
         
         private Drawable GetDrawableWithHeightAndWidth(int ResouceId, int Width, int Height)
         {

@@ -45,7 +45,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
         //Animated image variables
         private Double TotalTime = 0;
-        private System.Timers.Timer _t = new System.Timers.Timer(50);
+        private System.Timers.Timer CountdownTimer = new System.Timers.Timer(50);
         protected bool PausedMidGame = false;
 
         protected RelativeLayout relQuestionTimer;
@@ -178,7 +178,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             };
                 
             TotalTime = 0;
-            _t.Elapsed += new ElapsedEventHandler((object sender, ElapsedEventArgs e) =>
+            CountdownTimer.Elapsed += new ElapsedEventHandler((object sender, ElapsedEventArgs e) =>
             {
                 // This handler runs on a thread pool thread, not the UI thread, so every view
                 // change below goes through UIDispatcherBase.Invoke.
@@ -200,7 +200,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                     // The timer is stopped first and TimedOut runs on the UI thread, where it
                     // checks IsAnswerSelected, so an overlapping tick or an answer tapped at the
                     // same moment cannot record the question twice.
-                    _t.Stop();
+                    CountdownTimer.Stop();
                     UIDispatcherBase.Invoke(TimedOut);
                 }
 
@@ -307,7 +307,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
                 foreach (Button b in this.butAnswers)
                     b.Enabled = false;
 
-                this._t.Stop();
+                this.CountdownTimer.Stop();
 
                 // Elapsed time is divided by TimeMultiplier so stored times are on one scale
                 // across modes; 5000 ms with TimeMultiplier 2 is stored as 2500.
@@ -659,7 +659,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
 
             // The countdown starts when the queue is started, not when it finishes, so the bar
             // already runs during the reveal.
-            _t.Start();
+            CountdownTimer.Start();
         }
 
         protected void WaxOffInEventQueue(EventQueue EQ, params View[] views)
@@ -687,7 +687,7 @@ namespace QuizzleMe.MD.Views.QuizQuestionView
             {
                 Android.Util.Log.Debug("ONSTOP", "the game hit on stop");
                 PausedMidGame = true;
-                _t.Stop();
+                CountdownTimer.Stop();
                 // The view is cleared and the state set to Stop, so OnRestart knows the quiz
                 // was left partway.
                 ResetView();                

@@ -59,28 +59,28 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
             {
                 // Other option buttons are disabled before the state change so a second option
                 // cannot be chosen while the first is being handled.
-                DiableButtons();
+                DisableButtons();
                 butRandom.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.Random);
             });
 
             butContacts.Click += ((object sender, EventArgs e) =>
             {
-                DiableButtons();
+                DisableButtons();
                 butContacts.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.Contacts);
             });
 
             butUserEmail.Click += ((object sender, EventArgs e) =>
             {
-                DiableButtons();
+                DisableButtons();
                 butUserEmail.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.UsernameEmail);
             });
 
             butFacebook.Click += ((object sender, EventArgs e) =>
             {
-                DiableButtons();
+                DisableButtons();
                 butFacebook.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.Facebook);
             });
@@ -186,7 +186,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
             }
         }
 
-        protected void DiableButtons()
+        protected void DisableButtons()
         {
             foreach (Button b in buttons)
             {
