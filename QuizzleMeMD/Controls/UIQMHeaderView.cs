@@ -85,7 +85,7 @@ namespace QuizzleMe.MD.Controls
 		
 		public void SetCoins(double coins)
 		{
-			// SetCoins and DisableCoinButton do nothing until LoadData has run.
+			// SetCoins and EnableCoinButton do nothing until LoadData has run.
 			if (lblCoin != null)
 				lblCoin.Text = coins.ToString();
 		}
@@ -93,7 +93,7 @@ namespace QuizzleMe.MD.Controls
 		/// <summary>
 		/// The parameter goes straight to Enabled, so passing true enables the label.
 		/// </summary>
-		public void DisableCoinButton(bool enabled)
+		public void EnableCoinButton(bool enabled)
 		{
 			if (lblCoin != null)
 				lblCoin.Enabled = enabled;

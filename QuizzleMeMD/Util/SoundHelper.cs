@@ -29,7 +29,7 @@ namespace QuizzleMe.MD.Util
 		private static Logger Log = Logger.GetLogger(typeof(SoundHelper).Name);
 
 		private static SoundPool SoundPool = new SoundPool(5, Stream.Music, 0);
-		public static Dictionary<Sounds, int> SoundsByResourceId = new Dictionary<Sounds, int>();
+		public static Dictionary<Sounds, int> SoundIdsBySound = new Dictionary<Sounds, int>();
 		public static Dictionary<Sounds, int> resourceStreamID = new Dictionary<Sounds, int>();
 		public static Dictionary<int, MediaPlayer> resourceStreamMediaPlayer = new Dictionary<int, MediaPlayer>();
 
@@ -37,13 +37,13 @@ namespace QuizzleMe.MD.Util
 		{
 			// Overwrites an earlier load of the same sound, whereas the resource-id overload uses
 			// Add and throws on a duplicate.
-			SoundsByResourceId[Sound] = SoundPool.Load(SoundPath, 1);
+			SoundIdsBySound[Sound] = SoundPool.Load(SoundPath, 1);
 			return true;
 		}
 
 		public static bool Load(Context Context, Sounds Sound, int SoundResId)
 		{
-			SoundsByResourceId.Add(Sound, SoundPool.Load(Context, SoundResId, 1));
+			SoundIdsBySound.Add(Sound, SoundPool.Load(Context, SoundResId, 1));
 			return true;
 		}
 
@@ -103,7 +103,7 @@ namespace QuizzleMe.MD.Util
 
 		protected static bool PlaySound(Sounds Sound, int NumberOfLoops, float Rate)
 		{
-			if (!SoundsByResourceId.ContainsKey(Sound))
+			if (!SoundIdsBySound.ContainsKey(Sound))
 			{
 				Log.Error(String.Format("Play({0}, {1}): Sound file not found", Sound.ToString(), NumberOfLoops));
 				return false;
@@ -112,11 +112,11 @@ namespace QuizzleMe.MD.Util
 			// Each play records its stream id over the one before, so Stop reaches the latest play.
 			if (resourceStreamID.ContainsKey(Sound))
 			{
-				resourceStreamID[Sound] = SoundPool.Play(SoundsByResourceId[Sound], 1.0f, 1.0f, 0, NumberOfLoops, Rate);
+				resourceStreamID[Sound] = SoundPool.Play(SoundIdsBySound[Sound], 1.0f, 1.0f, 0, NumberOfLoops, Rate);
 			}
 			else
 			{
-				Int32 streamID = SoundPool.Play(SoundsByResourceId[Sound], 1.0f, 1.0f, 0, NumberOfLoops, Rate);
+				Int32 streamID = SoundPool.Play(SoundIdsBySound[Sound], 1.0f, 1.0f, 0, NumberOfLoops, Rate);
 				resourceStreamID.Add(Sound, streamID);
 			}
 			return true;

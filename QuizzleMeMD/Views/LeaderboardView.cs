@@ -102,7 +102,7 @@ namespace QuizzleMe.MD.Views
 
         private void CreateLeaderboard(List<LeaderboardItem> Items)
         {
-            bool whitebg = false;
+            bool blueBg = false;
 
             foreach (LeaderboardItem item in Items)
             {
@@ -112,7 +112,7 @@ namespace QuizzleMe.MD.Views
 
                 // Rows alternate between the default background and a blue tint, starting with the
                 // default on the first row.
-                if (whitebg)
+                if (blueBg)
                 {
                     innerItemView.SetBackgroundColor(Color.ParseColor("#99c6e4"));
                 }
@@ -130,7 +130,7 @@ namespace QuizzleMe.MD.Views
 
                 // The alternation flag still flips on the user's row, so the rows after it keep
                 // the same pattern.
-                whitebg = !whitebg;
+                blueBg = !blueBg;
                 // update position
                 innerItemView.FindViewById<TextView>(Resource.Id.lblPosition).Text = item.Position.ToString();
 

@@ -75,7 +75,7 @@ namespace QuizzleMe.MD.Views.ShopView
                 Android.Util.Log.Debug("shopmanager", "View: GetProducts");
                 Header.SetCoins(this.Model.ApplicationContext.QuizUserCoins);
                 // The coin button stays non-clickable until the product buttons are set up.
-                Header.DisableCoinButton(false);
+                Header.EnableCoinButton(false);
                 Header.Clickable = false;
             }
             else if (Model.State == ShopStateType.RecievedProducts)
