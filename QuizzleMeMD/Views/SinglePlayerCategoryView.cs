@@ -105,7 +105,7 @@ namespace QuizzleMe.MD.Views
         public override void CleanUpView()
         {
             this.relCatLayout.RemoveAllViews();
-            BaseView<SinglePlayerCategoryState, SinglePlayerCategoryStateType>.PreviousOrientation = Android.Content.Res.Orientation.Undefined;
+            PreviousOrientation = Android.Content.Res.Orientation.Undefined;
 
         }
         #endregion

@@ -122,7 +122,7 @@ namespace QuizzleMe.MD.Views
         public override void CleanUpView()
         {
             this.linSubCats.RemoveAllViews();
-            BaseView<SinglePlayerSubCategoryState, SinglePlayerSubCategoryStateType>.PreviousOrientation = Android.Content.Res.Orientation.Undefined;
+            PreviousOrientation = Android.Content.Res.Orientation.Undefined;
         }
         #endregion
         #endregion
