@@ -53,8 +53,7 @@ namespace QuizzleMe.MD.Views
         
         public override void RenderView ()
         {
-            string msg = "RenderView() Called " + this.Model.State.ToString();
-            Log.Debug(msg);
+            Log.Debug("RenderView() Called " + this.Model.State.ToString());
            
             if (this.Model.State == LoginUserStateType.Create)
             {
@@ -91,7 +90,7 @@ namespace QuizzleMe.MD.Views
             this.progress.Visibility = ViewStates.Invisible;
         }
 
-		private void LogIn (object param0, EventArgs param1)
+		private void LogIn (object sender, EventArgs e)
 		{
             SoundHelper.PlaySoundFX(Sounds.ButtonClick);
 			this.butLogin.Enabled = false;

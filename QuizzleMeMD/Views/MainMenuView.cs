@@ -117,16 +117,16 @@ namespace QuizzleMe.MD.Views
 			relLoading.Visibility = ViewStates.Visible;
 			imgLoading.Start ();			
 			
-			relInPlayHeader.Click += (param0, param1) =>
+			relInPlayHeader.Click += (sender, e) =>
 			{
-				// -2 is WRAP_CONTENT and -1 is MATCH_PARENT. A section is open when its height
+				// A section is open when its height
 				// wraps its content and collapsed when its height is 0. Each click swaps between
 				// the two states and the matching arrow image.
-				if(linGames.LayoutParameters.Height == -2)
+				if(linGames.LayoutParameters.Height == ViewGroup.LayoutParams.WrapContent)
 				{
 					// The 20 dp side margins are set again here because new LayoutParams replace
 					// the old ones along with their margins.
-					linGames.LayoutParameters = new LinearLayout.LayoutParams(-1, 0)
+					linGames.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 0)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -136,7 +136,7 @@ namespace QuizzleMe.MD.Views
 				}
 				else
 				{
-					linGames.LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+					linGames.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -147,11 +147,11 @@ namespace QuizzleMe.MD.Views
 
 			};
 			
-			relTrendingHeader.Click += (param0, param1) =>
+			relTrendingHeader.Click += (sender, e) =>
 			{
-				if(linTrending.LayoutParameters.Height == -2)
+				if(linTrending.LayoutParameters.Height == ViewGroup.LayoutParams.WrapContent)
 				{
-					linTrending.LayoutParameters = new LinearLayout.LayoutParams(-1, 0)
+					linTrending.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 0)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -161,7 +161,7 @@ namespace QuizzleMe.MD.Views
 				}
 				else
 				{
-					linTrending.LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+					linTrending.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -171,11 +171,11 @@ namespace QuizzleMe.MD.Views
 				}
 			};
 			
-			relLastPlayedHeader.Click += (param0, param1) =>
+			relLastPlayedHeader.Click += (sender, e) =>
 			{
-				if(linLastPlayed.LayoutParameters.Height == -2)
+				if(linLastPlayed.LayoutParameters.Height == ViewGroup.LayoutParams.WrapContent)
 				{
-					linLastPlayed.LayoutParameters = new LinearLayout.LayoutParams(-1, 0)
+					linLastPlayed.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 0)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -185,7 +185,7 @@ namespace QuizzleMe.MD.Views
 				}
 				else
 				{
-					linLastPlayed.LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+					linLastPlayed.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
 					{
 						LeftMargin = GetPadding(20),
 						RightMargin = GetPadding(20)
@@ -195,25 +195,25 @@ namespace QuizzleMe.MD.Views
 				}
 			};
 
-			butSingleQuiz.Click += (param0, param1) =>
+			butSingleQuiz.Click += (sender, e) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
 				ChangeState(MainMenuStateType.SinglePlayerSelected);
 			};
 			
-			butPlayFriend.Click += (param0, param1) =>
+			butPlayFriend.Click += (sender, e) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
 				ChangeState(MainMenuStateType.PlayFriendSelected);
 			};
 
-			butMultiQuiz.Click += (param0, param1) =>
+			butMultiQuiz.Click += (sender, e) =>
 			{
 				SoundHelper.PlayBackgroundMusic(this, Resource.Raw.music_submenu_react, 0.4f);
 				ChangeState(MainMenuStateType.PlayRandomSelected);
 			};
 			
-			butCreateGame.Click += (param0, param1) =>
+			butCreateGame.Click += (sender, e) =>
 			{
 				butCreateGame.Enabled = false;
 				butCreateGame.SetBackgroundResource(Resource.Drawable.left_white_button_pressed);
@@ -372,13 +372,13 @@ namespace QuizzleMe.MD.Views
 				motionEvent.Handled = false;
 			};
 
-			butSecondAction.Click += delegate(object param0, EventArgs param1) {
+			butSecondAction.Click += delegate(object sender, EventArgs e) {
 				butSecondAction.Enabled = false;
 				butSecondAction.SetBackgroundResource(Resource.Drawable.left_white_button_pressed);
 				ChangeState(MainMenuStateType.PlayRandomSelected);
 			};
 			
-			butFacebook.Click += delegate(object param0, EventArgs param1) {
+			butFacebook.Click += delegate(object sender, EventArgs e) {
 				butFacebook.Enabled = false;
 				butFacebook.SetBackgroundResource(Resource.Drawable.left_white_button_pressed);
 				ChangeState(MainMenuStateType.PlayFriendSelected);
@@ -445,7 +445,7 @@ namespace QuizzleMe.MD.Views
 						AlertDialog.Builder rateIt = new AlertDialog.Builder (this);
 						Model.ApplicationContext.RateItConfig.SetLastShown(Model.ApplicationContext.QuizUser.Statistics.QuizzesPlayed);
 						
-						rateIt.SetPositiveButton ("OK", delegate(object param0, DialogClickEventArgs param1) 
+						rateIt.SetPositiveButton ("OK", delegate(object sender, DialogClickEventArgs e) 
 	                    {	
 							StartActivity(new Intent(Intent.ActionView, Android.Net.
 					                Uri.Parse ("market://details?id=com.norralix.quizzleme")));
@@ -453,7 +453,7 @@ namespace QuizzleMe.MD.Views
 							Model.ApplicationContext.RateItConfig.SetHasRated();
 	                    });
 	
-	                    rateIt.SetNegativeButton ("Maybe Later", delegate(object param0, DialogClickEventArgs param1) 
+	                    rateIt.SetNegativeButton ("Maybe Later", delegate(object sender, DialogClickEventArgs e) 
 	                    {
 	                    });				
 						
@@ -565,7 +565,7 @@ namespace QuizzleMe.MD.Views
 						AlertDialog.Builder rateIt = new AlertDialog.Builder (this);
 						Model.ApplicationContext.RateItConfig.SetLastShown(Model.ApplicationContext.QuizUser.Statistics.QuizzesPlayed);
 						
-						rateIt.SetPositiveButton ("OK", delegate(object param0, DialogClickEventArgs param1) 
+						rateIt.SetPositiveButton ("OK", delegate(object sender, DialogClickEventArgs e) 
 						{	
 							StartActivity(new Intent(Intent.ActionView, Android.Net.
 					                Uri.Parse ("market://details?id=com.norralix.quizzleme")));
@@ -573,7 +573,7 @@ namespace QuizzleMe.MD.Views
 							Model.ApplicationContext.RateItConfig.SetHasRated();
 						});
 						
-						rateIt.SetNegativeButton ("Maybe Later", delegate(object param0, DialogClickEventArgs param1) 
+						rateIt.SetNegativeButton ("Maybe Later", delegate(object sender, DialogClickEventArgs e) 
 						{
 						});				
 						
@@ -672,8 +672,6 @@ namespace QuizzleMe.MD.Views
 			
             foreach (HotTopic ht in Model.HotTopics)
             {
-                LayoutInflater inflater = LayoutInflater.From(this);
-							
 				Controls.UIQMSubCategoryView subCatView = new Controls.UIQMSubCategoryView(this);
 				linTrending.AddView(subCatView);
                 subCatView.LoadData(this, ht, subCatView, false);
@@ -688,8 +686,6 @@ namespace QuizzleMe.MD.Views
 			
             foreach (HotTopic ht in Model.RecentlyPlayed)
             {
-                LayoutInflater inflater = LayoutInflater.From(this);
-							
 				Controls.UIQMSubCategoryView subCatView = new Controls.UIQMSubCategoryView(this);
 				linLastPlayed.AddView(subCatView);
                 subCatView.LoadData(this, ht, subCatView, false);
@@ -932,7 +928,7 @@ namespace QuizzleMe.MD.Views
 			// The logout handler is attached only when a Facebook session exists. Otherwise logout
 			// and switch user are hidden.
 			if (FacebookManager.GetInstance().IsLoggedIn()) {
-				FindViewById<RelativeLayout>(Resource.Id.butSettingsLogOut).Click += delegate(object param0, EventArgs param1) {
+				FindViewById<RelativeLayout>(Resource.Id.butSettingsLogOut).Click += delegate(object sender, EventArgs e) {
 			
 					AlertView.UIQMAlertView alert = AlertView.UIQMAlertView.CreateTextAlert (
 					this, 

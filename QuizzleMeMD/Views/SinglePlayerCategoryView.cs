@@ -52,8 +52,7 @@ namespace QuizzleMe.MD.Views
         private int GetPadding(int paddingPixel)
         {
             float scale = this.Resources.DisplayMetrics.Density;
-            int density = Convert.ToInt32((paddingPixel) * scale);
-            return density;
+            return Convert.ToInt32((paddingPixel) * scale);
         }
        
         #region RenderView
@@ -74,7 +73,7 @@ namespace QuizzleMe.MD.Views
 
                     // Each category's image is found by its Id as the drawable
                     // categoryselect_<Id>.
-                    int imgResourceID = Resources.GetIdentifier(string.Format("categoryselect_{0}", ((Item)this.Model.Categories[index - 1]).Id), "drawable", PackageName);
+                    int imgResourceID = Resources.GetIdentifier(string.Format("categoryselect_{0}", this.Model.Categories[index - 1].Id), "drawable", PackageName);
 
                     relButton.FindViewById<ImageView>(Resources.GetIdentifier(string.Format("SingleCatSquare_imgCat{0}", index), "id", PackageName)).SetImageBitmap(BitmapFactory.DecodeResource(Resources, imgResourceID));
 
@@ -84,7 +83,7 @@ namespace QuizzleMe.MD.Views
                     // throws.
                     relButton.SetBackgroundColor(Color.ParseColor((this.Model.Categories[index - 1].Color)));
 
-                    relButton.Click += (param0, param1) =>
+                    relButton.Click += (sender, e) =>
                     {
                         // Looks up the index at click time instead of reusing the loop counter,
                         // which has already advanced.
@@ -106,7 +105,7 @@ namespace QuizzleMe.MD.Views
         public override void CleanUpView()
         {
             this.relCatLayout.RemoveAllViews();
-            BaseView<SinglePlayerCategoryState, SinglePlayerCategoryStateType>.PreviousOrientation = Android.Content.Res.Orientation.Undefined;
+            PreviousOrientation = Android.Content.Res.Orientation.Undefined;
 
         }
         #endregion

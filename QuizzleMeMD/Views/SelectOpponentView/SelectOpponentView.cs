@@ -55,32 +55,32 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
             butFacebook = FindViewById<Button>(Resource.Id.butFacebook);
             relFriendsHeader = FindViewById<RelativeLayout>(Resource.Id.rvFriends);
 
-            butRandom.Click += ((object param0, EventArgs param1) =>
+            butRandom.Click += ((object sender, EventArgs e) =>
             {
                 // Other option buttons are disabled before the state change so a second option
                 // cannot be chosen while the first is being handled.
-                DiableButtons();
+                DisableButtons();
                 butRandom.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.Random);
             });
 
-            butContacts.Click += ((object param0, EventArgs param1) =>
+            butContacts.Click += ((object sender, EventArgs e) =>
             {
-                DiableButtons();
+                DisableButtons();
                 butContacts.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.Contacts);
             });
 
-            butUserEmail.Click += ((object param0, EventArgs param1) =>
+            butUserEmail.Click += ((object sender, EventArgs e) =>
             {
-                DiableButtons();
+                DisableButtons();
                 butUserEmail.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.UsernameEmail);
             });
 
-            butFacebook.Click += ((object param0, EventArgs param1) =>
+            butFacebook.Click += ((object sender, EventArgs e) =>
             {
-                DiableButtons();
+                DisableButtons();
                 butFacebook.SetBackgroundResource(Resource.Drawable.gray_button);
                 SelectOption(SelectOpponentOption.Facebook);
             });
@@ -168,7 +168,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
                 ProgressBar pb = RL.FindViewById<ProgressBar>(Resource.Id.proAmount);
                 Button play = RL.FindViewById<Button>(Resource.Id.butAction);
                 play.SetBackgroundResource(Resource.Drawable.green_button);
-                play.Click += (object param0, EventArgs param1) =>
+                play.Click += (object sender, EventArgs e) =>
                 {
                     Model.SelectedQuizUserId = opp.QuizUserId;
                     // The button is cleared and disabled and the row's progress bar shown, so a
@@ -186,7 +186,7 @@ namespace QuizzleMe.MD.Views.SelectOpponentView
             }
         }
 
-        protected void DiableButtons()
+        protected void DisableButtons()
         {
             foreach (Button b in buttons)
             {
